@@ -69,7 +69,7 @@ namespace Final_DMM
                         else
                         {
                             PdfPCell haderCell = new PdfPCell(new Phrase(dataGridView1.Columns[i].HeaderText));
-                            haderCell.BackgroundColor = new iTextSharp.text.Color(227, 227, 227);
+                            haderCell.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
                             PandesPdfPTable.AddCell(haderCell);
                         }
                         
@@ -207,7 +207,7 @@ namespace Final_DMM
                                         // Rows outside the pass limits get a yellow background.
                                         // All other rows use the default cell style.
                                         PdfPCell cell1 = new PdfPCell(new Phrase(dataGridView1.Rows[rows].Cells[column].Value.ToString()));
-                                        cell1.BackgroundColor = new iTextSharp.text.Color(240, 230, 140);
+                                        cell1.BackgroundColor = new iTextSharp.text.BaseColor(240, 230, 140);
                                         PandesPdfPTable.AddCell(cell1);
                                     }
                                     else
@@ -273,7 +273,7 @@ namespace Final_DMM
                         imgs.Alignment = iTextSharp.text.Image.TEXTWRAP | iTextSharp.text.Image.UNDERLYING;
                         pdfDoc.Add(imgs);
 
-                        var font = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12.0f, iTextSharp.text.Font.NORMAL, new iTextSharp.text.Color(43, 145, 175));
+                        var font = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12.0f, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(43, 145, 175));
 
                         Paragraph paragraph1 = new Paragraph("Report Name:" + textBox7.Text.ToString(), new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12.0f));
                         paragraph1.Alignment = Element.ALIGN_CENTER;

@@ -2,14 +2,10 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.IO;
 using System.Drawing.Printing;
 using System.Data.Odbc;
 using System.Xml.XPath;
-using ExcelAddIn2;
-using WindowsFormsApplication1;
-using Quadabex_DMM;
 using System.Data.OleDb;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -17,6 +13,8 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
+using Image = System.Drawing.Image;
+using Rectangle = System.Drawing.Rectangle;
 
 
 namespace Final_DMM

@@ -1,11 +1,8 @@
-using Serial.DTR;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using static Final_DMM.EditRecord;
 using static Final_DMM.Form1;
-using static Final_DMM.SetClampRatio;
 
 namespace Final_DMM
 {

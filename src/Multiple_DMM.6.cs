@@ -87,7 +87,7 @@ namespace Final_DMM
                             else
                             {
                                 PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Columns[j].HeaderText));
-                                celll.BackgroundColor = new iTextSharp.text.Color(227, 227, 227);
+                                celll.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
                                 table.AddCell(celll);
                             }
                         }
@@ -181,7 +181,7 @@ namespace Final_DMM
                                                 )
                                             {
                                                 PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
-                                                celll.BackgroundColor = new iTextSharp.text.Color(240, 230, 140);
+                                                celll.BackgroundColor = new iTextSharp.text.BaseColor(240, 230, 140);
 
                                                 table.AddCell(celll);
                                             }
@@ -258,7 +258,7 @@ namespace Final_DMM
 
                             // This colour is shared by all field labels. The values that follow
                             // them use the default font.
-                            Font font3 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.Color(43, 145, 175));
+                            Font font3 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(43, 145, 175));
 
 
                             Chunk Starttime = new Chunk("\nStart Time:- ", font3);
@@ -481,7 +481,7 @@ namespace Final_DMM
                             else
                             {
                                 PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Columns[j].HeaderText));
-                                celll.BackgroundColor = new iTextSharp.text.Color(227, 227, 227);
+                                celll.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
                                 table.AddCell(celll);
                             }
                         }
@@ -566,7 +566,7 @@ namespace Final_DMM
                                                 )
                                             {
                                                 PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
-                                                celll.BackgroundColor = new iTextSharp.text.Color(240, 230, 140);
+                                                celll.BackgroundColor = new iTextSharp.text.BaseColor(240, 230, 140);
 
                                                 table.AddCell(celll);
                                             }
@@ -654,7 +654,7 @@ namespace Final_DMM
                             doc.Add(p2);
 
 
-                            Font font3 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.Color(43, 145, 175));
+                            Font font3 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(43, 145, 175));
 
 
                             Chunk Starttime = new Chunk("\nStart Time:- ", font3);

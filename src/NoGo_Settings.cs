@@ -1957,10 +1957,7 @@ namespace Final_DMM
                                             flag = false;
                                         }
 
-                                        // In this counter the upper box is compared against 600,
-                                        // while the message states 629.99. The lower box uses
-                                        // 629.99.
-                                        if (d1 < 0 || d1 > 600)
+                                        if (d1 < 0 || d1 > 629.99)
                                         {
                                             label3.Text = "Enter Value In Between 0 mV to 629.99 mV";
                                             label3.Visible = true;
@@ -1995,7 +1992,7 @@ namespace Final_DMM
                                         break;
                                     case 2: // upper threshold
 
-                                        if (d1 < 0 || d1 > 600)
+                                        if (d1 < 0 || d1 > 629.99)
                                         {
                                             label3.Text = "Enter Value In Between 0 mV to 629.99 mV";
                                             label3.Visible = true;
@@ -2025,7 +2022,7 @@ namespace Final_DMM
                                             flag = false;
                                         }
 
-                                        if (d1 < 0 || d1 > 600)
+                                        if (d1 < 0 || d1 > 629.99)
                                         {
                                             label3.Text = "Enter Value In Between 0 mV to 629.99 mV";
                                             label3.Visible = true;

@@ -30,7 +30,7 @@ namespace Final_DMM
             for (int i = 0; i < listView1.Columns.Count; i++)
             {
                 PdfPCell _pdfC = new PdfPCell(new iTextSharp.text.Phrase(listView1.Columns[i].Text));
-                _pdfC.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                _pdfC.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                 table.AddCell(_pdfC);
             }
             
@@ -73,7 +73,7 @@ namespace Final_DMM
                     iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(pdfDoc, stream);
                     pdfDoc.Open();
 
-                    iTextSharp.text.Font crfont = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12f, iTextSharp.text.Font.NORMAL, new iTextSharp.text.Color(43, 145, 175));
+                    iTextSharp.text.Font crfont = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12f, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(43, 145, 175));
 
                     iTextSharp.text.Chunk start_time_chunk = new iTextSharp.text.Chunk("\nStart Time:- ", crfont);
 

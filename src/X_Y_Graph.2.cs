@@ -2320,7 +2320,7 @@ namespace Final_DMM
                     if (Table_Data.Columns[j].Visible)
                     {
                         PdfPCell cell = new PdfPCell(new Phrase(Table_Data.Columns[j].HeaderText));
-                        cell.BackgroundColor = new iTextSharp.text.Color(227, 227, 227);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
                         pdfTable.AddCell(cell);
                     }
                 }
@@ -2379,7 +2379,7 @@ namespace Final_DMM
                             p2.Alignment = Element.ALIGN_RIGHT;
                             pdfDoc.Add(p1);
                             pdfDoc.Add(p2);
-                            iTextSharp.text.Font blackFont = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.Color(43, 145, 175));
+                            iTextSharp.text.Font blackFont = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(43, 145, 175));
                             Chunk sTime = new Chunk("\nStart Time:- ", blackFont);
                             Chunk sTimeVal = new Chunk(start_time.Text + "\t\t\t ");
                             Chunk tReadings = new Chunk("Total Readings:- ", blackFont);
@@ -2470,7 +2470,7 @@ namespace Final_DMM
                     if (Table_Data.Columns[j].Visible)
                     {
                         PdfPCell cell = new PdfPCell(new Phrase(Table_Data.Columns[j].HeaderText));
-                        cell.BackgroundColor = new iTextSharp.text.Color(227, 227, 227);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
                         pdfTable.AddCell(cell);
                     }
                 }
@@ -2521,7 +2521,7 @@ namespace Final_DMM
                             p2.Alignment = Element.ALIGN_RIGHT;
                             pdfDoc.Add(p1);
                             pdfDoc.Add(p2);
-                            iTextSharp.text.Font blackFont = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.Color(43, 145, 175));
+                            iTextSharp.text.Font blackFont = new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(43, 145, 175));
                             Chunk sTime = new Chunk("\nStart Time:- ", blackFont);
                             Chunk sTimeVal = new Chunk(start_time.Text + "\t\t\t ");
                             Chunk tReadings = new Chunk("Total Readings:- ", blackFont);

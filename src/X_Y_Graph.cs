@@ -21,7 +21,6 @@ namespace Final_DMM
         public SerialPort[] myPort2 = new SerialPort[SerialPort.GetPortNames().Length];
         public int wait_counter = 0;
         private string path = Application.StartupPath;
-        private int i = 0;
         private string final_date = "";
         private string final_time = "";
         private string temp_unit = "";

@@ -1,0 +1,106 @@
+using System;
+using System.IO.Ports;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Final_DMM
+{
+    /// <summary>
+    /// The program's main window. It finds the meters on the serial ports and opens each form of
+    /// the program as an MDI child with the meters it found.
+    /// </summary>
+    public partial class MDIParent1 : Form
+    {
+        /// <summary>
+        /// A reading is stored every timer_value-th reading (1 = every reading).
+        /// </summary>
+        public static int timer_value = 1;
+
+        /// <summary>
+        /// One entry per meter found, in port order. 13 is the 20 A model, any other value the
+        /// 10 A model.
+        /// </summary>
+        public static int[] Model_Version = new int[0];
+
+        private string[] connected_port = new string[0];
+        private int Port_count = 0;
+
+        public MDIParent1()
+        {
+            InitializeComponent();
+        }
+
+        private void MDIParent1_Load(object sender, EventArgs e)
+        {
+            Scan_Meters();
+        }
+
+        /// <summary>
+        /// Finds the meters as X_Y_Graph's constructor does: each port gets the start request and
+        /// counts as a meter when, 300 ms later, it has answered with a frame that starts with 36
+        /// and carries a valid checksum. The stream is stopped and the port closed again.
+        /// </summary>
+        private void Scan_Meters()
+        {
+            string[] ports = SerialPort.GetPortNames();
+            connected_port = new string[ports.Length];
+            Port_count = 0;
+            byte[] first_byte = new byte[18];
+            first_byte[0] = 0x5E;
+            first_byte[1] = 0x01;
+            first_byte[17] = Convert.ToByte(256 - (first_byte[0] + first_byte[1]) % 256);
+            for (int count = 0; count < ports.Length; count++)
+            {
+                SerialPort port = new SerialPort(ports[count]);
+                try
+                {
+                    port.Open();
+                    port.Write(first_byte, 0, 18);
+                    Thread.Sleep(300);
+                    if (port.BytesToRead > 0)
+                    {
+                        byte[] data_in = new byte[port.BytesToRead];
+                        port.Read(data_in, 0, data_in.Length);
+                        int sum = 0;
+                        for (int x = 0; x < 17; x++)
+                            sum += data_in[x];
+                        if (data_in[0] == 36 && data_in[17] == Convert.ToByte(256 - sum % 256))
+                            connected_port[Port_count++] = ports[count];
+                    }
+                    byte[] stop_byte = new byte[18];
+                    stop_byte[0] = 0x5E;
+                    stop_byte[17] = Convert.ToByte(256 - stop_byte[0] % 256);
+                    port.Write(stop_byte, 0, 18);
+                    Thread.Sleep(50);
+                    port.DiscardInBuffer();
+                }
+                catch (Exception ex) { }
+                finally
+                {
+                    if (port.IsOpen)
+                        port.Close();
+                }
+            }
+            Array.Resize(ref connected_port, Port_count);
+            Model_Version = new int[Port_count];
+            Meters_Label.Text = Port_count == 0 ? "No Meter Found!" : "Meters: " + string.Join(", ", connected_port);
+        }
+
+        private void noGoSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Port_count == 0)
+            {
+                MessageBox.Show("No Meter Found!");
+                return;
+            }
+            NoGo_Settings nogo = new NoGo_Settings(connected_port, Port_count);
+            nogo.MdiParent = this;
+            nogo.Show();
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
