@@ -35,11 +35,11 @@ build() {
 
 stop() {
     [ -f "$pidfile" ] || return 0
-    while read -r pid link _; do
+    while read -r pid link; do
         if grep -q Meter.exe "/proc/$pid/cmdline" 2>/dev/null &&
             [ "$(readlink "/proc/$pid/ns/mnt")" = "$(readlink /proc/self/ns/mnt)" ]; then
             kill "$pid" 2>/dev/null || true
-            for _ in $(seq 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.1; done
+            for _ in $(seq 50); do grep -q Meter.exe "/proc/$pid/cmdline" 2>/dev/null || break; sleep 0.1; done
         fi
         if [ -L "$link" ]; then rm -f "$link"; fi
     done < "$pidfile"
@@ -47,10 +47,12 @@ stop() {
 }
 
 start() {
-    local count=${1:-2} n link args log var
+    local count=${1:-2} n link args log var pid
     build
     stop
-    for n in $(seq "$count"); do
+    # One after the other, from the last: /dev (tmpfs) lists its newest entry first, and
+    # SerialPort.GetPortNames() keeps that order, so the program then finds meter 1 first.
+    for n in $(seq "$count" -1 1); do
         link=/dev/ttyUSB$((n - 1))
         if [ -e "$link" ] && [ ! -L "$link" ]; then
             echo "meters.sh: $link is a real device; not replaced" >&2
@@ -62,23 +64,21 @@ start() {
         log=${pidfile%.pids}.$n.log
         # shellcheck disable=SC2086
         nohup mono "$exe" "$link" $args > "$log" 2>&1 < /dev/null &
-        echo "$! $link $n" >> "$pidfile"
-    done
-    while read -r pid link n; do
-        log=${pidfile%.pids}.$n.log
+        pid=$!
+        echo "$pid $link" >> "$pidfile"
         for _ in $(seq 200); do
-            grep -q "^Meter on" "$log" 2>/dev/null && break
-            kill -0 "$pid" 2>/dev/null || break
-            sleep 0.1
+            grep -q "^Meter on" "$log" && break
+            grep -q Meter.exe "/proc/$pid/cmdline" 2>/dev/null || break
+            sleep 0.05
         done
-        if ! grep -q "^Meter on" "$log" 2>/dev/null; then
+        if ! grep -q "^Meter on" "$log"; then
             echo "meters.sh: the meter for $link did not start:" >&2
             cat "$log" >&2
             stop
             return 1
         fi
-    done < "$pidfile"
-    echo "meters.sh: $count meter(s) on $(cut -d' ' -f2 "$pidfile" | tr '\n' ' ')" >&2
+    done
+    echo "meters.sh: $count meter(s) on $(cut -d' ' -f2 "$pidfile" | sort | tr '\n' ' ')" >&2
 }
 
 case "$1" in

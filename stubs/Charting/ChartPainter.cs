@@ -153,6 +153,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     a.Indexed |= s.IsXValueIndexed || s.textValues;
                     date |= s.XIsDate;
                 }
+            date &= !a.Indexed;
             foreach (Series s in a.Series)
                 for (int i = 0; i < s.Points.Count; i++)
                 {
@@ -282,12 +283,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 if (Math.Abs(v - i - 1) > 1e-6) return null;
                 foreach (Series s in a.Series)
                     if (i >= 0 && i < s.Points.Count)
-                        return XText(s, s.Points[i], format);
+                        return XText(s, s.Points[i], string.IsNullOrEmpty(format) && s.XIsDate ? "HH:mm:ss" : format);
                 return null;
             }
             if (axis == a.Area.AxisX && a.X.IsDate)
                 return DateText(v, string.IsNullOrEmpty(format) ? (a.X.Max - a.X.Min < 1 ? "HH:mm:ss" : "dd-MM-yy HH:mm") : format);
-            return ValueText(Math.Abs(v) < 1e-12 * (Math.Abs(a.Y.Max) + Math.Abs(a.Y.Min) + 1) ? 0 : v, format);
+            AxisScale scale = axis == a.Area.AxisX ? a.X : a.Y;
+            return ValueText(Math.Abs(v) < 1e-12 * (Math.Abs(scale.Max) + Math.Abs(scale.Min) + 1) ? 0 : v, format);
         }
 
         static string XText(Series s, DataPoint p, string format)
@@ -345,6 +347,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.SetClip(RectangleF.Inflate(plot, 1, 1));
             foreach (Series s in a.Series) PaintSeries(g, a, s);
             g.Restore(state);
+            foreach (Series s in a.Series) PaintLabels(g, a, s);
 
             g.DrawLine(Pens.Black, plot.Left, plot.Top, plot.Left, plot.Bottom);
             g.DrawLine(Pens.Black, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
@@ -455,16 +458,28 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 for (int k = 0; k < points.Count; k++)
                     DrawMarker(g, marker, points[k], s.MarkerSize, PointColor(s, index[k], color));
 
-            if (s.IsValueShownAsLabel || !string.IsNullOrEmpty(s.Label))
-                using (StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Far })
-                    for (int k = 0; k < points.Count; k++)
+        }
+
+        // Value labels above the points that lie in the plot: the Label text, or the Y value when IsValueShownAsLabel.
+        void PaintLabels(Graphics g, AreaLayout a, Series s)
+        {
+            if (!s.IsValueShownAsLabel && string.IsNullOrEmpty(s.Label)) return;
+            using (StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Far })
+                for (int i = 0; i < s.Points.Count; i++)
+                {
+                    double y = AreaLayout.YOf(s.Points[i]);
+                    PointF p = new PointF(a.PixelX(a.XOf(s, i)), a.PixelY(y));
+                    if (double.IsNaN(y) || !RectangleF.Inflate(a.Plot, 1, 1).Contains(p)) continue;
+                    string text = string.IsNullOrEmpty(s.Label) ? ValueText(y, s.LabelFormat) : ReplaceKeywords(s.Label, s, i);
+                    float x = p.X, top = p.Y - s.MarkerSize / 2f;
+                    if (s.ChartType == SeriesChartType.Column)
                     {
-                        int i = index[k];
-                        string text = string.IsNullOrEmpty(s.Label) ? ValueText(AreaLayout.YOf(s.Points[i]), s.LabelFormat)
-                                                                    : ReplaceKeywords(s.Label, s, i);
-                        float top = s.ChartType == SeriesChartType.Column ? a.ColumnRect(s, i).Top : points[k].Y;
-                        g.DrawString(text, Font, Brushes.Black, points[k].X, top - s.MarkerSize / 2f - 1, center);
+                        RectangleF r = a.ColumnRect(s, i);
+                        x = r.X + r.Width / 2;
+                        top = r.Top;
                     }
+                    g.DrawString(text, Font, Brushes.Black, x, top - 1, center);
+                }
         }
 
         static void DrawMarker(Graphics g, MarkerStyle style, PointF c, int size, Color color)
