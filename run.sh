@@ -17,7 +17,7 @@ if [ ! -f "$exe" ] || [ -n "$(find src stubs/Charting -type f -newer "$exe" \
     dotnet build src/Final_DMM.csproj -nologo -v q
 fi
 
-run=(env MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/ptyioctl/ptyioctl.so" mono "$exe" "$@")
+run=(env LANG=en_US.UTF-8 MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/ptyioctl/ptyioctl.so" mono "$exe" "$@")
 status=0
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a "${run[@]}" || status=$?

@@ -6,7 +6,7 @@
 cd "$(dirname "$0")/.."
 dotnet build tests/Final_DMM.Tests.csproj -nologo -v q -clp:NoSummary || exit 1
 stubs/meters.sh build || exit 1
-export MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyioctl/ptyioctl.so
+export MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyioctl/ptyioctl.so LANG=en_US.UTF-8
 out=tests/bin/Debug/net48
 run=(mono "$out/runner/xunit.console.exe" "$out/Final_DMM.Tests.dll" -noshadow -xml "$out/results.xml" "$@")
 if [ -z "$DISPLAY" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
