@@ -98,6 +98,13 @@ namespace Final_DMM
             nogo.Show();
         }
 
+        private void shortLoggingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Short_Logging_Form f = new Short_Logging_Form();
+            f.MdiParent = this;
+            f.Show();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();

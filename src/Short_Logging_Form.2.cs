@@ -262,9 +262,8 @@ namespace Final_DMM
                 }
                 else
                 {
-                    // With ten or fewer readings, dt is pointed at dt1 itself rather than filled
-                    // with copies, so later clears of dt and dt1 act on the same table.
-                    dt = dt1;
+                    // With ten or fewer readings, all of dt1's rows are copied into dt.
+                    foreach (DataRow row in dt1.Rows) dt.ImportRow(row);
                     chart1.DataBind();
                     chart1.Update();
                     chart2.DataBind();
