@@ -309,17 +309,7 @@ namespace Meter
                     if (n > 0)
                         lastInput = Now();
                 }
-                if (hup)
-                {
-                    // Nobody holds the port: what was sent and not read is lost, as on a closed
-                    // serial port.
-                    if (!closed)
-                        tcflush(master, TCOFLUSH);
-                    closed = true;
-                    input.Clear();
-                    pending = null;
-                }
-                else
+                if (!hup)
                     closed = false;
 
                 while (true)
@@ -338,13 +328,13 @@ namespace Meter
                     int size;
                     if (input.Count > 16)
                         size = input[16] == 0 ? 18 : 16;
-                    else if (Now() - lastInput < 20)
+                    else if (Now() - lastInput < 20 && !hup)
                         break;
                     else
                         size = 16;
                     if (input.Count < size)
                     {
-                        if (Now() - lastInput < 500)
+                        if (Now() - lastInput < 500 && !hup)
                             break;
                         input.RemoveAt(0);
                         continue;
@@ -367,6 +357,17 @@ namespace Meter
                     }
                     else if (request[1] == 0)
                         streaming = false;
+                }
+
+                if (hup)
+                {
+                    // Nobody holds the port (a request written just before the close has been
+                    // taken above): what was sent and not read is lost, as on a closed serial port.
+                    if (!closed)
+                        tcflush(master, TCOFLUSH);
+                    closed = true;
+                    input.Clear();
+                    pending = null;
                 }
 
                 if (streaming && Now() >= next)
