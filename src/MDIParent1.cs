@@ -98,6 +98,18 @@ namespace Final_DMM
             nogo.Show();
         }
 
+        private void twoDMMToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Port_count == 0)
+            {
+                MessageBox.Show("No Meter Found!");
+                return;
+            }
+            Two_DMM two = new Two_DMM(connected_port, Port_count);
+            two.MdiParent = this;
+            two.Show();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();

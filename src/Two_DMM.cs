@@ -119,8 +119,6 @@ namespace Final_DMM
 
 
                                 series1.LegendText = Prim_Fun;
-
-                                series2.LegendText = Prim_Fun;
                             }
                             if (min_value > mian_value)
                                 min_value = mian_value;
@@ -395,9 +393,6 @@ namespace Final_DMM
                             {
                                 if (sub_digit_lbl1.Text == "")
                                 {
-                                }
-                                else if (sub_digit_lbl1.Text == "")
-                                {
                                     dt1.Rows.Add(b1, mian_value);
                                 }
                                 else
@@ -503,7 +498,7 @@ namespace Final_DMM
                 // fields.
                 if (!port3_flag_stop)
                 {
-                    rec_data(myPort2[1]);
+                    rec_data(myPort2[2]);
 
                     Date3.Text = final_date;
                     Time3.Text = final_time;
@@ -536,7 +531,7 @@ namespace Final_DMM
                             avg_valu3 = 0;
                             id3 = 1;
                             first_time3 = false;
-                            dt1.Rows.Clear();
+                            dt3.Rows.Clear();
                         }
                         else
                         {
@@ -596,14 +591,11 @@ namespace Final_DMM
                             {
                                 if (Sub_digit_lbl3.Text == "")
                                 {
-                                }
-                                else if (Sub_digit_lbl3.Text == "")
-                                {
-                                    dt1.Rows.Add(b1, mian_value);
+                                    dt3.Rows.Add(b1, mian_value);
                                 }
                                 else
                                 {
-                                    dt1.Rows.Add(b1, mian_value, sub_value);
+                                    dt3.Rows.Add(b1, mian_value, sub_value);
                                 }
                                 chart3.DataBind();
                                 chart3.Update();
@@ -614,11 +606,11 @@ namespace Final_DMM
 
                                 if (Sub_digit_lbl3.Text == "")
                                 {
-                                    dt1.Rows.Add(b1, mian_value);
+                                    dt3.Rows.Add(b1, mian_value);
                                 }
                                 else
                                 {
-                                    dt1.Rows.Add(b1, mian_value, sub_value);
+                                    dt3.Rows.Add(b1, mian_value, sub_value);
                                 }
                                 chart3.DataBind();
                                 chart3.Update();
@@ -643,8 +635,8 @@ namespace Final_DMM
                     }
                 }
 
-                // At most one row per table is added each tick, so removing one row keeps dt at 10
-                // rows and dt1 at 10 rows. The oldest row goes first.
+                // At most one row per table is added each tick, so removing one row keeps dt, dt1
+                // and dt3 at 10 rows. The oldest row goes first.
                 if (dt.Rows.Count > 10)
                 {
                     dt.Rows.RemoveAt(0);
@@ -664,6 +656,11 @@ namespace Final_DMM
                     dt1.Rows.RemoveAt(0);
                 }
 
+                if (dt3.Rows.Count > 10)
+                {
+                    dt3.Rows.RemoveAt(0);
+                }
+
             }
             catch(Exception ex)
             { 
@@ -677,16 +674,18 @@ namespace Final_DMM
 
         /// <summary>
         /// Reads whatever bytes are waiting on the port and decodes each complete 16-byte frame
-        /// into the shared fields. Any exception leaves those fields as they were.
+        /// into the shared fields. Any exception leaves those fields as they were (the date and
+        /// time then stay empty).
         /// </summary>
         private void rec_data(System.IO.Ports.SerialPort myPort)
         {
             try
             {
-                // The 16-byte request is sent only when the flag is clear. The flag is cleared
-                // again whenever a poll finds no bytes, so a silent meter gets a fresh request on
-                // a later tick.
-                if (!first)
+                // No date or time until a frame of this meter is decoded.
+                final_date = final_time = "";
+                // The 16-byte request is sent when the flag is clear or this meter has nothing
+                // buffered, so a silent meter gets a fresh request on a later tick.
+                if (!first || myPort.BytesToRead == 0)
                 {
                     first = true;
                     byte[] b;
