@@ -752,21 +752,21 @@ namespace Final_DMM
             // 
             // dataGridViewTextBoxColumn1
             // 
-            this.dataGridViewTextBoxColumn1.FillWeight = 45F;
+            this.dataGridViewTextBoxColumn1.FillWeight = 35F;
             this.dataGridViewTextBoxColumn1.HeaderText = "Sr. No.";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn1.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn2
             // 
-            this.dataGridViewTextBoxColumn2.FillWeight = 80F;
+            this.dataGridViewTextBoxColumn2.FillWeight = 85F;
             this.dataGridViewTextBoxColumn2.HeaderText = "Date";
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             this.dataGridViewTextBoxColumn2.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn3
             // 
-            this.dataGridViewTextBoxColumn3.FillWeight = 60F;
+            this.dataGridViewTextBoxColumn3.FillWeight = 65F;
             this.dataGridViewTextBoxColumn3.HeaderText = "Time";
             this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
             this.dataGridViewTextBoxColumn3.ReadOnly = true;
@@ -787,14 +787,14 @@ namespace Final_DMM
             // 
             // dataGridViewTextBoxColumn6
             // 
-            this.dataGridViewTextBoxColumn6.FillWeight = 60F;
+            this.dataGridViewTextBoxColumn6.FillWeight = 55F;
             this.dataGridViewTextBoxColumn6.HeaderText = "Range";
             this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
             this.dataGridViewTextBoxColumn6.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn7
             // 
-            this.dataGridViewTextBoxColumn7.FillWeight = 45F;
+            this.dataGridViewTextBoxColumn7.FillWeight = 40F;
             this.dataGridViewTextBoxColumn7.HeaderText = "Resolution";
             this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
             this.dataGridViewTextBoxColumn7.ReadOnly = true;
@@ -1141,21 +1141,21 @@ namespace Final_DMM
             // 
             // dataGridViewTextBoxColumn8
             // 
-            this.dataGridViewTextBoxColumn8.FillWeight = 45F;
+            this.dataGridViewTextBoxColumn8.FillWeight = 35F;
             this.dataGridViewTextBoxColumn8.HeaderText = "Sr. No.";
             this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
             this.dataGridViewTextBoxColumn8.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn9
             // 
-            this.dataGridViewTextBoxColumn9.FillWeight = 80F;
+            this.dataGridViewTextBoxColumn9.FillWeight = 85F;
             this.dataGridViewTextBoxColumn9.HeaderText = "Date";
             this.dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
             this.dataGridViewTextBoxColumn9.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn10
             // 
-            this.dataGridViewTextBoxColumn10.FillWeight = 60F;
+            this.dataGridViewTextBoxColumn10.FillWeight = 65F;
             this.dataGridViewTextBoxColumn10.HeaderText = "Time";
             this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
             this.dataGridViewTextBoxColumn10.ReadOnly = true;
@@ -1176,14 +1176,14 @@ namespace Final_DMM
             // 
             // dataGridViewTextBoxColumn13
             // 
-            this.dataGridViewTextBoxColumn13.FillWeight = 60F;
+            this.dataGridViewTextBoxColumn13.FillWeight = 55F;
             this.dataGridViewTextBoxColumn13.HeaderText = "Range";
             this.dataGridViewTextBoxColumn13.Name = "dataGridViewTextBoxColumn13";
             this.dataGridViewTextBoxColumn13.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn14
             // 
-            this.dataGridViewTextBoxColumn14.FillWeight = 45F;
+            this.dataGridViewTextBoxColumn14.FillWeight = 40F;
             this.dataGridViewTextBoxColumn14.HeaderText = "Resolution";
             this.dataGridViewTextBoxColumn14.Name = "dataGridViewTextBoxColumn14";
             this.dataGridViewTextBoxColumn14.ReadOnly = true;
@@ -1433,21 +1433,21 @@ namespace Final_DMM
             // 
             // dataGridViewTextBoxColumn15
             // 
-            this.dataGridViewTextBoxColumn15.FillWeight = 45F;
+            this.dataGridViewTextBoxColumn15.FillWeight = 35F;
             this.dataGridViewTextBoxColumn15.HeaderText = "Sr. No.";
             this.dataGridViewTextBoxColumn15.Name = "dataGridViewTextBoxColumn15";
             this.dataGridViewTextBoxColumn15.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn16
             // 
-            this.dataGridViewTextBoxColumn16.FillWeight = 80F;
+            this.dataGridViewTextBoxColumn16.FillWeight = 85F;
             this.dataGridViewTextBoxColumn16.HeaderText = "Date";
             this.dataGridViewTextBoxColumn16.Name = "dataGridViewTextBoxColumn16";
             this.dataGridViewTextBoxColumn16.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn17
             // 
-            this.dataGridViewTextBoxColumn17.FillWeight = 60F;
+            this.dataGridViewTextBoxColumn17.FillWeight = 65F;
             this.dataGridViewTextBoxColumn17.HeaderText = "Time";
             this.dataGridViewTextBoxColumn17.Name = "dataGridViewTextBoxColumn17";
             this.dataGridViewTextBoxColumn17.ReadOnly = true;
@@ -1468,14 +1468,14 @@ namespace Final_DMM
             // 
             // dataGridViewTextBoxColumn20
             // 
-            this.dataGridViewTextBoxColumn20.FillWeight = 60F;
+            this.dataGridViewTextBoxColumn20.FillWeight = 55F;
             this.dataGridViewTextBoxColumn20.HeaderText = "Range";
             this.dataGridViewTextBoxColumn20.Name = "dataGridViewTextBoxColumn20";
             this.dataGridViewTextBoxColumn20.ReadOnly = true;
             // 
             // dataGridViewTextBoxColumn21
             // 
-            this.dataGridViewTextBoxColumn21.FillWeight = 45F;
+            this.dataGridViewTextBoxColumn21.FillWeight = 40F;
             this.dataGridViewTextBoxColumn21.HeaderText = "Resolution";
             this.dataGridViewTextBoxColumn21.Name = "dataGridViewTextBoxColumn21";
             this.dataGridViewTextBoxColumn21.ReadOnly = true;
