@@ -1717,19 +1717,20 @@ namespace Final_DMM
         private DataTable dt3 = new DataTable();
         private SeriesChartType c;
         private SeriesChartType c1;
-        private double min_value = 0;
-        private double max_value = 0;
-        private double avg_value = 0;
-        private double avg_valu1 = 0;
-        private double min_value1 = 0;
-        private double max_value1 = 0;
-        private double avg_value1 = 0;
-        private double avg_valu2 = 0;
-        private double min_value3 = 0;
-        private double max_value3 = 0;
-        private double avg_value3 = 0;
-        private double avg_valu3 = 0;
-        private long avg_count1 = 1;
-        private long avg_count3 = 1;
+        // Statistics, static like avg_count and first_time (Two_DMM.5.cs) that go with them.
+        static double min_value = 0;
+        static double max_value = 0;
+        static double avg_value = 0;
+        static double avg_valu1 = 0;
+        static double min_value1 = 0;
+        static double max_value1 = 0;
+        static double avg_value1 = 0;
+        static double avg_valu2 = 0;
+        static double min_value3 = 0;
+        static double max_value3 = 0;
+        static double avg_value3 = 0;
+        static double avg_valu3 = 0;
+        static long avg_count1 = 1;
+        static long avg_count3 = 1;
     }
 }
