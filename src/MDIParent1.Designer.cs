@@ -34,6 +34,7 @@ namespace Final_DMM
             this.metersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.noGoSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shortLoggingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.twoDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.Meters_Label = new System.Windows.Forms.ToolStripStatusLabel();
@@ -73,7 +74,8 @@ namespace Final_DMM
             // 
             this.metersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.noGoSettingsToolStripMenuItem,
-            this.shortLoggingToolStripMenuItem});
+            this.shortLoggingToolStripMenuItem,
+            this.twoDMMToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
             this.metersMenu.Text = "&Meters";
@@ -91,6 +93,12 @@ namespace Final_DMM
             this.shortLoggingToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.shortLoggingToolStripMenuItem.Text = "&Short Logging";
             this.shortLoggingToolStripMenuItem.Click += new System.EventHandler(this.shortLoggingToolStripMenuItem_Click);
+            // twoDMMToolStripMenuItem
+            // 
+            this.twoDMMToolStripMenuItem.Name = "twoDMMToolStripMenuItem";
+            this.twoDMMToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.twoDMMToolStripMenuItem.Text = "&Two DMM";
+            this.twoDMMToolStripMenuItem.Click += new System.EventHandler(this.twoDMMToolStripMenuItem_Click);
             // 
             // windowsMenu
             // 
@@ -142,6 +150,7 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem metersMenu;
         private System.Windows.Forms.ToolStripMenuItem noGoSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shortLoggingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem twoDMMToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel Meters_Label;

@@ -23,6 +23,8 @@ namespace Final_DMM.Tests
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         private static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
         public static readonly List<string> Seen = new List<string>();
+        private static string stuck = null;
+        private static Stopwatch unexpected = null;
 
         static Ui()
         {
@@ -43,6 +45,8 @@ namespace Final_DMM.Tests
         public static void Run(Action body)
         {
             Exception error = null;
+            if (stuck != null)
+                throw new TimeoutException(stuck);
             using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
                 work.Add(() =>
@@ -57,8 +61,12 @@ namespace Final_DMM.Tests
                         done.Set();
                     }
                 });
-                if (!done.Wait(TimeSpan.FromMinutes(4)))
-                    throw new TimeoutException("the UI thread did not finish the test");
+                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                {
+                    // Forms.Text is read off the UI thread only to name what it is stuck in.
+                    stuck = "the UI thread is stuck in an earlier test, with open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")) + " " + string.Join(" | ", Seen);
+                    throw new TimeoutException(stuck);
+                }
             }
             if (error != null)
                 throw new Exception(error.GetType().Name + ": " + error.Message, error);
@@ -205,11 +213,24 @@ namespace Final_DMM.Tests
         {
             Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
             if (modal == null)
+            {
+                unexpected = null;
                 return;
+            }
             lock (answers)
             {
                 if (answers.Count > 0 && answers.Peek()(modal))
                     answers.Dequeue();
+                else if (answers.Count == 0 && (unexpected = unexpected ?? Stopwatch.StartNew()).ElapsedMilliseconds > 5000)
+                {
+                    // A dialog no test asked for: noted and cancelled, so that the test fails
+                    // on what it checks instead of hanging.
+                    Seen.Add("unexpected " + modal.GetType().Name + ": " + (modal.GetType().Name == "MessageBoxForm" ? Get<string>(modal, "msgbox_text") : modal.Text));
+                    modal.DialogResult = DialogResult.Cancel;
+                    unexpected = null;
+                }
+                if (answers.Count > 0)
+                    unexpected = null;
             }
         }
     }
@@ -218,14 +239,10 @@ namespace Final_DMM.Tests
     public static class Meters
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-        private static string running = null;
 
-        /// <summary>Starts n meters; METERn lines as in stubs/meters.sh. Kept running while the next test asks the same.</summary>
+        /// <summary>Starts n fresh meters (a test may leave the last ones streaming); METERn lines as in stubs/meters.sh.</summary>
         public static void Start(int n, params string[] specs)
         {
-            string key = n + "|" + string.Join("|", specs);
-            if (running == key)
-                return;
             ProcessStartInfo psi = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "stubs", "meters.sh") + "\" start " + n);
             psi.UseShellExecute = false;
             for (int i = 0; i < specs.Length; i++)
@@ -235,7 +252,6 @@ namespace Final_DMM.Tests
                 p.WaitForExit();
                 Assert.Equal(0, p.ExitCode);
             }
-            running = key;
         }
     }
 }
