@@ -98,6 +98,14 @@ namespace Final_DMM
             nogo.Show();
         }
 
+        private void multipleDMMToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // With no meter found, the form's own connect() says so.
+            Multiple_DMM multiple = new Multiple_DMM(connected_port, Port_count);
+            multiple.MdiParent = this;
+            multiple.Show();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();

@@ -273,7 +273,7 @@ namespace Final_DMM
                         // The report fields are cleared so that the next session's file does not
                         // inherit them.
                         Report_Name[k].Text = "";
-                        Report_Date1[k].Text = Report_Datepik[i].Text;
+                        Report_Date1[k].Text = Report_Datepik[k].Text;
                        
                         Test_Purpose[k].Text = "";
                         File_details[k].Items.Add(lvi);

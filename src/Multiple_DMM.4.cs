@@ -3374,7 +3374,7 @@ namespace Final_DMM
                                         if (double.Parse(main_display) > 10500 && rel_key == "0")
                                         {
                                             ol[k] = true;
-                                            main_display = "105005";
+                                            main_display = "10505";
                                         }
                                         else
                                         {

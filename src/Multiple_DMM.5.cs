@@ -198,7 +198,7 @@ namespace Final_DMM
                         {
                             value = System.Double.Parse(dt1[i].Rows[0][6].ToString()) / 1000;
                         }
-                        else if (dt1[i].Rows[0][5].ToString() == "6 MOhm" || dt1[i].Rows[0][5].ToString() == "40 MOhm")
+                        else if (dt1[i].Rows[0][5].ToString() == "6 MOhm" || dt1[i].Rows[0][5].ToString() == "40 MOhm" || dt1[i].Rows[0][5].ToString() == "60 MOhm")
                         {
                             value = System.Double.Parse(dt1[i].Rows[0][6].ToString()) * 1000;
                         }
@@ -256,7 +256,7 @@ namespace Final_DMM
 
                     // Row 0's status column decides whether max and min start from its value. The
                     // FUSE and non-FUSE branches seed the same values.
-                    if (dt1[i].Rows[0][4].ToString().CompareTo("OL") != 0 || dt1[i].Rows[0][4].ToString().CompareTo("-OL") != 0)
+                    if (dt1[i].Rows[0][4].ToString().CompareTo("OL") != 0 && dt1[i].Rows[0][4].ToString().CompareTo("-OL") != 0)
                     {
                         if (dt1[i].Rows[0][4].ToString().CompareTo("   FUSE") != 0)
                         {
@@ -561,7 +561,7 @@ namespace Final_DMM
                             {
                                 value = System.Double.Parse(dt1[i].Rows[j][6].ToString()) / 1000;
                             }
-                            else if (dt1[i].Rows[j][5].ToString() == "6 MOhm" || dt1[i].Rows[j][5].ToString() == "40 MOhm")
+                            else if (dt1[i].Rows[j][5].ToString() == "6 MOhm" || dt1[i].Rows[j][5].ToString() == "40 MOhm" || dt1[i].Rows[j][5].ToString() == "60 MOhm")
                             {
                                 value = System.Double.Parse(dt1[i].Rows[j][6].ToString()) * 1000;
                             }

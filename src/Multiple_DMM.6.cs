@@ -20,6 +20,8 @@ namespace Final_DMM
     {
         private sealed partial class f
         {
+            public Multiple_DMM fk;
+            public int i;
             #region Export_PDF_
 
             /////////////////////////////Export PDF//////////////////////////

@@ -6,7 +6,7 @@ namespace Final_DMM
     using System.IO.Ports;
     using Microsoft.Win32;
 
-    public partial class Multiple_Graph_dmm : Form
+    public partial class Multiple_DMM : Form
     {
         private void Multiple_Graph_dmm_FormClosing(object sender, FormClosingEventArgs e)
         {
