@@ -119,11 +119,9 @@ namespace Final_DMM
                    
                     chart[i].SaveImage(st1 + @"\DMM\temp.jpg", a);
 
-                    // Image.FromFile keeps the file open until the image is disposed. The Dispose
-                    // after printing releases temp.jpg so the next print can overwrite it. If an
-                    // exception occurs before that, the file stays held until the image is
-                    // collected.
-                    img2 = System.Drawing.Image.FromFile(st1 + @"\DMM\temp.jpg",true);
+                    // The file is read through System.IO (whose paths Mono maps; GDI+'s own file
+                    // loading does not) into memory, so temp.jpg is not held while printing.
+                    img2 = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(st1 + @"\DMM\temp.jpg")));
 
                 }
                 else
@@ -235,7 +233,7 @@ namespace Final_DMM
                     // be held by an undisposed image.
                     chart[i].SaveImage(st1 + @"\DMM\temp.jpg", a);
 
-                    img2 = System.Drawing.Image.FromFile(st1 + @"\DMM\temp.jpg", true);
+                    img2 = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(st1 + @"\DMM\temp.jpg")));
 
                 }
                 else

@@ -228,6 +228,9 @@ namespace Final_DMM
                 id[i] = 1;
                 avg_count[i] = 1;
                 selected_file[i] = "";
+                // No NoGo condition until one is loaded (the print and PDF reports compare it with "").
+                if (Condion_[i] == null)
+                    Condion_[i] = "";
                 new_prim_range[i] = new_prim_fun[i] = old_scale_factor[i] = old_clamp_factor[i] = sec_clamp_reading[i] = old_prim_fun[i] = old_prim_range[i] = Unit_temp[i] = Max_Axial_Value[i] = "";
                 #endregion
 
@@ -518,7 +521,7 @@ namespace Final_DMM
                 this.nogo_panel[i].Controls.Add(this.Error_Nogo[i]);
                 this.nogo_panel[i].Location = new System.Drawing.Point(360, 150);
                 this.nogo_panel[i].Name = "nogo_panel" + i.ToString();
-                this.nogo_panel[i].Size = new System.Drawing.Size(420, 78);
+                this.nogo_panel[i].Size = new System.Drawing.Size(300, 78);
                 this.nogo_panel[i].Visible = false;
                 #endregion
 
@@ -533,9 +536,10 @@ namespace Final_DMM
                 this.Logo[i].Size = new System.Drawing.Size(200, 90);
                 this.Logo[i].SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                 this.Logo[i].TabStop = false;
-                // The logo is the first file in DMM\logo, the same file the PDF export uses.
+                // The logo is the first file in DMM\logo, the same file the PDF export uses (read
+                // through System.IO, whose backslash paths Mono maps).
                 if (Directory.Exists(app_data_path + "\\DMM\\logo\\") && Directory.GetFiles(app_data_path + "\\DMM\\logo\\").Length > 0)
-                    this.Logo[i].Image = System.Drawing.Image.FromFile(Directory.GetFiles(app_data_path + "\\DMM\\logo\\")[0]);
+                    this.Logo[i].Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(Directory.GetFiles(app_data_path + "\\DMM\\logo\\")[0])));
                 // 
                 // Report_name_label
                 // 
@@ -581,14 +585,13 @@ namespace Final_DMM
                 this.Report_Date[i].Name = "Form_Date" + i.ToString();
                 this.Report_Date[i].Visible = false;
                 // 
-                // Report_Datepik: gives the report date text; hidden
+                // Report_Datepik: gives the report date text; hidden once read (end of the loop)
                 // 
                 this.Report_Datepik[i] = new System.Windows.Forms.DateTimePicker();
                 this.Report_Datepik[i].Format = System.Windows.Forms.DateTimePickerFormat.Short;
                 this.Report_Datepik[i].Location = new System.Drawing.Point(590, 60);
                 this.Report_Datepik[i].Name = "Report_Datepik" + i.ToString();
                 this.Report_Datepik[i].Size = new System.Drawing.Size(180, 20);
-                this.Report_Datepik[i].Visible = false;
                 // 
                 // test_label
                 // 
@@ -892,8 +895,9 @@ namespace Final_DMM
                 this.Controls.Add(this.Group[i]);
                 #endregion
 
-                // The report date starts as the picker's text, as in X_Y_Graph.
+                // The report date starts as the picker's text, and the picker is hidden, as in X_Y_Graph.
                 Report_Date1[i].Text = Report_Datepik[i].Text;
+                Report_Datepik[i].Visible = false;
             }
             connect();
         }
