@@ -984,7 +984,9 @@ namespace Final_DMM
                             i++;
                     }
 
-                    while (i != spectrums.Length)
+                    // A scheduled stop reached by one frame leaves the rest of the read unhandled,
+                    // as the tick leaves a stopped meter unread.
+                    while (i != spectrums.Length && port3_flag_stop[k] == false)
                     {
                         byte[] data = new byte[18];
 

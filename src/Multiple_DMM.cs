@@ -399,11 +399,12 @@ namespace Final_DMM
                         for (int j = 0; j < file_names.Length; j++)
                         {
                             String[] tempSP;
-                            // Only the file name without directory and extension is parsed. It
+                            // Only the file name without directory (after the last '\' or, under
+                            // Mono, '/') and extension is parsed. It
                             // must have at least four space-separated parts: meter name, date,
                             // time and function. Example: "M1 01-02 10_15_30_AM DC_V.txt" gives
                             // time "10:15:30 AM".
-                            tempSP = file_names[j].Split('\\');
+                            tempSP = file_names[j].Split('\\', '/');
                             String file_name = tempSP[tempSP.Length - 1];
                             tempSP = file_name.Split('.');
                             file_name = tempSP[0];
