@@ -34,6 +34,7 @@ namespace Final_DMM
             this.metersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.noGoSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.multipleDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shortLoggingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.Meters_Label = new System.Windows.Forms.ToolStripStatusLabel();
@@ -73,7 +74,8 @@ namespace Final_DMM
             // 
             this.metersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.noGoSettingsToolStripMenuItem,
-            this.multipleDMMToolStripMenuItem});
+            this.multipleDMMToolStripMenuItem,
+            this.shortLoggingToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
             this.metersMenu.Text = "&Meters";
@@ -91,6 +93,13 @@ namespace Final_DMM
             this.multipleDMMToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.multipleDMMToolStripMenuItem.Text = "M&ultiple DMM";
             this.multipleDMMToolStripMenuItem.Click += new System.EventHandler(this.multipleDMMToolStripMenuItem_Click);
+            // 
+            // shortLoggingToolStripMenuItem
+            // 
+            this.shortLoggingToolStripMenuItem.Name = "shortLoggingToolStripMenuItem";
+            this.shortLoggingToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.shortLoggingToolStripMenuItem.Text = "&Short Logging";
+            this.shortLoggingToolStripMenuItem.Click += new System.EventHandler(this.shortLoggingToolStripMenuItem_Click);
             // 
             // windowsMenu
             // 
@@ -142,6 +151,7 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem metersMenu;
         private System.Windows.Forms.ToolStripMenuItem noGoSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem multipleDMMToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shortLoggingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel Meters_Label;
