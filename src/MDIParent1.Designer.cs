@@ -33,6 +33,7 @@ namespace Final_DMM
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.metersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.noGoSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.multipleDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shortLoggingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.twoDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -75,7 +76,8 @@ namespace Final_DMM
             this.metersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.noGoSettingsToolStripMenuItem,
             this.shortLoggingToolStripMenuItem,
-            this.twoDMMToolStripMenuItem});
+            this.twoDMMToolStripMenuItem,
+            this.multipleDMMToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
             this.metersMenu.Text = "&Meters";
@@ -86,6 +88,13 @@ namespace Final_DMM
             this.noGoSettingsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.noGoSettingsToolStripMenuItem.Text = "&NoGo Settings";
             this.noGoSettingsToolStripMenuItem.Click += new System.EventHandler(this.noGoSettingsToolStripMenuItem_Click);
+            // 
+            // multipleDMMToolStripMenuItem
+            // 
+            this.multipleDMMToolStripMenuItem.Name = "multipleDMMToolStripMenuItem";
+            this.multipleDMMToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.multipleDMMToolStripMenuItem.Text = "M&ultiple DMM";
+            this.multipleDMMToolStripMenuItem.Click += new System.EventHandler(this.multipleDMMToolStripMenuItem_Click);
             // 
             // shortLoggingToolStripMenuItem
             // 
@@ -149,6 +158,7 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem metersMenu;
         private System.Windows.Forms.ToolStripMenuItem noGoSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem multipleDMMToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shortLoggingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem twoDMMToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
