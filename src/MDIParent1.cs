@@ -98,6 +98,19 @@ namespace Final_DMM
             nogo.Show();
         }
 
+        /// <summary>
+        /// X_Y_Graph finds the meters itself and, with more than two, asks for the X and Y meter;
+        /// cancelling that closes it before it is shown.
+        /// </summary>
+        private void xYGraphToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            X_Y_Graph xy = new X_Y_Graph();
+            if (xy.IsDisposed)
+                return;
+            xy.MdiParent = this;
+            xy.Show();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();

@@ -370,11 +370,8 @@ namespace Final_DMM
             this.File_details.TabStop = false;
             this.File_details.UseCompatibleStateImageBehavior = false;
             this.File_details.View = System.Windows.Forms.View.Details;
-            // Empty handler. Selecting a row does not load a file.
-            this.File_details.SelectedIndexChanged += new System.EventHandler((object sender1, System.EventArgs args) =>
-            {
-
-            });
+            // Selecting a row loads that file.
+            this.File_details.SelectedIndexChanged += new System.EventHandler(this.Goto_DetailsList);
             this.columnHeader1.Text = "Sr. No.";
             this.columnHeader1.Width = 45;
             this.columnHeader2.Text = "File Name";
@@ -429,9 +426,10 @@ namespace Final_DMM
                             string[] sourcepath = filename.Split('\\');
                             try
                             {
-                                // The destination subfolder is not created here. Any copy failure,
-                                // such as a missing folder or an existing target, is swallowed and
-                                // the loop moves on to the next file.
+                                // The destination subfolder is created first. Any copy failure,
+                                // such as an existing target, is swallowed and the loop moves on
+                                // to the next file.
+                                Directory.CreateDirectory(folderpath + "\\DMM\\X_Y_Recorder\\");
                                 File.Copy(filename, folderpath + "\\DMM\\X_Y_Recorder\\" + sourcepath[sourcepath.Length - 1]);
                             }
                             catch (Exception)
@@ -507,7 +505,7 @@ namespace Final_DMM
                             + File_details.CheckedItems[0].SubItems[3].Text + ".xml";
                         // This path uses the folderPath field rather than the TempData_M1 folder
                         // used above.
-                        string filename = folderPath + name;
+                        string filename = folderPath + "\\" + name;
                         if (File.Exists(filename) )
                         {
                             File.Delete(filename);
@@ -1269,7 +1267,7 @@ namespace Final_DMM
                         // The list row matches the four visible columns: prefix, function, time
                         // and count. The delete and save handlers rebuild the file name from these
                         // same fields.
-                        string[] loggerRow2 = { "File", first_function_name[0].Replace(' ', '_'), final_time, (id - 1).ToString(), null };
+                        string[] loggerRow2 = { "File", first_function_name[meter1].Replace(' ', '_'), final_time, (id - 1).ToString(), null };
                         ListViewItem newloggeritem = new ListViewItem(loggerRow2);
                         File_details.Items.Add(newloggeritem);
                         File_details.Update();
@@ -1281,13 +1279,13 @@ namespace Final_DMM
                         // handlers.
                         if (tokens.Length > 1)
                         {
-                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
-                            selected_file = loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            selected_file = loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
                         }
                         else
                         {
-                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
-                            selected_file = loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            selected_file = loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
                         }
                         // Writes data and schema. The XML is then reopened to append the report
                         // fields.
@@ -1309,10 +1307,10 @@ namespace Final_DMM
                         doc.DocumentElement.ChildNodes[count_child12 - 1].AppendChild(myXmlElement13);
                         doc.Save(path);
                         total_readings.Text = (id - 1).ToString();
-                        // Stop time comes from the first port's display labels, not the last table
+                        // Stop time comes from the X meter's display labels, not the last table
                         // row. Any parse failure lands in the catch after the file has already
                         // been saved.
-                        DateTime date_time_report1 = DateTime.Parse(Date_value[0].Text + " " + Time_value[0].Text.ToString());
+                        DateTime date_time_report1 = DateTime.Parse(Date_value[meter1].Text + " " + Time_value[meter1].Text.ToString());
                         stop_time.Text = date_time_report1.ToString();
                         // Reset here so that a second Disconnect without a new session does not
                         // save again.

@@ -630,11 +630,11 @@ namespace Final_DMM
                                     {
                                         // The first row records the starting function, start time
                                         // and the codes that later change checks compare against.
-                                        // Only meter 0 writes the start time.
+                                        // Only the X meter writes the start time.
                                         if (first_time[k] == false)
                                         {
                                             first_function_name[k] = Prim_Fun;
-                                            if (k == 0)
+                                            if (k == meter1)
                                             {
                                                 start_time.Text = s.ToString();
                                             }

@@ -410,11 +410,12 @@ namespace Final_DMM
                         file_names = Directory.GetFiles(folderPath);
                         for (int ic = 0; ic < file_names.Length; ic++)
                         {
-                            // File names are read as space-separated fields. The third field is
-                            // split on '_' into four pieces and shown as "a:b:c d", for example
-                            // "10_20_30_AM" becomes "10:20:30 AM". A name with fewer fields
-                            // throws, and the files after it are not listed.
-                            string[] file_name = file_names[ic].Split('\\');
+                            // The name follows the last '\' or '/' (Mono gives '/' here). File
+                            // names are read as space-separated fields. The third field is
+                            // split on '_' and shown as "a:b:c d", for example "10_20_30_AM"
+                            // becomes "10:20:30 AM", or "10_20_30" (24-hour clock) "10:20:30". A
+                            // name with fewer fields throws, and the files after it are not listed.
+                            string[] file_name = file_names[ic].Split('\\', '/');
                             string file = file_name[file_name.Length - 1].ToString();
                             string[] subitems = file.Split('.');
                             string[] subitems1 = subitems[0].Split(' ');
@@ -425,7 +426,7 @@ namespace Final_DMM
                             sub_final[1] = subitems1[1].ToString();
                             sub_final[3] = subitems1[3].ToString();
                             string[] subitems11 = subitems1[2].Split('_');
-                            sub_final[2] = subitems11[0].ToString() + ":" + subitems11[1].ToString() + ":" + subitems11[2].ToString() + " " + subitems11[3].ToString();
+                            sub_final[2] = subitems11[0].ToString() + ":" + subitems11[1].ToString() + ":" + subitems11[2].ToString() + (subitems11.Length > 3 ? " " + subitems11[3].ToString() : "");
                             ListViewItem pitem = new ListViewItem(sub_final);
                             File_details.Items.Add(pitem);
                         }
@@ -542,8 +543,8 @@ namespace Final_DMM
                     // The id is reset and both meter tables are emptied after the first reads, so
                     // logging starts from the first timer tick.
                     id = 1;
-                    dt2[0].Rows.Clear();
-                    dt2[1].Rows.Clear();
+                    dt2[meter1].Rows.Clear();
+                    dt2[meter2].Rows.Clear();
                 }
                 catch (Exception kl) { }
             }
