@@ -969,7 +969,7 @@ namespace Final_DMM
                 for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                 {
                     DataGridViewRow row = new DataGridViewRow();
-                    row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                    row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                     // The array is sized to all columns but filled only up to the number of
                     // visible ones. The trailing entries stay null and are ignored because the
                     // copy grid has fewer columns.
@@ -1003,7 +1003,7 @@ namespace Final_DMM
                     // The chart is written to a fixed temp file and reloaded. The same file is
                     // reused by the other print handlers.
                     chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                    img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                    img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                 }
                 else
                 {
@@ -1018,8 +1018,9 @@ namespace Final_DMM
                     stop_time.Text, total_readings.Text, Min_value1.Text, Max_Value1.Text, Avg_value1.Text, Test_Purpose.Text,
                     Report_Date1.Text, Report_Name.Text, img, "", "", "");
                 dgp.print();
-                // Disposing the loaded image releases the lock Image.FromFile holds on temp.jpg,
-                // so the next print can overwrite it.
+                // The image is read from a copy of temp.jpg's bytes (Mono's Image.FromFile cannot
+                // open a path with '\'), so the file is not held and the next print can
+                // overwrite it. Disposing frees the image.
                 if (img != null)
                     img.Dispose();
             });
@@ -1928,7 +1929,7 @@ namespace Final_DMM
                         for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                         {
                             DataGridViewRow row = new DataGridViewRow();
-                            row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                            row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                             string[] row1 = new string[Table_Data.Columns.Count];
                             j = 0;
                             col_cnt = 0;
@@ -1946,7 +1947,7 @@ namespace Final_DMM
                         ChartImageFormat imageFormat = ChartImageFormat.Jpeg;
                         string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                        Image img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                        Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                         Bitmap original = new Bitmap(Logo.Image);
                         string s = "";
                         s = ("Start Time:-" + start_time.Text + "   Total Readings:-" + total_readings.Text + "\nStop Time:-" + stop_time.Text + "\nMin:-" + Min_value1.Text + " Max:-" + Max_Value1.Text + "Avg:-" + Avg_value1.Text + "\nTest Purpose:-" + Test_Purpose.Text);
@@ -2612,7 +2613,7 @@ namespace Final_DMM
                     for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                     {
                         DataGridViewRow row = new DataGridViewRow();
-                        row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                        row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                         string[] row1 = new string[Table_Data.Columns.Count];
                         j = 0;
                         col_cnt = 0;
@@ -2637,7 +2638,7 @@ namespace Final_DMM
                         ChartImageFormat imageFormat = ChartImageFormat.Jpeg;
                         string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                        img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                        img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                     }
                     else
                     {
@@ -2691,7 +2692,7 @@ namespace Final_DMM
                     for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                     {
                         DataGridViewRow row = new DataGridViewRow();
-                        row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                        row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                         string[] row1 = new string[Table_Data.Columns.Count];
                         j = 0;
                         col_cnt = 0;
@@ -2716,7 +2717,7 @@ namespace Final_DMM
                         ChartImageFormat imageFormat = ChartImageFormat.Jpeg;
                         string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                        img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                        img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                     }
                     else
                     {
