@@ -886,9 +886,8 @@ namespace Final_DMM
                         string logo_image = logo_files[0];
                         File.Copy(logo_image, app_data_path + "\\DMM\\\\logo\\logo" + Path.GetExtension(logo_image));
                         logo_files = Directory.GetFiles(app_data_path + "\\DMM\\\\logo\\");
-                        // The path is fixed to logo.jpg whatever extension was copied. A .png seed
-                        // leaves the picture box pointing at a file that does not exist.
-                        Logo.ImageLocation = app_data_path + "\\DMM\\\\logo\\logo.jpg";
+                        // The picture box shows the copied logo, whatever its extension.
+                        Logo.ImageLocation = logo_files[0];
                     }
                     catch (Exception ex)
                     {
@@ -908,7 +907,8 @@ namespace Final_DMM
             {
                 try
                 {
-                    { Logo.ImageLocation = app_data_path + "\\DMM\\\\logo\\logo.jpg"; }
+                    // The logo folder holds one image, logo.jpg or logo.png as it was chosen.
+                    { Logo.ImageLocation = Directory.GetFiles(app_data_path + "\\DMM\\\\logo\\")[0]; }
 
                 }
                 catch (Exception ex)
