@@ -33,6 +33,8 @@ namespace Final_DMM
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.metersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.noGoSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shortLoggingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.twoDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.xYGraphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -73,6 +75,8 @@ namespace Final_DMM
             // 
             this.metersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.noGoSettingsToolStripMenuItem,
+            this.shortLoggingToolStripMenuItem,
+            this.twoDMMToolStripMenuItem,
             this.xYGraphToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
@@ -84,6 +88,19 @@ namespace Final_DMM
             this.noGoSettingsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.noGoSettingsToolStripMenuItem.Text = "&NoGo Settings";
             this.noGoSettingsToolStripMenuItem.Click += new System.EventHandler(this.noGoSettingsToolStripMenuItem_Click);
+            // 
+            // shortLoggingToolStripMenuItem
+            // 
+            this.shortLoggingToolStripMenuItem.Name = "shortLoggingToolStripMenuItem";
+            this.shortLoggingToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.shortLoggingToolStripMenuItem.Text = "&Short Logging";
+            this.shortLoggingToolStripMenuItem.Click += new System.EventHandler(this.shortLoggingToolStripMenuItem_Click);
+            // twoDMMToolStripMenuItem
+            // 
+            this.twoDMMToolStripMenuItem.Name = "twoDMMToolStripMenuItem";
+            this.twoDMMToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.twoDMMToolStripMenuItem.Text = "&Two DMM";
+            this.twoDMMToolStripMenuItem.Click += new System.EventHandler(this.twoDMMToolStripMenuItem_Click);
             // 
             // xYGraphToolStripMenuItem
             // 
@@ -141,6 +158,8 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem metersMenu;
         private System.Windows.Forms.ToolStripMenuItem noGoSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shortLoggingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem twoDMMToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem xYGraphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
         private System.Windows.Forms.StatusStrip statusStrip;

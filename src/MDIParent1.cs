@@ -98,6 +98,25 @@ namespace Final_DMM
             nogo.Show();
         }
 
+        private void shortLoggingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Short_Logging_Form f = new Short_Logging_Form();
+            f.MdiParent = this;
+            f.Show();
+        }
+
+        private void twoDMMToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Port_count == 0)
+            {
+                MessageBox.Show("No Meter Found!");
+                return;
+            }
+            Two_DMM two = new Two_DMM(connected_port, Port_count);
+            two.MdiParent = this;
+            two.Show();
+        }
+
         /// <summary>
         /// X_Y_Graph finds the meters itself and, with more than two, asks for the X and Y meter;
         /// cancelling that closes it before it is shown.
