@@ -45,6 +45,8 @@ namespace Final_DMM.Tests
                 finally
                 {
                     xy.Close();
+                    if (Directory.Exists(Path.Combine(Path.GetTempPath(), "xy_tests")))
+                        Directory.Delete(Path.Combine(Path.GetTempPath(), "xy_tests"), true);
                 }
             });
         }
@@ -58,7 +60,7 @@ namespace Final_DMM.Tests
         /// <summary>A path in a new folder of its own (file dialogs open in the last folder used).</summary>
         private static string Scratch(string name)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "xy_" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "xy_tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             return Path.Combine(folder, name);
         }
