@@ -36,6 +36,7 @@ namespace Final_DMM
             this.multipleDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shortLoggingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.twoDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.xYGraphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.Meters_Label = new System.Windows.Forms.ToolStripStatusLabel();
@@ -77,7 +78,8 @@ namespace Final_DMM
             this.noGoSettingsToolStripMenuItem,
             this.shortLoggingToolStripMenuItem,
             this.twoDMMToolStripMenuItem,
-            this.multipleDMMToolStripMenuItem});
+            this.multipleDMMToolStripMenuItem,
+            this.xYGraphToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
             this.metersMenu.Text = "&Meters";
@@ -108,6 +110,13 @@ namespace Final_DMM
             this.twoDMMToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.twoDMMToolStripMenuItem.Text = "&Two DMM";
             this.twoDMMToolStripMenuItem.Click += new System.EventHandler(this.twoDMMToolStripMenuItem_Click);
+            // 
+            // xYGraphToolStripMenuItem
+            // 
+            this.xYGraphToolStripMenuItem.Name = "xYGraphToolStripMenuItem";
+            this.xYGraphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.xYGraphToolStripMenuItem.Text = "&X-Y Graph";
+            this.xYGraphToolStripMenuItem.Click += new System.EventHandler(this.xYGraphToolStripMenuItem_Click);
             // 
             // windowsMenu
             // 
@@ -161,6 +170,7 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem multipleDMMToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shortLoggingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem twoDMMToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem xYGraphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel Meters_Label;

@@ -370,11 +370,8 @@ namespace Final_DMM
             this.File_details.TabStop = false;
             this.File_details.UseCompatibleStateImageBehavior = false;
             this.File_details.View = System.Windows.Forms.View.Details;
-            // Empty handler. Selecting a row does not load a file.
-            this.File_details.SelectedIndexChanged += new System.EventHandler((object sender1, System.EventArgs args) =>
-            {
-
-            });
+            // Selecting a row loads that file.
+            this.File_details.SelectedIndexChanged += new System.EventHandler(this.Goto_DetailsList);
             this.columnHeader1.Text = "Sr. No.";
             this.columnHeader1.Width = 45;
             this.columnHeader2.Text = "File Name";
@@ -429,9 +426,10 @@ namespace Final_DMM
                             string[] sourcepath = filename.Split('\\');
                             try
                             {
-                                // The destination subfolder is not created here. Any copy failure,
-                                // such as a missing folder or an existing target, is swallowed and
-                                // the loop moves on to the next file.
+                                // The destination subfolder is created first. Any copy failure,
+                                // such as an existing target, is swallowed and the loop moves on
+                                // to the next file.
+                                Directory.CreateDirectory(folderpath + "\\DMM\\X_Y_Recorder\\");
                                 File.Copy(filename, folderpath + "\\DMM\\X_Y_Recorder\\" + sourcepath[sourcepath.Length - 1]);
                             }
                             catch (Exception)
@@ -507,7 +505,7 @@ namespace Final_DMM
                             + File_details.CheckedItems[0].SubItems[3].Text + ".xml";
                         // This path uses the folderPath field rather than the TempData_M1 folder
                         // used above.
-                        string filename = folderPath + name;
+                        string filename = folderPath + "\\" + name;
                         if (File.Exists(filename) )
                         {
                             File.Delete(filename);
@@ -888,9 +886,8 @@ namespace Final_DMM
                         string logo_image = logo_files[0];
                         File.Copy(logo_image, app_data_path + "\\DMM\\\\logo\\logo" + Path.GetExtension(logo_image));
                         logo_files = Directory.GetFiles(app_data_path + "\\DMM\\\\logo\\");
-                        // The path is fixed to logo.jpg whatever extension was copied. A .png seed
-                        // leaves the picture box pointing at a file that does not exist.
-                        Logo.ImageLocation = app_data_path + "\\DMM\\\\logo\\logo.jpg";
+                        // The picture box shows the copied logo, whatever its extension.
+                        Logo.ImageLocation = logo_files[0];
                     }
                     catch (Exception ex)
                     {
@@ -910,7 +907,8 @@ namespace Final_DMM
             {
                 try
                 {
-                    { Logo.ImageLocation = app_data_path + "\\DMM\\\\logo\\logo.jpg"; }
+                    // The logo folder holds one image, logo.jpg or logo.png as it was chosen.
+                    { Logo.ImageLocation = Directory.GetFiles(app_data_path + "\\DMM\\\\logo\\")[0]; }
 
                 }
                 catch (Exception ex)
@@ -971,7 +969,7 @@ namespace Final_DMM
                 for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                 {
                     DataGridViewRow row = new DataGridViewRow();
-                    row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                    row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                     // The array is sized to all columns but filled only up to the number of
                     // visible ones. The trailing entries stay null and are ignored because the
                     // copy grid has fewer columns.
@@ -1005,7 +1003,7 @@ namespace Final_DMM
                     // The chart is written to a fixed temp file and reloaded. The same file is
                     // reused by the other print handlers.
                     chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                    img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                    img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                 }
                 else
                 {
@@ -1020,8 +1018,9 @@ namespace Final_DMM
                     stop_time.Text, total_readings.Text, Min_value1.Text, Max_Value1.Text, Avg_value1.Text, Test_Purpose.Text,
                     Report_Date1.Text, Report_Name.Text, img, "", "", "");
                 dgp.print();
-                // Disposing the loaded image releases the lock Image.FromFile holds on temp.jpg,
-                // so the next print can overwrite it.
+                // The image is read from a copy of temp.jpg's bytes (Mono's Image.FromFile cannot
+                // open a path with '\'), so the file is not held and the next print can
+                // overwrite it. Disposing frees the image.
                 if (img != null)
                     img.Dispose();
             });
@@ -1269,7 +1268,7 @@ namespace Final_DMM
                         // The list row matches the four visible columns: prefix, function, time
                         // and count. The delete and save handlers rebuild the file name from these
                         // same fields.
-                        string[] loggerRow2 = { "File", first_function_name[0].Replace(' ', '_'), final_time, (id - 1).ToString(), null };
+                        string[] loggerRow2 = { "File", first_function_name[meter1].Replace(' ', '_'), final_time, (id - 1).ToString(), null };
                         ListViewItem newloggeritem = new ListViewItem(loggerRow2);
                         File_details.Items.Add(newloggeritem);
                         File_details.Update();
@@ -1281,13 +1280,13 @@ namespace Final_DMM
                         // handlers.
                         if (tokens.Length > 1)
                         {
-                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
-                            selected_file = loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            selected_file = loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
                         }
                         else
                         {
-                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
-                            selected_file = loggerRow2[0] + " " + first_function_name[0].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            path = folderPath1 + "\\DMM\\TempData_M1\\" + loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
+                            selected_file = loggerRow2[0] + " " + first_function_name[meter1].Replace(' ', '_') + " " + final_time.Replace(':', '_') + " " + (id - 1).ToString() + ".xml";
                         }
                         // Writes data and schema. The XML is then reopened to append the report
                         // fields.
@@ -1309,10 +1308,10 @@ namespace Final_DMM
                         doc.DocumentElement.ChildNodes[count_child12 - 1].AppendChild(myXmlElement13);
                         doc.Save(path);
                         total_readings.Text = (id - 1).ToString();
-                        // Stop time comes from the first port's display labels, not the last table
+                        // Stop time comes from the X meter's display labels, not the last table
                         // row. Any parse failure lands in the catch after the file has already
                         // been saved.
-                        DateTime date_time_report1 = DateTime.Parse(Date_value[0].Text + " " + Time_value[0].Text.ToString());
+                        DateTime date_time_report1 = DateTime.Parse(Date_value[meter1].Text + " " + Time_value[meter1].Text.ToString());
                         stop_time.Text = date_time_report1.ToString();
                         // Reset here so that a second Disconnect without a new session does not
                         // save again.
@@ -1930,7 +1929,7 @@ namespace Final_DMM
                         for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                         {
                             DataGridViewRow row = new DataGridViewRow();
-                            row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                            row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                             string[] row1 = new string[Table_Data.Columns.Count];
                             j = 0;
                             col_cnt = 0;
@@ -1948,7 +1947,7 @@ namespace Final_DMM
                         ChartImageFormat imageFormat = ChartImageFormat.Jpeg;
                         string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                        Image img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                        Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                         Bitmap original = new Bitmap(Logo.Image);
                         string s = "";
                         s = ("Start Time:-" + start_time.Text + "   Total Readings:-" + total_readings.Text + "\nStop Time:-" + stop_time.Text + "\nMin:-" + Min_value1.Text + " Max:-" + Max_Value1.Text + "Avg:-" + Avg_value1.Text + "\nTest Purpose:-" + Test_Purpose.Text);
@@ -2614,7 +2613,7 @@ namespace Final_DMM
                     for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                     {
                         DataGridViewRow row = new DataGridViewRow();
-                        row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                        row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                         string[] row1 = new string[Table_Data.Columns.Count];
                         j = 0;
                         col_cnt = 0;
@@ -2639,7 +2638,7 @@ namespace Final_DMM
                         ChartImageFormat imageFormat = ChartImageFormat.Jpeg;
                         string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                        img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                        img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                     }
                     else
                     {
@@ -2693,7 +2692,7 @@ namespace Final_DMM
                     for (i1 = 0; i1 < Table_Data.Rows.Count; i1++)
                     {
                         DataGridViewRow row = new DataGridViewRow();
-                        row.HeaderCell = Table_Data.Rows[i1].HeaderCell;
+                        row.HeaderCell = (DataGridViewRowHeaderCell)Table_Data.Rows[i1].HeaderCell.Clone();
                         string[] row1 = new string[Table_Data.Columns.Count];
                         j = 0;
                         col_cnt = 0;
@@ -2718,7 +2717,7 @@ namespace Final_DMM
                         ChartImageFormat imageFormat = ChartImageFormat.Jpeg;
                         string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
-                        img = Image.FromFile(folderPath1 + "\\DMM\\temp.jpg", true);
+                        img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
                     }
                     else
                     {
