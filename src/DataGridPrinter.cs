@@ -143,6 +143,19 @@ namespace Final_DMM
             ExceptionClass.LogInformation("Print end");
         }
 
+        /// <summary>
+        /// The page's printable area. Mono reads none from the printer and leaves it empty; the
+        /// paper's size stands for it there.
+        /// </summary>
+        private RectangleF PrintableArea
+        {
+            get
+            {
+                RectangleF area = pd.DefaultPageSettings.PrintableArea;
+                return area.Width > 0 ? area : new RectangleF(0, 0, pd.DefaultPageSettings.PaperSize.Width, pd.DefaultPageSettings.PaperSize.Height);
+            }
+        }
+
         void pd_BeginPrint(object sender, PrintEventArgs e)
         {
             try
@@ -155,7 +168,7 @@ namespace Final_DMM
            
             pages = new Dictionary<int, pageDetails>();
             // for divding switching column dynamically....
-            int width = Convert.ToInt32(pd.DefaultPageSettings.PrintableArea.Width)-40;
+            int width = Convert.ToInt32(PrintableArea.Width)-40;
 
             int currentWidth = 0;
             int columns = 0;
@@ -276,7 +289,7 @@ namespace Final_DMM
                             if (!firstPage)
                             {
                               
-                                 c = Convert.ToInt32(pd.DefaultPageSettings.PrintableArea.Height - titleHeight) - 170 - 30;
+                                 c = Convert.ToInt32(PrintableArea.Height - titleHeight) - 170 - 30;
                                  DataGridPrinter.MaximumHeightObtained = false;
                             }
                             else
@@ -287,7 +300,7 @@ namespace Final_DMM
                                 if (!DataGridPrinter.MaximumHeightObtained)
                                 {
                                    
-                                    c = Convert.ToInt32(pd.DefaultPageSettings.PrintableArea.Height) - 200;
+                                    c = Convert.ToInt32(PrintableArea.Height) - 200;
                                     DataGridPrinter.newmaxheightvalue = c;
                                 }
                                 else
