@@ -25,9 +25,14 @@ namespace Final_DMM.Tests
         public static readonly List<string> Seen = new List<string>();
         private static string stuck = null;
         private static Stopwatch unexpected = null;
+        private static Form last_modal = null;
+        private static Stopwatch shown = Stopwatch.StartNew();
 
         static Ui()
         {
+            // Mono's file dialogs start in the desktop folder and refuse to save while it is
+            // missing, as it is on a fresh machine.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Thread t = new Thread(() =>
             {
                 System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 150 };
@@ -64,7 +69,7 @@ namespace Final_DMM.Tests
                 if (!done.Wait(TimeSpan.FromMinutes(2)))
                 {
                     // Forms.Text is read off the UI thread only to name what it is stuck in.
-                    stuck = "the UI thread is stuck in an earlier test, with open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")) + " " + string.Join(" | ", Seen);
+                    stuck = "the UI thread is stuck in an earlier test, with open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'" + (f.GetType().Name == "MessageBoxForm" ? " " + Get<string>(f, "msgbox_text") : ""))) + " " + string.Join(" | ", Seen);
                     throw new TimeoutException(stuck);
                 }
             }
@@ -184,9 +189,13 @@ namespace Final_DMM.Tests
                     f.DialogResult = DialogResult.Cancel;
                 else if (dialog is FileDialog)
                 {
+                    // Mono's file dialog hangs when answered while it still reads the folder;
+                    // the click is posted, so that what it opens (a message box) is answered too.
+                    if (shown.ElapsedMilliseconds < 1000)
+                        return false;
                     answer(dialog);
                     Get<ComboBox>(dialog, "fileNameComboBox").Text = ((FileDialog)(object)dialog).FileName;
-                    Get<Button>(dialog, "openSaveButton").PerformClick();
+                    f.BeginInvoke((Action)(() => Get<Button>(dialog, "openSaveButton").PerformClick()));
                 }
                 else
                 {
@@ -216,6 +225,11 @@ namespace Final_DMM.Tests
             {
                 unexpected = null;
                 return;
+            }
+            if (modal != last_modal)
+            {
+                last_modal = modal;
+                shown.Restart();
             }
             lock (answers)
             {
