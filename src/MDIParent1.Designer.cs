@@ -33,6 +33,7 @@ namespace Final_DMM
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.metersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.noGoSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.singleMeterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.Meters_Label = new System.Windows.Forms.ToolStripStatusLabel();
@@ -71,7 +72,8 @@ namespace Final_DMM
             // metersMenu
             // 
             this.metersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.noGoSettingsToolStripMenuItem});
+            this.noGoSettingsToolStripMenuItem,
+            this.singleMeterToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
             this.metersMenu.Text = "&Meters";
@@ -82,6 +84,13 @@ namespace Final_DMM
             this.noGoSettingsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.noGoSettingsToolStripMenuItem.Text = "&NoGo Settings";
             this.noGoSettingsToolStripMenuItem.Click += new System.EventHandler(this.noGoSettingsToolStripMenuItem_Click);
+            // 
+            // singleMeterToolStripMenuItem
+            // 
+            this.singleMeterToolStripMenuItem.Name = "singleMeterToolStripMenuItem";
+            this.singleMeterToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.singleMeterToolStripMenuItem.Text = "&Single Meter";
+            this.singleMeterToolStripMenuItem.Click += new System.EventHandler(this.singleMeterToolStripMenuItem_Click);
             // 
             // windowsMenu
             // 
@@ -132,6 +141,7 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem metersMenu;
         private System.Windows.Forms.ToolStripMenuItem noGoSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem singleMeterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel Meters_Label;

@@ -98,6 +98,17 @@ namespace Final_DMM
             nogo.Show();
         }
 
+        /// <summary>
+        /// Opens the single-meter logger on the first meter found, titled "DMM 1". With no meter
+        /// it opens all the same, to view the saved sessions.
+        /// </summary>
+        private void singleMeterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Form1 single = new Form1(connected_port, Port_count, 0);
+            single.MdiParent = this;
+            single.Show();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
