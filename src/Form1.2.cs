@@ -240,7 +240,7 @@ namespace Final_DMM
                         maxrange = 0;
                         if (Time1.Text.CompareTo("") == 0)
                         {
-                            dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[2].Value.ToString();
+                            Time1.Text = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[2].Value.ToString();
                         }
                         // id is the number the next row will get, and a restart sets it to 1. id >
                         // 1 means at least one row was stored, so the finished session is saved
@@ -2216,7 +2216,7 @@ namespace Final_DMM
                                             }
                                             else
                                             {
-                                                if (flag_sub_data.CompareTo("0") == 1)
+                                                if (flag_sub_data.CompareTo("0") == 0)
                                                 {
                                                     sub_digit_lbl.Text = "";
 

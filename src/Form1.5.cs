@@ -763,14 +763,14 @@ namespace Final_DMM
                         // The loop runs over grid rows but reads dt rows; the grid's extra
                         // new-row, if present, indexes past dt and throws into the catch after all
                         // real rows are done.
-                        if (dt.Rows[j][11].ToString().CompareTo("") != 0)
+                        if (dt.Rows[j][10].ToString().CompareTo("") != 0)
                         {
                             NoGo_Panel.Visible = true;
                             dataGridView1.Rows[j].DefaultCellStyle.BackColor = Color.Khaki;
 
-                            NoGo_Condition.Text = dt.Rows[j][11].ToString();
-                            First_Value_Nogo.Text = dt.Rows[j][12].ToString();
-                            Sec_Value_Nogo.Text = dt.Rows[j][13].ToString();
+                            NoGo_Condition.Text = dt.Rows[j][10].ToString();
+                            First_Value_Nogo.Text = dt.Rows[j][11].ToString();
+                            Sec_Value_Nogo.Text = dt.Rows[j][12].ToString();
 
                         }
 
