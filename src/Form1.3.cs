@@ -50,7 +50,7 @@ namespace Final_DMM
                             // Each file name is parsed as space-separated fields; any name that
                             // does not fit this pattern throws and is skipped by the empty catch
                             // below, so one odd file never stops the rest from listing.
-                            Sub_names = file_names[i].Split(@"\".ToCharArray());
+                            Sub_names = file_names[i].Split(@"\/".ToCharArray());
                             string date_file = Sub_names[Sub_names.Length - 1];
 
                             // Only the text before the first dot is kept, so the extension and

@@ -581,7 +581,7 @@ namespace Final_DMM
                                             xml_document.Save(file_names[i]);
                                         }
 
-                                        string[] File_Name = file_names[i].Split('\\');
+                                        string[] File_Name = file_names[i].Split('\\', '/');
                                             // Copying and then deleting moves the file. File.Copy
                                             // without overwrite throws when the target exists, so
                                             // the catch removes the old target and copies again.
@@ -590,7 +590,7 @@ namespace Final_DMM
                                         }
                                         catch (Exception em)
                                         {
-                                            string[] File_Name = file_names[i].Split('\\');
+                                            string[] File_Name = file_names[i].Split('\\', '/');
                                             File.Delete(CyviRa_Path + "\\DMM\\Single Meter\\" + File_Name[File_Name.Length - 1]);
 
                                             File.Copy(file_names[i], CyviRa_Path + "\\DMM\\Single Meter\\" + File_Name[File_Name.Length - 1]);
@@ -651,13 +651,13 @@ namespace Final_DMM
 
                                             }
 
-                                            string[] File_Name = file_names[i].Split('\\');
+                                            string[] File_Name = file_names[i].Split('\\', '/');
                                             File.Copy(file_names[i], CyviRa_Path + "\\DMM\\Single Meter\\" + File_Name[File_Name.Length - 1]);
                                             File.Delete(file_names[i]);
                                         }
                                         catch (Exception em)
                                         {
-                                            string[] File_Name = file_names[i].Split('\\');
+                                            string[] File_Name = file_names[i].Split('\\', '/');
                                             File.Delete(CyviRa_Path + "\\DMM\\Single Meter\\" + File_Name[File_Name.Length - 1]);
 
                                             File.Copy(file_names[i], CyviRa_Path + "\\DMM\\Single Meter\\" + File_Name[File_Name.Length - 1]);

@@ -471,7 +471,7 @@ namespace Final_DMM
                                             }
                                             doc.Save(file_names[i]);
                                         }
-                                        string[] temp_file_name = file_names[i].Split('\\');
+                                        string[] temp_file_name = file_names[i].Split('\\', '/');
                                         // File.Copy does not overwrite. If the target already
                                         // exists, it throws, and the catch deletes the old copy
                                         // and copies again. Any other error raised earlier in the
@@ -481,7 +481,7 @@ namespace Final_DMM
                                     }
                                     catch (Exception e1)
                                     {
-                                        string[] temp_file_name = file_names[i].Split('\\');
+                                        string[] temp_file_name = file_names[i].Split('\\', '/');
                                         File.Delete(fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                         File.Copy(file_names[i], fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                     }
@@ -528,12 +528,12 @@ namespace Final_DMM
                                             }
                                             doc.Save(file_names[i]);
                                         }
-                                        string[] temp_file_name = file_names[i].Split('\\');
+                                        string[] temp_file_name = file_names[i].Split('\\', '/');
                                         File.Copy(file_names[i], fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                     }
                                     catch (Exception e1)
                                     {
-                                        string[] temp_file_name = file_names[i].Split('\\');
+                                        string[] temp_file_name = file_names[i].Split('\\', '/');
                                         File.Delete(fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                         File.Copy(file_names[i], fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                     }
@@ -606,7 +606,7 @@ namespace Final_DMM
 
                                 try
                                 {
-                                    string[] temp_file_name = file_names[i].Split('\\');
+                                    string[] temp_file_name = file_names[i].Split('\\', '/');
                                     File.Copy(file_names[i], fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                 }
                                 catch (Exception e1)
@@ -621,7 +621,7 @@ namespace Final_DMM
                                 file_names = Directory.GetFiles(folderPath);
                                 try
                                 {
-                                    string[] temp_file_name = appDataPath.Split('\\');
+                                    string[] temp_file_name = appDataPath.Split('\\', '/');
                                     File.Copy(appDataPath, fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                 }
                                 catch (Exception e1)
