@@ -33,6 +33,7 @@ namespace Final_DMM
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.metersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.noGoSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shortLoggingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.singleMeterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -73,6 +74,7 @@ namespace Final_DMM
             // 
             this.metersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.noGoSettingsToolStripMenuItem,
+            this.shortLoggingToolStripMenuItem,
             this.singleMeterToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
@@ -84,6 +86,13 @@ namespace Final_DMM
             this.noGoSettingsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.noGoSettingsToolStripMenuItem.Text = "&NoGo Settings";
             this.noGoSettingsToolStripMenuItem.Click += new System.EventHandler(this.noGoSettingsToolStripMenuItem_Click);
+            // 
+            // shortLoggingToolStripMenuItem
+            // 
+            this.shortLoggingToolStripMenuItem.Name = "shortLoggingToolStripMenuItem";
+            this.shortLoggingToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.shortLoggingToolStripMenuItem.Text = "&Short Logging";
+            this.shortLoggingToolStripMenuItem.Click += new System.EventHandler(this.shortLoggingToolStripMenuItem_Click);
             // 
             // singleMeterToolStripMenuItem
             // 
@@ -141,6 +150,7 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem metersMenu;
         private System.Windows.Forms.ToolStripMenuItem noGoSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shortLoggingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem singleMeterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
         private System.Windows.Forms.StatusStrip statusStrip;

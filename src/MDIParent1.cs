@@ -98,6 +98,13 @@ namespace Final_DMM
             nogo.Show();
         }
 
+        private void shortLoggingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Short_Logging_Form f = new Short_Logging_Form();
+            f.MdiParent = this;
+            f.Show();
+        }
+
         /// <summary>
         /// Opens the single-meter logger on the first meter found, titled "DMM 1". With no meter
         /// it opens all the same, to view the saved sessions.
