@@ -259,7 +259,7 @@ namespace Final_DMM
 
                         // Image.FromFile keeps the file open until im is disposed after printing,
                         // so the next save to temp.jpg can only succeed once that dispose has run.
-                        im = Image.FromFile(path_DMM + "\\DMM\\temp.jpg", true);
+                        im = Image.FromFile((path_DMM + "\\DMM\\temp.jpg").Replace('\\', '/'), true);
                     }
 
                     else     // Graph vs All  Vertual meter chackbox
@@ -269,7 +269,7 @@ namespace Final_DMM
 
                         chart2.SaveImage(path_DMM + "\\DMM\\temp.jpg", fmt);
 
-                        im = Image.FromFile(path_DMM + "\\DMM\\temp.jpg", true);
+                        im = Image.FromFile((path_DMM + "\\DMM\\temp.jpg").Replace('\\', '/'), true);
                     }
 
 
@@ -823,7 +823,7 @@ namespace Final_DMM
                     File.Copy(orgFilePath, g+"\\DMM\\logo\\logo" + Path.GetExtension(orgFilePath));
 
                     imagefiles= Directory.GetFiles(g + "\\DMM\\logo\\");
-                    pictureBox1.ImageLocation = imagefiles[0];
+                    pictureBox1.ImageLocation = imagefiles[0].Replace('\\', '/');
                     
                 }
                            
