@@ -199,7 +199,7 @@ namespace Final_DMM
                 {
                                        
                     DataGridViewRow dr = new DataGridViewRow();
-                    dr.HeaderCell = dataGridView1.Rows[i].HeaderCell;
+                    dr.HeaderCell = (DataGridViewRowHeaderCell)dataGridView1.Rows[i].HeaderCell.Clone();
                     
 
                     // r is sized to the full column count, but only the first DGR_columnCount
@@ -556,8 +556,8 @@ namespace Final_DMM
         }
 
         /// <summary>
-        /// The primary resolution item controls column 6, the same column the secondary function
-        /// item uses, while the primary range item controls column 5.
+        /// The primary resolution item controls column 6, while the primary range item controls
+        /// column 5.
         /// </summary>
         private void primaryResolutionToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -610,19 +610,19 @@ namespace Final_DMM
             if (secFunctionToolStripMenuItem.Checked == false)
             {
                 secFunctionToolStripMenuItem.Checked = false;
-                dataGridView1.Columns[6].Visible = false;
+                dataGridView1.Columns[7].Visible = false;
 
                 allToolStripMenuItem1.Checked = false;
-                iColumns[6] = 0;
-                listBox2.SetSelected(6, false);
+                iColumns[7] = 0;
+                listBox2.SetSelected(7, false);
             }
 
             else
             {
                 secFunctionToolStripMenuItem.Checked = true;
-                dataGridView1.Columns[6].Visible = true;
-                iColumns[6] = 1;
-                listBox2.SetSelected(6, true);
+                dataGridView1.Columns[7].Visible = true;
+                iColumns[7] = 1;
+                listBox2.SetSelected(7, true);
             }
 
             dataGridView1.Update();
@@ -633,28 +633,6 @@ namespace Final_DMM
             if (secReadingsToolStripMenuItem.Checked == false)
             {
                 secReadingsToolStripMenuItem.Checked = false;
-                dataGridView1.Columns[7].Visible = false;
-
-                allToolStripMenuItem1.Checked = false;
-                iColumns[7] = 0;
-                listBox2.SetSelected(7, false);
-            }
-
-            else
-            {
-                secReadingsToolStripMenuItem.Checked = true;
-                dataGridView1.Columns[7].Visible = true;
-                iColumns[7] = 1;
-                listBox2.SetSelected(7, true);
-            }
-            dataGridView1.Update();
-        }
-
-        private void secRangeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (secRangeToolStripMenuItem.Checked == false)
-            {
-                secRangeToolStripMenuItem.Checked = false;
                 dataGridView1.Columns[8].Visible = false;
 
                 allToolStripMenuItem1.Checked = false;
@@ -664,10 +642,32 @@ namespace Final_DMM
 
             else
             {
-                secRangeToolStripMenuItem.Checked = true;
+                secReadingsToolStripMenuItem.Checked = true;
                 dataGridView1.Columns[8].Visible = true;
                 iColumns[8] = 1;
                 listBox2.SetSelected(8, true);
+            }
+            dataGridView1.Update();
+        }
+
+        private void secRangeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (secRangeToolStripMenuItem.Checked == false)
+            {
+                secRangeToolStripMenuItem.Checked = false;
+                dataGridView1.Columns[9].Visible = false;
+
+                allToolStripMenuItem1.Checked = false;
+                iColumns[9] = 0;
+                listBox2.SetSelected(9, false);
+            }
+
+            else
+            {
+                secRangeToolStripMenuItem.Checked = true;
+                dataGridView1.Columns[9].Visible = true;
+                iColumns[9] = 1;
+                listBox2.SetSelected(9, true);
             }
             dataGridView1.Update();
         }
