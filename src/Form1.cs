@@ -60,7 +60,8 @@ namespace Final_DMM
                         myPort.Write(serial_read, 0, 18);
                         Thread.Sleep(50);
                         byte[] serial_readd = new byte[myPort.BytesToRead];
-                        myPort.Read(serial_readd, 0, serial_readd.Length);
+                        if (serial_readd.Length > 0)
+                            myPort.Read(serial_readd, 0, serial_readd.Length);
                         if (myPort.IsOpen)
                             myPort.Close();
                         if (!data_saved)
