@@ -37,6 +37,7 @@ namespace Final_DMM
             this.shortLoggingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.twoDMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.xYGraphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.singleMeterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.Meters_Label = new System.Windows.Forms.ToolStripStatusLabel();
@@ -79,7 +80,8 @@ namespace Final_DMM
             this.shortLoggingToolStripMenuItem,
             this.twoDMMToolStripMenuItem,
             this.multipleDMMToolStripMenuItem,
-            this.xYGraphToolStripMenuItem});
+            this.xYGraphToolStripMenuItem,
+            this.singleMeterToolStripMenuItem});
             this.metersMenu.Name = "metersMenu";
             this.metersMenu.Size = new System.Drawing.Size(55, 20);
             this.metersMenu.Text = "&Meters";
@@ -117,6 +119,13 @@ namespace Final_DMM
             this.xYGraphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.xYGraphToolStripMenuItem.Text = "&X-Y Graph";
             this.xYGraphToolStripMenuItem.Click += new System.EventHandler(this.xYGraphToolStripMenuItem_Click);
+            // 
+            // singleMeterToolStripMenuItem
+            // 
+            this.singleMeterToolStripMenuItem.Name = "singleMeterToolStripMenuItem";
+            this.singleMeterToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.singleMeterToolStripMenuItem.Text = "&Single Meter";
+            this.singleMeterToolStripMenuItem.Click += new System.EventHandler(this.singleMeterToolStripMenuItem_Click);
             // 
             // windowsMenu
             // 
@@ -171,6 +180,7 @@ namespace Final_DMM
         private System.Windows.Forms.ToolStripMenuItem shortLoggingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem twoDMMToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem xYGraphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem singleMeterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel Meters_Label;
