@@ -66,7 +66,7 @@ start() {
         nohup mono "$exe" "$link" $args > "$log" 2>&1 < /dev/null &
         pid=$!
         echo "$pid $link" >> "$pidfile"
-        for _ in $(seq 200); do
+        for _ in $(seq 600); do
             grep -q "^Meter on" "$log" && break
             grep -q Meter.exe "/proc/$pid/cmdline" 2>/dev/null || break
             sleep 0.05
