@@ -800,7 +800,7 @@ namespace Final_DMM
 
                 String g = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-                opf.InitialDirectory = g+"\\DMM\\logo\\";
+                opf.InitialDirectory = (g + "\\DMM\\logo\\").Replace('\\', '/');
 
                 if (opf.ShowDialog() == DialogResult.OK)
                 {

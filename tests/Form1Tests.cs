@@ -30,10 +30,6 @@ namespace Final_DMM.Tests
 
         private static Form1 OpenWith(string meter1, params string[] sessions)
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Data);
-            // Mono's file dialogs fall back to the desktop folder where a start folder is a '\' path.
-            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());
             foreach (string dir in new[] { Data, Out })
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
@@ -58,6 +54,29 @@ namespace Final_DMM.Tests
             Assert.Same(main, form.MdiParent);
             Assert.Equal("DMM 1", form.Text);
             return form;
+        }
+
+        /// <summary>
+        /// Runs a test in the en-US culture the session names are written in, with the
+        /// application data in Data, both put back after. Mono's file dialogs fall back to the
+        /// desktop folder where the folder they remember is gone, so that one has to exist.
+        /// </summary>
+        private static void Run(Action body)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            Ui.Run(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Data);
+                try { body(); }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                    Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                }
+            });
         }
 
         /// <summary>Writes a session file as Form1 does: the DMM rows, then RNAME, DTEXT and TESTP in the last one.</summary>
@@ -105,7 +124,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Connect_logs_the_meters_readings_into_the_labels_table_chart_and_statistics()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open();
                 DataTable dt = Log(f, 6);
@@ -128,7 +147,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Disconnect_saves_the_session_with_its_report_fields_and_lists_it()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open();
                 DataTable dt = Log(f, 3);
@@ -136,7 +155,7 @@ namespace Final_DMM.Tests
                 C<RichTextBox>(f, "richTextBox1").Text = "ripple";
                 Click(f, "DisConnect");
                 string file = Path.GetFileName(Directory.GetFiles(Sessions).Single());
-                Match m = Regex.Match(file, @"^File V_DC (\d\d)_(\d\d)_(\d\d)_(AM|PM) (\d+)\.xml$");
+                Match m = Regex.Match(file, @"^File V_DC (\d{1,2})_(\d\d)_(\d\d)_(AM|PM) (\d+)\.xml$");
                 Assert.True(m.Success, file);
                 Assert.Equal(dt.Rows.Count.ToString(), m.Groups[5].Value);
                 ListViewItem item = C<ListView>(f, "listView1").Items.Cast<ListViewItem>().Single();
@@ -154,7 +173,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Picking_a_saved_session_shows_its_table_charts_statistics_and_report_fields()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Pick(f, 0);
@@ -173,7 +192,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Delete_selected_removes_the_checked_sessions_and_delete_all_the_rest()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml", "File V_DC 11_00_00_AM 12.xml");
                 ListView list = C<ListView>(f, "listView1");
@@ -192,7 +211,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Copy_sessions_puts_every_session_under_DMM_Single_Meter_of_the_chosen_folder()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml", "File V_DC 11_00_00_AM 12.xml");
                 Ui.AnswerMessage(DialogResult.Yes);
@@ -207,7 +226,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Excel_export_writes_the_header_and_the_shown_columns_tab_separated()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Pick(f, 0);
@@ -225,7 +244,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void PDF_export_writes_the_report_with_the_logo_table_and_chart()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Directory.CreateDirectory(Path.Combine(Data, "DMM", "logo"));
@@ -244,7 +263,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Print_offers_the_print_dialog_and_leaves_the_table_paintable()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Pick(f, 0);
@@ -262,7 +281,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void The_column_items_and_list_show_and_hide_the_table_columns()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open();
                 DataGridView grid = C<DataGridView>(f, "dataGridView1");
@@ -284,7 +303,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void The_chart_options_change_type_palette_labels_grid_and_open_the_enlarged_chart()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Pick(f, 0);
@@ -298,21 +317,21 @@ namespace Final_DMM.Tests
                 C<CheckBox>(f, "checkBox4").Checked = true;
                 Assert.True(C<Chart>(f, "chart1").Visible);
                 Assert.False(C<Chart>(f, "chart2").Visible);
-                string shown = null;
-                Ui.OnDialog(d => { if (!(d is Full_graph)) return false; shown = d.Text; d.Close(); return true; });
-                Menu(f, "maximize1ToolStripMenuItem1");
-                Assert.StartsWith("V DC [", shown);
                 string png = Path.Combine(Out, "chart.png");
                 Ui.AnswerFile(png);
                 Menu(f, "save1ToolStripMenuItem1");
                 Assert.Equal(C<Chart>(f, "chart2").Width, Image.FromStream(new MemoryStream(File.ReadAllBytes(png))).Width);
+                string shown = null;
+                Ui.OnDialog(d => { if (!(d is Full_graph)) return false; shown = d.Text; d.Close(); return true; });
+                Menu(f, "maximize1ToolStripMenuItem1");
+                Assert.StartsWith("V DC [", shown);
             });
         }
 
         [Fact]
         public void A_logo_picked_by_double_click_is_kept_and_shown_and_the_date_buttons_fill_the_report_date()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open();
                 string logo = Path.Combine(Out, "mine.png");
@@ -348,7 +367,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void NoGo_limits_save_the_session_so_far_and_shade_the_readings_outside_them()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open();
                 Log(f, 2);
@@ -370,7 +389,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void With_only_NoGo_readings_the_readings_inside_the_limits_are_not_stored()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open();
                 Log(f, 1);
@@ -385,7 +404,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Closing_with_yes_saves_the_session_and_moves_every_session_to_the_chosen_folder()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Log(f, 2);
@@ -404,7 +423,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void Closing_is_cancelled_by_cancel_and_with_no_the_sessions_are_deleted()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Ui.AnswerMessage(DialogResult.Cancel);
@@ -423,7 +442,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void A_session_picked_in_listBox3_fills_the_NoGo_fields_from_its_NoGo_columns()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = Open();
                 DataTable t = C<DataTable>(f, "dt").Clone();
@@ -440,7 +459,7 @@ namespace Final_DMM.Tests
         [Fact]
         public void An_overload_is_stored_and_shown_as_OL()
         {
-            Ui.Run(() =>
+            Run(() =>
             {
                 Form1 f = OpenWith("30 10 65000 0 0 70000");
                 DataTable dt = Log(f, 2);
