@@ -570,11 +570,11 @@ namespace Final_DMM
                                 }
                                 if (dt.Rows[i][5].ToString() == "600 Ohm")
                                     pre_rang = 0;
-                                else if (dt.Rows[i][5].ToString() == "6 kOhm")
+                                else if (dt.Rows[i][5].ToString() == "6 KOhm")
                                     pre_rang = 1;
-                                else if (dt.Rows[i][5].ToString() == "60 kOhm")
+                                else if (dt.Rows[i][5].ToString() == "60 KOhm")
                                     pre_rang = 2;
-                                else if (dt.Rows[i][5].ToString() == "600 kOhm")
+                                else if (dt.Rows[i][5].ToString() == "600 KOhm")
                                     pre_rang = 3;
                                 else if (dt.Rows[i][5].ToString() == "6 MOhm")
                                     pre_rang = 4;

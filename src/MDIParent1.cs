@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,6 +33,16 @@ namespace Final_DMM
 
         private void MDIParent1_Load(object sender, EventArgs e)
         {
+            // First run: the app-data logo folder is made and seeded from the logo folder beside
+            // the executable, as X_Y_Graph does on its first opening.
+            string logo_folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\DMM\\logo\\";
+            if (!Directory.Exists(logo_folder))
+            {
+                Directory.CreateDirectory(logo_folder);
+                string[] logo_files = Directory.GetFiles(Application.StartupPath + "\\logo\\");
+                if (logo_files.Length > 0)
+                    File.Copy(logo_files[0], logo_folder + "logo" + Path.GetExtension(logo_files[0]));
+            }
             Scan_Meters();
         }
 

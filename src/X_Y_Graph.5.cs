@@ -323,11 +323,11 @@ namespace Final_DMM
                             // text=5 with a 42000 maximum.
                             if (dt1.Rows[i][5].ToString() == "600 Ohm")
                                 norm[0] = 0;
-                            else if (dt1.Rows[i][5].ToString() == "6 kOhm")
+                            else if (dt1.Rows[i][5].ToString() == "6 KOhm")
                                 norm[0] = 1;
-                            else if (dt1.Rows[i][5].ToString() == "60 kOhm")
+                            else if (dt1.Rows[i][5].ToString() == "60 KOhm")
                                 norm[0] = 2;
-                            else if (dt1.Rows[i][5].ToString() == "600 kOhm")
+                            else if (dt1.Rows[i][5].ToString() == "600 KOhm")
                                 norm[0] = 3;
                             else if (dt1.Rows[i][5].ToString() == "6 MOhm")
                                 norm[0] = 4;
@@ -1090,11 +1090,11 @@ namespace Final_DMM
                         {
                             if (dt1.Rows[i][10].ToString() == "600 Ohm")
                                 norm[1] = 0;
-                            else if (dt1.Rows[i][10].ToString() == "6 kOhm")
+                            else if (dt1.Rows[i][10].ToString() == "6 KOhm")
                                 norm[1] = 1;
-                            else if (dt1.Rows[i][10].ToString() == "60 kOhm")
+                            else if (dt1.Rows[i][10].ToString() == "60 KOhm")
                                 norm[1] = 2;
-                            else if (dt1.Rows[i][10].ToString() == "600 kOhm")
+                            else if (dt1.Rows[i][10].ToString() == "600 KOhm")
                                 norm[1] = 3;
                             else if (dt1.Rows[i][10].ToString() == "6 MOhm")
                                 norm[1] = 4;

@@ -145,21 +145,22 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void Disconnect_saves_the_session_with_its_report_fields_and_lists_it()
+        public void Disconnect_saves_the_session_with_its_report_fields_and_lists_it_and_it_reopens_as_it_was_live()
         {
             Run(() =>
             {
-                Form1 f = Open();
+                // Meter 1 measures resistance: 47.000 kOhm falling, on the 60 kOhm range.
+                Form1 f = OpenWith("50 20 47000 -21 46000 48000");
                 DataTable dt = Log(f, 3);
                 C<TextBox>(f, "textBox7").Text = "Bench 4";
                 C<RichTextBox>(f, "richTextBox1").Text = "ripple";
                 Click(f, "DisConnect");
                 string file = Path.GetFileName(Directory.GetFiles(Sessions).Single());
-                Match m = Regex.Match(file, @"^File V_DC (\d{1,2})_(\d\d)_(\d\d)_(AM|PM) (\d+)\.xml$");
+                Match m = Regex.Match(file, @"^File Resistance (\d{1,2})_(\d\d)_(\d\d)_(AM|PM) (\d+)\.xml$");
                 Assert.True(m.Success, file);
                 Assert.Equal(dt.Rows.Count.ToString(), m.Groups[5].Value);
                 ListViewItem item = C<ListView>(f, "listView1").Items.Cast<ListViewItem>().Single();
-                Assert.Equal(new[] { "File", "V_DC", m.Groups[1] + ":" + m.Groups[2] + ":" + m.Groups[3] + " " + m.Groups[4], m.Groups[5].Value },
+                Assert.Equal(new[] { "File", "Resistance", m.Groups[1] + ":" + m.Groups[2] + ":" + m.Groups[3] + " " + m.Groups[4], m.Groups[5].Value },
                     item.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(s => s.Text).ToArray());
                 string xml = File.ReadAllText(Path.Combine(Sessions, file));
                 Assert.Contains("<RNAME>Bench 4</RNAME>", xml);
@@ -167,6 +168,10 @@ namespace Final_DMM.Tests
                 Assert.NotEqual("", C<TextBox>(f, "stop_time").Text);
                 Assert.True(C<Button>(f, "Connect").Enabled);
                 Assert.False(C<Button>(f, "DisConnect").Enabled);
+                string[] live = new[] { "Min_value1", "Max_Value1", "Avg_value1" }.Select(n => C<TextBox>(f, n).Text).ToArray();
+                Pick(f, 0);
+                Assert.Equal(live, new[] { "Min_value1", "Max_Value1", "Avg_value1" }.Select(n => C<TextBox>(f, n).Text));
+                Assert.Equal(65, C<Chart>(f, "chart2").ChartAreas[0].AxisY.Maximum);
             });
         }
 
@@ -247,8 +252,6 @@ namespace Final_DMM.Tests
             Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
-                Directory.CreateDirectory(Path.Combine(Data, "DMM", "logo"));
-                new Bitmap(40, 20).Save(Path.Combine(Data, "DMM", "logo", "logo.png"), System.Drawing.Imaging.ImageFormat.Png);
                 Pick(f, 0);
                 string pdf = Path.Combine(Out, "report.pdf");
                 Ui.AnswerFile(pdf);
@@ -336,7 +339,6 @@ namespace Final_DMM.Tests
                 Form1 f = Open();
                 string logo = Path.Combine(Out, "mine.png");
                 new Bitmap(60, 30).Save(logo, System.Drawing.Imaging.ImageFormat.Png);
-                Directory.CreateDirectory(Path.Combine(Data, "DMM", "logo"));
                 Ui.AnswerFile(logo);
                 PictureBox box = C<PictureBox>(f, "pictureBox1");
                 Ui.Call(f, "pictureBox1_DoubleClick", box, EventArgs.Empty);

@@ -21,7 +21,7 @@ namespace Final_DMM.Tests
 
         /// <summary>
         /// Opens Multiple DMM from the main window against two stand-in meters (V DC and resistance
-        /// unless given) with the settings at their defaults, a logo in DMM\logo and no saved
+        /// unless given) with the settings at their defaults, no DMM\logo folder and no saved
         /// sessions (unless kept), and waits until every meter has logged some readings.
         /// </summary>
         private static Multiple_DMM Open(string[] meters = null, Action settings = null, bool keepSessions = false, int rows = 4)
@@ -31,11 +31,9 @@ namespace Final_DMM.Tests
             settings?.Invoke();
             if (!keepSessions && Directory.Exists(Sessions))
                 Directory.Delete(Sessions, true);
-            string logo = Path.Combine(AppData, "DMM", "logo");
-            Directory.CreateDirectory(logo);
-            using (Bitmap b = new Bitmap(60, 30))
-            using (FileStream s = File.Create(Path.Combine(logo, "logo.jpg")))
-                b.Save(s, ImageFormat.Jpeg);
+            // A fresh profile: the program's start makes the logo folder.
+            if (Directory.Exists(Path.Combine(AppData, "DMM", "logo")))
+                Directory.Delete(Path.Combine(AppData, "DMM", "logo"), true);
             MDIParent1 main = Ui.Start();
             Ui.ClickMenu(main, "Meters", "Multiple DMM");
             Multiple_DMM m = Ui.Open<Multiple_DMM>();

@@ -25,13 +25,6 @@ namespace Final_DMM.Tests
             Ui.Run(() =>
             {
                 Meters.Start(n, meters);
-                // The logo folder as the program's first start leaves it: seeded from the logo
-                // beside the program (the runner is the executable here, not Final_DMM.exe).
-                if (!Directory.Exists(Path.Combine(DMM, "logo")))
-                {
-                    Directory.CreateDirectory(Path.Combine(DMM, "logo"));
-                    File.Copy(Path.Combine(Meters.Root, "src", "logo", "logo.jpg"), Path.Combine(DMM, "logo", "logo.jpg"));
-                }
                 MDIParent1 main = Ui.Start();
                 if (choose != null)
                     Ui.OnDialog(f => { if (!(f is Select_Com_Port)) return false; choose(f); return true; });
@@ -189,10 +182,11 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void A_saved_session_is_listed_on_the_next_opening_and_reopens_with_its_report()
+        public void A_saved_session_is_listed_on_the_next_opening_and_reopens_with_its_report_and_axes()
         {
             string name = null, date = null;
             int count = 0;
+            double[] axes = null;
             With(2, xy =>
             {
                 Ui.Get<TextBox>(xy, "Report_Name").Text = "Bench 4";
@@ -204,6 +198,8 @@ namespace Final_DMM.Tests
                 Assert.Contains("2024", date);
                 name = Path.GetFileName(Stop(xy));
                 count = Rows(xy).Rows.Count;
+                Axis x = Ui.Get<Chart>(xy, "chart").ChartAreas[0].AxisX, y = Ui.Get<Chart>(xy, "chart").ChartAreas[0].AxisY;
+                axes = new[] { x.Minimum, x.Maximum, y.Minimum, y.Maximum };
             });
             With(2, xy =>
             {
@@ -218,6 +214,10 @@ namespace Final_DMM.Tests
                 Assert.Equal("Divider check", Ui.Get<RichTextBox>(xy, "Test_Purpose").Text);
                 Assert.Equal(date, Ui.Get<TextBox>(xy, "Report_Date1").Text);
                 Assert.Equal(count.ToString(), Ui.Get<TextBox>(xy, "total_readings").Text);
+                // Meter 2, Y, is the resistance meter on its 60 kOhm range.
+                Axis x = Ui.Get<Chart>(xy, "chart").ChartAreas[0].AxisX, y = Ui.Get<Chart>(xy, "chart").ChartAreas[0].AxisY;
+                Assert.Equal(axes, new[] { x.Minimum, x.Maximum, y.Minimum, y.Maximum });
+                Assert.Equal(65, y.Maximum);
             });
         }
 
