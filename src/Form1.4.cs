@@ -558,7 +558,7 @@ namespace Final_DMM
                                         // Only the file matching the chosen list item gets its
                                         // report name, date and purpose rewritten. All other files
                                         // are moved unchanged.
-                                        if (name == file_names[i])
+                                        if (name == folderPath + Path.GetFileName(file_names[i]))
                                         {
                                             XmlDocument xml_document = new XmlDocument();
                                             xml_document.Load(file_names[i]);
@@ -629,7 +629,7 @@ namespace Final_DMM
 
                                             name = folderPath + name;
 
-                                            if (name == file_names[i])
+                                            if (name == folderPath + Path.GetFileName(file_names[i]))
                                             {
                                                 XmlDocument xml_document = new XmlDocument();
                                                 xml_document.Load(file_names[i]);

@@ -556,8 +556,8 @@ namespace Final_DMM
         }
 
         /// <summary>
-        /// The primary resolution item controls column 6, while the primary range item controls
-        /// column 5.
+        /// The primary resolution item controls column 6, which has no list entry, while the
+        /// primary range item controls column 5.
         /// </summary>
         private void primaryResolutionToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -568,7 +568,6 @@ namespace Final_DMM
 
                 allToolStripMenuItem1.Checked = false;
                 iColumns[6] = 0;
-                listBox2.SetSelected(6, false);
             }
 
             else
@@ -576,7 +575,6 @@ namespace Final_DMM
                 primaryResolutionToolStripMenuItem.Checked = true;
                 dataGridView1.Columns[6].Visible = true;
                 iColumns[6] = 1;
-                listBox2.SetSelected(6, true);
             }
 
             dataGridView1.Update();
@@ -614,7 +612,7 @@ namespace Final_DMM
 
                 allToolStripMenuItem1.Checked = false;
                 iColumns[7] = 0;
-                listBox2.SetSelected(7, false);
+                listBox2.SetSelected(6, false);
             }
 
             else
@@ -622,7 +620,7 @@ namespace Final_DMM
                 secFunctionToolStripMenuItem.Checked = true;
                 dataGridView1.Columns[7].Visible = true;
                 iColumns[7] = 1;
-                listBox2.SetSelected(7, true);
+                listBox2.SetSelected(6, true);
             }
 
             dataGridView1.Update();
@@ -637,7 +635,7 @@ namespace Final_DMM
 
                 allToolStripMenuItem1.Checked = false;
                 iColumns[8] = 0;
-                listBox2.SetSelected(8, false);
+                listBox2.SetSelected(7, false);
             }
 
             else
@@ -645,7 +643,7 @@ namespace Final_DMM
                 secReadingsToolStripMenuItem.Checked = true;
                 dataGridView1.Columns[8].Visible = true;
                 iColumns[8] = 1;
-                listBox2.SetSelected(8, true);
+                listBox2.SetSelected(7, true);
             }
             dataGridView1.Update();
         }
@@ -659,7 +657,7 @@ namespace Final_DMM
 
                 allToolStripMenuItem1.Checked = false;
                 iColumns[9] = 0;
-                listBox2.SetSelected(9, false);
+                listBox2.SetSelected(8, false);
             }
 
             else
@@ -667,7 +665,7 @@ namespace Final_DMM
                 secRangeToolStripMenuItem.Checked = true;
                 dataGridView1.Columns[9].Visible = true;
                 iColumns[9] = 1;
-                listBox2.SetSelected(9, true);
+                listBox2.SetSelected(8, true);
             }
             dataGridView1.Update();
         }
@@ -675,7 +673,7 @@ namespace Final_DMM
 
         /// <summary>
         /// The secondary resolution item controls column 10, one of the columns the print routine
-        /// shows and hides again, and list entry 10.
+        /// shows and hides again; it has no list entry.
         /// </summary>
         private void secResolutionToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -686,7 +684,6 @@ namespace Final_DMM
 
                 allToolStripMenuItem1.Checked = false;
                 iColumns[10] = 0;
-                listBox2.SetSelected(10, false);
             }
 
             else
@@ -694,7 +691,6 @@ namespace Final_DMM
                 secResolutionToolStripMenuItem.Checked = true;
                 dataGridView1.Columns[10].Visible = true;
                 iColumns[10] = 1;
-                listBox2.SetSelected(10, true);
             }
 
             dataGridView1.Update();

@@ -218,6 +218,12 @@ namespace Final_DMM
                 }
 
                 label9.Visible = true;
+                label10.Visible = true;
+                comboBox2.Visible = true;
+                checkBox1.Visible = true;
+                label12.Visible = true;
+                Paellete1.Visible = true;
+                checkBox3.Visible = true;
                 ColorPicker.Visible = true;
                 chart2_min_max.Visible = true;
                 reset_Zoom.Visible = true;
@@ -445,7 +451,7 @@ namespace Final_DMM
                                         // copied unchanged.
                                         string file_name1 = listView1.Items[selected_files].SubItems[0].Text + " " + listView1.Items[selected_files].SubItems[1].Text + " " + listView1.Items[selected_files].SubItems[2].Text.Replace(':', '_').Replace(' ', '_') + " " + listView1.Items[selected_files].SubItems[3].Text + ".xml";
                                         string file = folderPath + file_name1;
-                                        if (file == file_names[i])
+                                        if (file_name1 == Path.GetFileName(file_names[i]))
                                         {
 
                                             XmlDocument doc = new XmlDocument();
@@ -508,7 +514,7 @@ namespace Final_DMM
 
                                         string file_name1 = listView1.Items[selected_files].SubItems[0].Text + " " + listView1.Items[selected_files].SubItems[1].Text + " " + listView1.Items[selected_files].SubItems[2].Text.Replace(':', '_').Replace(' ', '_') + " " + listView1.Items[selected_files].SubItems[3].Text + ".xml";
                                         string file = folderPath + file_name1;
-                                        if (file == file_names[i])
+                                        if (file_name1 == Path.GetFileName(file_names[i]))
                                         {
 
                                             XmlDocument doc = new XmlDocument();
@@ -585,10 +591,8 @@ namespace Final_DMM
                     if (dr == System.Windows.Forms.DialogResult.OK)
                     {
 
-                        // Both branches use the checked count i. In the first branch, i indexes
-                        // the directory listing, not the checked rows, so the copied files are the
-                        // first count files in folderPath. The second branch copies the matching
-                        // file from AppData\DMM\TempData. Any error in the copy is ignored.
+                        // Both branches copy the i-th checked row's file from AppData\DMM\TempData.
+                        // Any error in the copy is ignored.
                         for (int i = 0; i < count; i++)
                         {
                             String fileName = browse.SelectedPath;
@@ -606,8 +610,8 @@ namespace Final_DMM
 
                                 try
                                 {
-                                    string[] temp_file_name = file_names[i].Split('\\', '/');
-                                    File.Copy(file_names[i], fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
+                                    string[] temp_file_name = appDataPath.Split('\\', '/');
+                                    File.Copy(appDataPath, fileName + "\\DMM\\Single Meter" + "\\" + temp_file_name[temp_file_name.Length - 1]);
                                 }
                                 catch (Exception e1)
                                 {

@@ -214,17 +214,32 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void Copy_sessions_puts_every_session_under_DMM_Single_Meter_of_the_chosen_folder()
+        public void Copy_sessions_puts_every_session_under_DMM_Single_Meter_with_the_picked_ones_report_and_copy_selected_the_checked_one()
         {
             Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml", "File V_DC 11_00_00_AM 12.xml");
+                ListView list = C<ListView>(f, "listView1");
+                int picked = list.Items.Cast<ListViewItem>().ToList().FindIndex(i => i.SubItems[2].Text == "11:00:00 AM");
+                Pick(f, picked);
+                C<TextBox>(f, "textBox7").Text = "Bench 9";
+                string other = File.ReadAllText(Path.Combine(Sessions, "File V_DC 10_15_30_AM 12.xml"));
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.AnswerFolder(Out);
                 Click(f, "save");
                 string copies = Path.Combine(Out, "DMM", "Single Meter");
                 Assert.Equal(Directory.GetFiles(Sessions).Select(Path.GetFileName).OrderBy(n => n),
                     Directory.GetFiles(copies).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Contains("<RNAME>Bench 9</RNAME>", File.ReadAllText(Path.Combine(copies, "File V_DC 11_00_00_AM 12.xml")));
+                Assert.Equal(other, File.ReadAllText(Path.Combine(copies, "File V_DC 10_15_30_AM 12.xml")));
+                // Copy Selected into a folder with no DMM folder yet copies the checked session.
+                string selected = Path.Combine(Out, "selected");
+                Directory.CreateDirectory(selected);
+                list.Items[1 - picked].Checked = true;
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.AnswerFolder(selected);
+                Menu(f, "saveSelectedToolStripMenuItem");
+                Assert.Equal(new[] { "File V_DC 10_15_30_AM 12.xml" }, Directory.GetFiles(Path.Combine(selected, "DMM", "Single Meter")).Select(Path.GetFileName));
             });
         }
 
@@ -289,17 +304,18 @@ namespace Final_DMM.Tests
                 Form1 f = Open();
                 DataGridView grid = C<DataGridView>(f, "dataGridView1");
                 ListBox columns = C<ListBox>(f, "listBox2");
-                Assert.Equal(grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText), columns.Items.Cast<string>());
+                Assert.Equal(grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText), columns.Items.Cast<string>());
                 Assert.Equal(new[] { 6, 10, 11, 12 }, grid.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.Index));
                 Menu(f, "secFunctionToolStripMenuItem");
                 Assert.False(grid.Columns[7].Visible);
-                Assert.False(columns.GetSelected(7));
-                Assert.False(grid.Columns[6].Visible);
-                columns.SetSelected(7, true);
+                Assert.False(columns.GetSelected(6));
+                Assert.True(grid.Columns[8].Visible);
+                columns.SetSelected(6, true);
                 Assert.True(grid.Columns[7].Visible);
-                C<ToolStripMenuItem>(f, "allToolStripMenuItem1").Checked = false;
                 Menu(f, "allToolStripMenuItem1");
                 Assert.True(grid.Columns.Cast<DataGridViewColumn>().Take(9).All(c => c.Visible));
+                Menu(f, "allToolStripMenuItem1");
+                Assert.True(grid.Columns.Cast<DataGridViewColumn>().All(c => !c.Visible));
             });
         }
 
@@ -404,11 +420,12 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void Closing_with_yes_saves_the_session_and_moves_every_session_to_the_chosen_folder()
+        public void Closing_with_yes_saves_the_session_and_moves_every_session_to_the_chosen_folder_with_the_picked_ones_report()
         {
             Run(() =>
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
+                Pick(f, 0);
                 Log(f, 2);
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.AnswerFolder(Out);
@@ -418,7 +435,9 @@ namespace Final_DMM.Tests
                 Assert.Empty(Directory.GetFiles(Sessions));
                 string[] moved = Directory.GetFiles(Path.Combine(Out, "DMM", "Single Meter")).Select(Path.GetFileName).ToArray();
                 Assert.Equal(2, moved.Length);
-                Assert.Contains("File V_DC 10_15_30_AM 12.xml", moved);
+                // The picked session's report fields are rewritten with the form's, which saving
+                // the live session has cleared.
+                Assert.Matches(@"<RNAME>\s*</RNAME>", File.ReadAllText(Path.Combine(Out, "DMM", "Single Meter", "File V_DC 10_15_30_AM 12.xml")));
             });
         }
 
