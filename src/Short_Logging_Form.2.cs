@@ -237,6 +237,15 @@ namespace Final_DMM
                 dt1.Rows.Clear();
                 dt1.ReadXml(file);
 
+                // The summary: the first and last DateTime, the count, and the min, max and
+                // average of Reading (every listed recording has at least one row).
+                start_time1.Text = dt1.Rows[0][0].ToString();
+                stop_time.Text = dt1.Rows[dt1.Rows.Count - 1][0].ToString();
+                total_readings.Text = dt1.Rows.Count.ToString();
+                Min_value1.Text = dt1.Compute("Min(Reading)", "").ToString();
+                Max_Value1.Text = dt1.Compute("Max(Reading)", "").ToString();
+                Avg_value1.Text = ((double)dt1.Compute("Avg(Reading)", "")).ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
+
                 // Only the last ten readings are charted. With 25 rows, indices 15 to 24 are
                 // copied into dt.
                 if (dt1.Rows.Count>10)

@@ -107,7 +107,7 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void Picking_a_recording_charts_its_last_10_readings()
+        public void Picking_a_recording_charts_its_last_10_readings_and_shows_its_summary()
         {
             Run(main =>
             {
@@ -117,6 +117,8 @@ namespace Final_DMM.Tests
                 Assert.Equal(last10, Charted(form, "chart1"));
                 Assert.Equal(last10, Charted(form, "chart2"));
                 Assert.Equal(25, Ui.Get<DataTable>(form, "dt1").Rows.Count);
+                Assert.Equal(new[] { "12/13/2026 10:15:30 AM", "12/13/2026 10:15:54 AM", "25", "0.5", "24.5", "12.5000" },
+                    new[] { "start_time1", "stop_time", "total_readings", "Min_value1", "Max_Value1", "Avg_value1" }.Select(n => Ui.Get<TextBox>(form, n).Text));
             });
         }
 
@@ -155,6 +157,7 @@ namespace Final_DMM.Tests
             Assert.Contains("/Subtype/Image", text);
             string pages = Pages(text);
             Assert.Contains("(Bench check)", pages);
+            Assert.Contains("12.5000", pages);
             Assert.Contains("(V_DC)", pages);
             Assert.Contains("(Ohm)", pages);
             File.Delete(pdf);
