@@ -16,8 +16,8 @@ defaults=(
     "31 0 23456 -17 20000 26000"    # V AC+DC, 6 V range: 2.3456 V falling
 )
 # The programs that open the ports need LD_PRELOAD=<stubs>/ptyioctl/ptyioctl.so (run.sh sets it).
-# One pid file per /dev, so that meters in separate mount namespaces (/work/team/nsrun.sh) keep
-# apart; METERS_PIDFILE overrides it.
+# One pid file per /dev, so that meters in separate mount namespaces keep apart;
+# METERS_PIDFILE overrides it.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 exe=$here/Meter/bin/Release/net48/Meter.exe

@@ -186,6 +186,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         internal readonly ChartArea Area;
         double minimum = double.NaN, maximum = double.NaN;
+        string title = "";
         // Range worked out from the data the last time the area was scaled.
         internal double AutoMinimum = double.NaN, AutoMaximum = double.NaN;
 
@@ -194,10 +195,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Area = area;
             Name = name;
             ScaleView = new AxisScaleView(this);
+            LabelStyle = new LabelStyle(this);
+            MajorGrid = new Grid(this);
         }
 
         public string Name { get; private set; }
-        public string Title { get; set; } = "";
+
+        public string Title
+        {
+            get { return title; }
+            set { title = value; Area.Changed(); }
+        }
 
         /// <summary>Lowest value shown; NaN (the default) means worked out from the data.</summary>
         public double Minimum
@@ -218,8 +226,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public bool IsStartedFromZero { get; set; } = true;
         public IntervalAutoMode IntervalAutoMode { get; set; } = IntervalAutoMode.FixedCount;
-        public LabelStyle LabelStyle { get; } = new LabelStyle();
-        public Grid MajorGrid { get; } = new Grid();
+        public LabelStyle LabelStyle { get; private set; }
+        public Grid MajorGrid { get; private set; }
         public AxisScaleView ScaleView { get; private set; }
         public AxisScrollBar ScrollBar { get; } = new AxisScrollBar();
         public AxisScaleBreakStyle ScaleBreakStyle { get; } = new AxisScaleBreakStyle();
@@ -227,14 +235,44 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class LabelStyle
     {
+        readonly Axis axis;
+        string format = "";
+
+        internal LabelStyle(Axis axis)
+        {
+            this.axis = axis;
+        }
+
         /// <summary>Number or date format of the axis labels ("0.00", "HH:mm:ss" or "{0:0.00}").</summary>
-        public string Format { get; set; } = "";
+        public string Format
+        {
+            get { return format; }
+            set { format = value; axis.Area.Changed(); }
+        }
     }
 
     public class Grid
     {
-        public bool Enabled { get; set; } = true;
-        public ChartDashStyle LineDashStyle { get; set; } = ChartDashStyle.Solid;
+        readonly Axis axis;
+        bool enabled = true;
+        ChartDashStyle lineDashStyle = ChartDashStyle.Solid;
+
+        internal Grid(Axis axis)
+        {
+            this.axis = axis;
+        }
+
+        public bool Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; axis.Area.Changed(); }
+        }
+
+        public ChartDashStyle LineDashStyle
+        {
+            get { return lineDashStyle; }
+            set { lineDashStyle = value; axis.Area.Changed(); }
+        }
     }
 
     /// <summary>The part of an axis in view: the whole range, or a zoomed part of it.</summary>
@@ -341,6 +379,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         ChartColorPalette palette;
         SeriesChartType chartType = SeriesChartType.Column;
         Color color = Color.Empty;
+        int borderWidth = 1, markerSize = 5;
+        MarkerStyle markerStyle = MarkerStyle.None;
+        string legendText = "", label = "", labelFormat = "";
+        bool isXValueIndexed;
 
         public Series() : this("") { }
 
@@ -373,14 +415,44 @@ namespace System.Windows.Forms.DataVisualization.Charting
             set { palette = value; Changed(); }
         }
 
-        public int BorderWidth { get; set; } = 1;
-        public MarkerStyle MarkerStyle { get; set; } = MarkerStyle.None;
-        public int MarkerSize { get; set; } = 5;
-        public string LegendText { get; set; } = "";
+        public int BorderWidth
+        {
+            get { return borderWidth; }
+            set { borderWidth = value; Changed(); }
+        }
+
+        public MarkerStyle MarkerStyle
+        {
+            get { return markerStyle; }
+            set { markerStyle = value; Changed(); }
+        }
+
+        public int MarkerSize
+        {
+            get { return markerSize; }
+            set { markerSize = value; Changed(); }
+        }
+
+        public string LegendText
+        {
+            get { return legendText; }
+            set { legendText = value; Changed(); }
+        }
+
         /// <summary>Text shown at each point, with the keywords #VALX, #VALY and #SERIESNAME.</summary>
-        public string Label { get; set; } = "";
+        public string Label
+        {
+            get { return label; }
+            set { label = value; Changed(); }
+        }
+
         /// <summary>Format of the values in labels ("0.00" or "{0:0.00}").</summary>
-        public string LabelFormat { get; set; } = "";
+        public string LabelFormat
+        {
+            get { return labelFormat; }
+            set { labelFormat = value; Changed(); }
+        }
+
         public bool IsValueShownAsLabel { get; set; }
         public string ToolTip { get; set; } = "";
         public string XValueMember { get; set; } = "";
@@ -389,7 +461,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartValueType XValueType { get; set; } = ChartValueType.Auto;
         public ChartValueType YValueType { get; set; } = ChartValueType.Auto;
         /// <summary>Draws the points one after another at equal spacing, whatever their X values.</summary>
-        public bool IsXValueIndexed { get; set; }
+        public bool IsXValueIndexed
+        {
+            get { return isXValueIndexed; }
+            set { isXValueIndexed = value; Changed(); }
+        }
 
         // X values are dates (held as OLE automation dates), or text shown as labels of indexed points.
         internal bool XIsDate
