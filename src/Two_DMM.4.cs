@@ -388,6 +388,13 @@ namespace Final_DMM
                 dt1.Clear();
                 dt20.Clear();
                 dtall.Clear();
+
+                //stoping the third port's operation (there is none with fewer than three meters)
+                if (myPort2[2].IsOpen == true)
+                {
+                    myPort2[2].Write(sent_byte, 0, 16);
+                    myPort2[2].Close();
+                }
             }
             catch (Exception)
             {
@@ -549,7 +556,7 @@ namespace Final_DMM
         {
             // The enlarged view is built from dt, the table behind meter 1, and it is modal, so
             // this form waits until it closes.
-            Full_graph obj = new Full_graph(dt,Prim_Fun);
+            Full_graph obj = new Full_graph(dt,Prim_Fun0);
             obj.ShowDialog();
         }
 
@@ -810,9 +817,17 @@ namespace Final_DMM
 
         }
 
+        //to start the port3 operation
         private void Connect3_Click(object sender, EventArgs e)
         {
-
+            // This is the same start sequence as button1, applied to the third port, dt3,
+            // dataGridView3 and id3.
+            if (!myPort2[2].IsOpen == true)
+                myPort2[2].Open();
+            port3_flag_stop = false;
+            dt3.Rows.Clear();
+            dataGridView3.Rows.Clear();
+            id3 = 1;
         }
 
         private void reset_Zoom_Click(object sender, EventArgs e)

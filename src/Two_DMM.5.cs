@@ -83,6 +83,7 @@ namespace Final_DMM
         static string Prim_Range = "";      //primary range
         static string Prim_Resuln = "";     //primary resolution
         static string Prim_Reading = "";    //primary reading value
+        static string Prim_Fun0 = "";       //primary function of meter 1
         static string Prim_Fun1 = "";       //primary function
         static string Prim_Range1 = "";     //primary range
         static string Prim_Resuln1 = "";    //primary resolution

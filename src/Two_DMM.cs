@@ -44,7 +44,8 @@ namespace Final_DMM
                     AC_DC2 = "";
 
                     rec_data(myPort2[0]);
-
+                    // Meter 1's function, kept for its Maximize as Prim_Fun1 is for meter 2.
+                    Prim_Fun0 = Prim_Fun;
 
                     Date1.Text = final_date;
                     Time1.Text = final_time;
@@ -512,11 +513,6 @@ namespace Final_DMM
                     LPF3.Text = LPF2;
                     MIN_MAX_AVG3.Text = MIN_MAX_;
                     AC_DC3.Text = AC_DC2;
-
-                    Prim_Fun1 = Prim_Fun;
-                    Sec_Fun1 = Sec_Fun;
-                    Prim_Range1 = Prim_Range;
-                    Sec_Range1 = Sec_Range;
 
 
                     if (Date3.Text != "" && Time3.Text.ToString().CompareTo("0:0:0") != 0)

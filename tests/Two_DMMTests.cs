@@ -17,10 +17,14 @@ namespace Final_DMM.Tests
     /// </summary>
     public class Two_DMMTests
     {
-        /// <summary>Opens Two DMM from the main window; with start, Start is pressed for both meters and they are polled for ms.</summary>
-        private static Two_DMM Open(bool start = false, int ms = 2500)
+        /// <summary>
+        /// Opens Two DMM from the main window against two meters (three with a third, A DC on the
+        /// 6 A range, 1.5000 A rising); with start, Start is pressed for meters 1 and 2 and they
+        /// are polled for ms.
+        /// </summary>
+        private static Two_DMM Open(bool start = false, int ms = 2500, bool third = false)
         {
-            Meters.Start(2, "30 10 12345 37 10000 20000", "50 20 47000 -21 46000 48000");
+            Meters.Start(third ? 3 : 2, "30 10 12345 37 10000 20000", "50 20 47000 -21 46000 48000", "100 0 15000 53 12000 18000");
             Ui.ClickMenu(Ui.Start(), "Meters", "Two DMM");
             Two_DMM two = Ui.Open<Two_DMM>();
             if (start)
@@ -42,7 +46,8 @@ namespace Final_DMM.Tests
 
         private static void AssertMeter(Two_DMM two, string n, string digits, string unit, double low, double high, string function)
         {
-            string[] s = n == "1" ? new[] { "", "Min_value1", "Max_Value1", "Avg_value1", "dt" } : new[] { "1", "Min_Value2", "Max_Value2", "Avg_Value2", "dt1" };
+            string[] s = n == "1" ? new[] { "", "Min_value1", "Max_Value1", "Avg_value1", "dt" }
+                : n == "2" ? new[] { "1", "Min_Value2", "Max_Value2", "Avg_Value2", "dt1" } : new[] { "3", "Min_Value3", "Max_Value3", "Avg_Value3", "dt3" };
             double value = double.Parse(Text(two, digits));
             Assert.InRange(value, low, high);
             Assert.Equal(unit, Text(two, "Main_unit_display" + s[0]));
@@ -175,25 +180,43 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void Maximize_opens_the_enlarged_chart_of_the_meters_table()
+        public void With_three_meters_Connect_starts_the_third_and_Maximize_shows_each_meters_table_and_function()
         {
             Ui.Run(() =>
             {
-                Two_DMM two = Open(true);
+                Two_DMM two = Open(true, 500, true);
+                Get<Button>(two, "Connect3").PerformClick();
+                Ui.Pump(3500);
+                AssertMeter(two, "3", "main_digit_lbl3", "A", 1.2, 1.8, "DC");
+                AssertMeter(two, "1", "main_digit_lbl", "V", 10, 20, "V DC");
                 int points = -1;
                 string title = null;
-                Ui.OnDialog(f =>
-                {
-                    if (!(f is Full_graph)) return false;
-                    Chart chart = Ui.Get<Chart>(f, "chart1");
-                    points = chart.Series[0].Points.Count;
-                    title = f.Text;
-                    f.Close();
-                    return true;
-                });
+                for (int k = 0; k < 2; k++)
+                    Ui.OnDialog(f =>
+                    {
+                        if (!(f is Full_graph)) return false;
+                        Chart chart = Ui.Get<Chart>(f, "chart1");
+                        points = chart.Series[0].Points.Count;
+                        title = f.Text;
+                        f.Close();
+                        return true;
+                    });
                 Menu(two, "maximize1ToolStripMenuItem1");
                 Assert.Equal(Get<DataTable>(two, "dt1").Rows.Count, points);
                 Assert.Equal("Resistance", title);
+                Menu(two, "MaximizeToolStripMenuItem");
+                Assert.Equal(Get<DataTable>(two, "dt").Rows.Count, points);
+                Assert.Equal("V DC", title);
+                SerialPort port = Get<SerialPort[]>(two, "myPort2")[2];
+                two.Close();
+                Ui.Pump(300);
+                Assert.False(port.IsOpen);
+                port.Open();
+                port.DiscardInBuffer();
+                Thread.Sleep(700);
+                int streamed = port.BytesToRead;
+                port.Close();
+                Assert.Equal(0, streamed);
             });
         }
 
