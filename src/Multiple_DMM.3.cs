@@ -2211,47 +2211,8 @@ namespace Final_DMM
                         // Port_count must not exceed the length of the per-meter arrays indexed by
                         // i here.
                         for (int i = 0; i < Port_count; i++)
-                        {
-                            if (final_time.CompareTo("") == 0)
-                            {
-                                final_time = Table_Data[i].Rows[Table_Data[i].Rows.Count - 1].Cells[2].Value.ToString();
-                            }
-                            
-                            string[] row = new string[6];
-                            row[0] = "File";
-                            row[1] = first_function_name[i].Replace(' ', '_');
-                            row[2] = final_time;
-                            row[3] = (id[i] - 1).ToString();
-                            var lvi = new ListViewItem(row);
-                            string basepath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-                            string path2 = basepath + "\\DMM\\TempData_M\\" + "Meter" + i + "\\" + row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
-                            selected_file[i] = row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
-
-                            dt1[i].WriteXml(path2,true);
-                            File_details[i].Items.Add(lvi);
-                            avg_count[i] = (int)(id[i] = 1);
-                            avg_value1[i] = avg_value[i] = ol_count1[i] = 0;
-                            first_The[i] = Second_The[i] = 0;
-                            new_fun_code[i] = old_fun_code[i];
-                            old_fun_coun[i] = new_fun_coun[i];
-                            try
-                            {
-                                Properties.Settings.Default.NoGo_1st_[nogo_fun_counter[i]] = Properties.Settings.Default.NoGo_2nd_[nogo_fun_counter[i]] = Properties.Settings.Default.NoGo_Condi_[nogo_fun_counter[i]] = Condion_[i] = "";
-                            }
-                            catch (Exception ex)
-                            {
-                            }
-                            stop_time[i].Text = s.ToString();
-                            Report_Date[i].Text = s.ToString();
-                            // dt1 is not cleared here, so this is the number of rows just written
-                            // to the file.
-                            total_readings[i].Text = dt1[i].Rows.Count.ToString();
-                            // Clearing first_time stops logging for every meter until a new
-                            // session starts. The Connect/DisConnect states let the user connect
-                            // again.
-                            first_time[i] = max_ol[i] = min_ol[i] = ol_first_time[i] = DisConnect[i].Enabled = Properties.Settings.Default.Schedule_start = Properties.Settings.Default.Schedule_Stop = false;
-                            Connect[i].Enabled = port3_flag_stop[i] = File_details[i].Enabled = true;
-                        }
+                            Stop_Session(i);
+                        Properties.Settings.Default.Schedule_start = Properties.Settings.Default.Schedule_Stop = false;
                     }
                     
 
@@ -2293,6 +2254,53 @@ namespace Final_DMM
             // This runs last, so the fuse text overrides any OL text on the main display.
             if (fuse == "1")
                 main_digit_lbl[k].Text = "FUSE";
+        }
+
+        /// <summary>
+        /// Ends meter i's session: saves dt1[i] under TempData_M\Meter&lt;i&gt;\, lists it, resets the
+        /// meter's counters and leaves it stopped, with Connect and its file list enabled. The
+        /// scheduled stop calls it for every meter, DisConnect for its own.
+        /// </summary>
+        private void Stop_Session(int i)
+        {
+            if (final_time.CompareTo("") == 0)
+            {
+                final_time = Table_Data[i].Rows[Table_Data[i].Rows.Count - 1].Cells[2].Value.ToString();
+            }
+            
+            string[] row = new string[6];
+            row[0] = "File";
+            row[1] = first_function_name[i].Replace(' ', '_');
+            row[2] = final_time;
+            row[3] = (id[i] - 1).ToString();
+            var lvi = new ListViewItem(row);
+            string basepath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string path2 = basepath + "\\DMM\\TempData_M\\" + "Meter" + i + "\\" + row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
+            selected_file[i] = row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
+
+            dt1[i].WriteXml(path2,true);
+            File_details[i].Items.Add(lvi);
+            avg_count[i] = (int)(id[i] = 1);
+            avg_value1[i] = avg_value[i] = ol_count1[i] = 0;
+            first_The[i] = Second_The[i] = 0;
+            new_fun_code[i] = old_fun_code[i];
+            old_fun_coun[i] = new_fun_coun[i];
+            try
+            {
+                Properties.Settings.Default.NoGo_1st_[nogo_fun_counter[i]] = Properties.Settings.Default.NoGo_2nd_[nogo_fun_counter[i]] = Properties.Settings.Default.NoGo_Condi_[nogo_fun_counter[i]] = Condion_[i] = "";
+            }
+            catch (Exception ex)
+            {
+            }
+            stop_time[i].Text = s.ToString();
+            Report_Date[i].Text = s.ToString();
+            // dt1 is not cleared here, so this is the number of rows just written
+            // to the file.
+            total_readings[i].Text = dt1[i].Rows.Count.ToString();
+            // Clearing first_time stops logging for this meter until a new session
+            // starts. The Connect/DisConnect states let the user connect again.
+            first_time[i] = max_ol[i] = min_ol[i] = ol_first_time[i] = DisConnect[i].Enabled = false;
+            Connect[i].Enabled = port3_flag_stop[i] = File_details[i].Enabled = true;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
@@ -22,6 +23,8 @@ namespace Final_DMM
         {
             public Multiple_DMM fk;
             public int i;
+            // The grid columns that the PDF widths belong to, in order.
+            static readonly int[] data_columns = { 0, 1, 2, 3, 4, 5, 7, 8, 9 };
             #region Export_PDF_
 
             /////////////////////////////Export PDF//////////////////////////
@@ -67,8 +70,7 @@ namespace Final_DMM
                 if (visibleCount != 0)
                 {
                     // The PDF table gets two fewer columns than the visible grid columns. With 11
-                    // visible columns, the table has 9 columns, which matches the nine entries in
-                    // the widths array below.
+                    // visible columns, the table has 9 columns, one per shown data column.
                     table = new PdfPTable(visibleCount - 2);
                     table.DefaultCell.Padding = 3;
                     table.WidthPercentage = 30;
@@ -218,9 +220,9 @@ namespace Final_DMM
 
                 //---------CONTROLLING WIDTH OF DOCUMENT---------
                 float[] widths = new float[] { 1.3f, 2f, 2.2f, 2.2f, 1.8f, 1.8f, 2.2f, 2.0f, 2.0f };
-                // SetWidths needs one relative width per table column. These nine values match a
-                // table of nine columns.
-                table.SetWidths(widths);
+                // SetWidths needs one relative width per table column. These nine values are
+                // those of the nine data columns (0-5, 7-9); a hidden one gives up its width.
+                table.SetWidths(widths.Where((w, k) => fk.Table_Data[i].Columns[data_columns[k]].Visible).ToArray());
                 //--------END CONTROLLING WIDTH OF DOCUMENT---------
 
 
@@ -601,9 +603,9 @@ namespace Final_DMM
 
                 //---------CONTROLLING WIDTH OF DOCUMENT---------
                 float[] widths = new float[] { 1.3f, 2f, 2.2f, 2.2f, 1.8f, 1.8f, 2.2f, 2.0f, 2.0f };
-                // One width is needed per table column, so this array must change whenever the
-                // exported column set changes.
-                table.SetWidths(widths);
+                // One width is needed per table column: each of the nine data columns (0-5, 7-9)
+                // that is shown keeps its width.
+                table.SetWidths(widths.Where((w, k) => fk.Table_Data[i].Columns[data_columns[k]].Visible).ToArray());
                 //--------END CONTROLLING WIDTH OF DOCUMENT---------
 
 

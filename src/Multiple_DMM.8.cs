@@ -295,6 +295,7 @@ namespace Final_DMM
                 this.Connect[i].Enabled = false;
                 this.Connect[i].Text = "Connect";
                 this.Connect[i].UseVisualStyleBackColor = true;
+                this.Connect[i].Click += new System.EventHandler(this.Connect_Click);
                 // 
                 // DisConnect
                 // 
@@ -305,6 +306,7 @@ namespace Final_DMM
                 this.DisConnect[i].Size = new System.Drawing.Size(100, 34);
                 this.DisConnect[i].Text = "DisConnect";
                 this.DisConnect[i].UseVisualStyleBackColor = true;
+                this.DisConnect[i].Click += new System.EventHandler(this.DisConnect_Click);
                 #endregion
 
                 #region Display
@@ -933,6 +935,35 @@ namespace Final_DMM
             item.Text = text;
             item.Click += click;
             return item;
+        }
+
+        /// <summary>
+        /// A meter's DisConnect: sends it the stop frame, as the form's closing does, and ends its
+        /// session as the scheduled stop does.
+        /// </summary>
+        private void DisConnect_Click(object sender, EventArgs e)
+        {
+            int i = Array.IndexOf(DisConnect, sender);
+            byte[] offline = new byte[18];
+            offline[0] = 0x5E;
+            offline[17] = Convert.ToByte(256 - offline[0] % 256);
+            myPort2[i].Write(offline, 0, 18);
+            Stop_Session(i);
+        }
+
+        /// <summary>
+        /// A meter's Connect: starts it again as connect() does at the start, on empty tables, so
+        /// that the new session holds only its own readings.
+        /// </summary>
+        private void Connect_Click(object sender, EventArgs e)
+        {
+            int i = Array.IndexOf(Connect, sender);
+            dt1[i].Rows.Clear();
+            dt[i].Rows.Clear();
+            myPort2[i].Write(online, 0, 18);
+            port3_flag_stop[i] = false;
+            DisConnect[i].Enabled = true;
+            Connect[i].Enabled = File_details[i].Enabled = false;
         }
 
         /// <summary>

@@ -180,6 +180,40 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
+        public void DisConnect_stops_one_meter_and_saves_its_session_which_reopens_and_Connect_starts_it_again()
+        {
+            Ui.Run(() =>
+            {
+                Multiple_DMM m = Open();
+                int k = Meter(m, "V DC");
+                Of<Button>(m, "DisConnect", k).PerformClick();
+                ListView list = Of<ListView>(m, "File_details", k);
+                string[] item = list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+                Assert.True(File.Exists(Path.Combine(Sessions, "Meter" + k, item[0] + " " + item[1] + " " + item[2].Replace(':', '_') + " " + item[3] + ".xml")));
+                Assert.Equal(Log(m)[k].Rows.Count.ToString(), item[3]);
+                Assert.True(Of<Button>(m, "Connect", k).Enabled && list.Enabled);
+                Assert.False(Of<Button>(m, "DisConnect", k).Enabled);
+                // The meter has stopped sending; the other one goes on logging.
+                SerialPort port = Ui.Get<SerialPort[]>(m, "myPort2")[k];
+                Ui.Pump(500);
+                port.DiscardInBuffer();
+                int other = Log(m)[1 - k].Rows.Count;
+                Ui.Pump(1500);
+                Assert.Equal(0, port.BytesToRead);
+                Assert.True(Log(m)[1 - k].Rows.Count > other);
+                list.Items[0].Selected = true;
+                Assert.Equal(item[3], Of<TextBox>(m, "total_readings", k).Text);
+                Assert.Equal(int.Parse(item[3]), Log(m)[k].Rows.Count);
+                Of<Button>(m, "Connect", k).PerformClick();
+                Assert.False(Of<Button>(m, "Connect", k).Enabled || list.Enabled);
+                Assert.True(Of<Button>(m, "DisConnect", k).Enabled);
+                Ui.WaitUntil(() => Log(m)[k].Rows.Count >= 3, 20000);
+                Assert.Equal(Enumerable.Range(1, Log(m)[k].Rows.Count).Select(n => (long)n), Log(m)[k].Rows.Cast<DataRow>().Select(r => (long)r[0]));
+                m.Close();
+            });
+        }
+
+        [Fact]
         public void Nothing_is_logged_before_a_scheduled_start()
         {
             Ui.Run(() =>
@@ -262,18 +296,23 @@ namespace Final_DMM.Tests
             });
         }
 
-        /// <summary>Saves meter k's report through a PDF menu item and checks that a PDF was written and nothing failed.</summary>
+        /// <summary>
+        /// Saves meter k's report through a PDF menu item, with the date column hidden, and checks
+        /// that a PDF was written and nothing failed.
+        /// </summary>
         private static void Pdf(string item)
         {
             Ui.Run(() =>
             {
                 Multiple_DMM m = Open();
+                int k = Meter(m, "V DC");
+                Of<ToolStripMenuItem>(m, "dateToolStripMenuItem1", k).PerformClick();
                 string pdf = Path.Combine(Path.GetTempPath(), "multi_" + Guid.NewGuid().ToString("N") + ".pdf");
                 try
                 {
                     Ui.Seen.Clear();
                     Answer<FileDialog>(d => d.FileName = pdf);
-                    Of<ToolStripMenuItem>(m, item, Meter(m, "V DC")).PerformClick();
+                    Of<ToolStripMenuItem>(m, item, k).PerformClick();
                     Assert.Empty(Ui.Seen);
                     Assert.Equal("%PDF", new string(File.ReadAllText(pdf).Take(4).ToArray()));
                     Assert.False(File.Exists(Path.Combine(AppData, "DMM", "testImage.jpg")));
