@@ -69,9 +69,9 @@ namespace Final_DMM
                 }
                 if (visibleCount != 0)
                 {
-                    // The PDF table gets two fewer columns than the visible grid columns. With 11
-                    // visible columns, the table has 9 columns, one per shown data column.
-                    table = new PdfPTable(visibleCount - 2);
+                    // The PDF table gets one column per shown data column; the NoGo columns are
+                    // left out.
+                    table = new PdfPTable(data_columns.Count(c => fk.Table_Data[i].Columns[c].Visible));
                     table.DefaultCell.Padding = 3;
                     table.WidthPercentage = 30;
                     table.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -467,7 +467,7 @@ namespace Final_DMM
                 {
                     // The table column count is the visible grid column count minus two, as above,
                     // and it must match the nine widths set below.
-                    table = new PdfPTable(visibleCount - 2);
+                    table = new PdfPTable(data_columns.Count(c => fk.Table_Data[i].Columns[c].Visible));
                     table.DefaultCell.Padding = 3;
                     table.WidthPercentage = 30;
                     table.HorizontalAlignment = Element.ALIGN_LEFT;

@@ -297,16 +297,17 @@ namespace Final_DMM.Tests
         }
 
         /// <summary>
-        /// Saves meter k's report through a PDF menu item, with the date column hidden, and checks
-        /// that a PDF was written and nothing failed.
+        /// Saves meter k's report through a PDF menu item after the given column menu items were
+        /// clicked, and checks that a PDF was written and nothing failed.
         /// </summary>
-        private static void Pdf(string item)
+        private static void Pdf(string item, params string[] columns)
         {
             Ui.Run(() =>
             {
                 Multiple_DMM m = Open();
                 int k = Meter(m, "V DC");
-                Of<ToolStripMenuItem>(m, "dateToolStripMenuItem1", k).PerformClick();
+                foreach (string column in columns)
+                    Of<ToolStripMenuItem>(m, column, k).PerformClick();
                 string pdf = Path.Combine(Path.GetTempPath(), "multi_" + Guid.NewGuid().ToString("N") + ".pdf");
                 try
                 {
@@ -326,10 +327,10 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void The_table_and_chart_are_saved_as_a_PDF() => Pdf("pDFToolStripMenuItem");
+        public void The_table_and_chart_are_saved_as_a_PDF_without_a_hidden_column() => Pdf("pDFToolStripMenuItem", "dateToolStripMenuItem1");
 
         [Fact]
-        public void The_report_with_logo_and_NoGo_line_is_saved_as_a_PDF() => Pdf("pDFToolStripMenuItem1");
+        public void The_report_with_logo_and_NoGo_line_is_saved_as_a_PDF_with_all_columns_shown() => Pdf("pDFToolStripMenuItem1", "allToolStripMenuItem1", "allToolStripMenuItem1");
 
         [Fact]
         public void Print_sends_the_report_to_the_printer()
@@ -397,5 +398,6 @@ namespace Final_DMM.Tests
                 }
             });
         }
+
     }
 }
