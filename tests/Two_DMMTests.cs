@@ -210,13 +210,7 @@ namespace Final_DMM.Tests
                 SerialPort port = Get<SerialPort[]>(two, "myPort2")[2];
                 two.Close();
                 Ui.Pump(300);
-                Assert.False(port.IsOpen);
-                port.Open();
-                port.DiscardInBuffer();
-                Thread.Sleep(700);
-                int streamed = port.BytesToRead;
-                port.Close();
-                Assert.Equal(0, streamed);
+                AssertStopped(port);
             });
         }
 
@@ -297,16 +291,20 @@ namespace Final_DMM.Tests
                 two.Close();
                 Ui.Pump(300);
                 foreach (SerialPort port in ports)
-                {
-                    Assert.False(port.IsOpen);
-                    port.Open();
-                    port.DiscardInBuffer();
-                    Thread.Sleep(700);
-                    int streamed = port.BytesToRead;
-                    port.Close();
-                    Assert.Equal(0, streamed);
-                }
+                    AssertStopped(port);
             });
+        }
+
+        /// <summary>Checks that the form closed the port and that its meter no longer streams.</summary>
+        private static void AssertStopped(SerialPort port)
+        {
+            Assert.False(port.IsOpen);
+            port.Open();
+            port.DiscardInBuffer();
+            Thread.Sleep(700);
+            int streamed = port.BytesToRead;
+            port.Close();
+            Assert.Equal(0, streamed);
         }
     }
 }
