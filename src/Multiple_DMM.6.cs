@@ -465,8 +465,8 @@ namespace Final_DMM
                 }
                 if (visibleCount != 0)
                 {
-                    // The table column count is the visible grid column count minus two, as above,
-                    // and it must match the nine widths set below.
+                    // One table column per shown data column, as above, matching the widths set
+                    // below.
                     table = new PdfPTable(data_columns.Count(c => fk.Table_Data[i].Columns[c].Visible));
                     table.DefaultCell.Padding = 3;
                     table.WidthPercentage = 30;

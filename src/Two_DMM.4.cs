@@ -389,7 +389,8 @@ namespace Final_DMM
                 dt20.Clear();
                 dtall.Clear();
 
-                //stoping the third port's operation (there is none with fewer than three meters)
+                //stoping the third port's operation; with fewer than three meters there is no
+                // third port, and the catch below ends the closing here, after the tables.
                 if (myPort2[2].IsOpen == true)
                 {
                     myPort2[2].Write(sent_byte, 0, 16);
