@@ -450,7 +450,6 @@ namespace Final_DMM
                                         // written into it before the copy. All other files are
                                         // copied unchanged.
                                         string file_name1 = listView1.Items[selected_files].SubItems[0].Text + " " + listView1.Items[selected_files].SubItems[1].Text + " " + listView1.Items[selected_files].SubItems[2].Text.Replace(':', '_').Replace(' ', '_') + " " + listView1.Items[selected_files].SubItems[3].Text + ".xml";
-                                        string file = folderPath + file_name1;
                                         if (file_name1 == Path.GetFileName(file_names[i]))
                                         {
 
@@ -513,7 +512,6 @@ namespace Final_DMM
                                         }
 
                                         string file_name1 = listView1.Items[selected_files].SubItems[0].Text + " " + listView1.Items[selected_files].SubItems[1].Text + " " + listView1.Items[selected_files].SubItems[2].Text.Replace(':', '_').Replace(' ', '_') + " " + listView1.Items[selected_files].SubItems[3].Text + ".xml";
-                                        string file = folderPath + file_name1;
                                         if (file_name1 == Path.GetFileName(file_names[i]))
                                         {
 
