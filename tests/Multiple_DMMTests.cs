@@ -54,6 +54,23 @@ namespace Final_DMM.Tests
         }
 
         /// <summary>
+        /// Checks that meter k's session ended (Stop_Session): its one listed file is saved under
+        /// TempData_M\Meter&lt;k&gt; with the logged row count, Connect and the list are enabled and
+        /// DisConnect is not. Returns the list item's texts.
+        /// </summary>
+        private static string[] Saved(Multiple_DMM m, int k)
+        {
+            ListView list = Of<ListView>(m, "File_details", k);
+            string[] item = list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+            string file = Path.Combine(Sessions, "Meter" + k, item[0] + " " + item[1] + " " + item[2].Replace(':', '_') + " " + item[3] + ".xml");
+            Assert.True(File.Exists(file), file);
+            Assert.Equal(Log(m)[k].Rows.Count.ToString(), item[3]);
+            Assert.True(Of<Button>(m, "Connect", k).Enabled && list.Enabled);
+            Assert.False(Of<Button>(m, "DisConnect", k).Enabled);
+            return item;
+        }
+
+        /// <summary>
         /// Answers the next dialog with the given answer, or a failure message box with OK (its text
         /// goes to Ui.Seen) when that comes first; a second entry answers a message after the dialog.
         /// </summary>
@@ -163,14 +180,7 @@ namespace Final_DMM.Tests
                 ListView[] lists = Ui.Get<ListView[]>(m, "File_details");
                 Ui.WaitUntil(() => lists.All(l => l.Items.Count == 1), 20000);
                 for (int k = 0; k < lists.Length; k++)
-                {
-                    string[] item = lists[k].Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
-                    string file = Path.Combine(Sessions, "Meter" + k, item[0] + " " + item[1] + " " + item[2].Replace(':', '_') + " " + item[3] + ".xml");
-                    Assert.True(File.Exists(file), file);
-                    Assert.Equal(Log(m)[k].Rows.Count.ToString(), item[3]);
-                    Assert.True(Of<Button>(m, "Connect", k).Enabled);
-                    Assert.False(Of<Button>(m, "DisConnect", k).Enabled);
-                }
+                    Saved(m, k);
                 Assert.False(Settings.Default.Schedule_Stop);
                 int[] counts = Log(m).Select(t => t.Rows.Count).ToArray();
                 Ui.Pump(1000);
@@ -187,12 +197,8 @@ namespace Final_DMM.Tests
                 Multiple_DMM m = Open();
                 int k = Meter(m, "V DC");
                 Of<Button>(m, "DisConnect", k).PerformClick();
+                string[] item = Saved(m, k);
                 ListView list = Of<ListView>(m, "File_details", k);
-                string[] item = list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
-                Assert.True(File.Exists(Path.Combine(Sessions, "Meter" + k, item[0] + " " + item[1] + " " + item[2].Replace(':', '_') + " " + item[3] + ".xml")));
-                Assert.Equal(Log(m)[k].Rows.Count.ToString(), item[3]);
-                Assert.True(Of<Button>(m, "Connect", k).Enabled && list.Enabled);
-                Assert.False(Of<Button>(m, "DisConnect", k).Enabled);
                 // The meter has stopped sending; the other one goes on logging.
                 SerialPort port = Ui.Get<SerialPort[]>(m, "myPort2")[k];
                 Ui.Pump(500);
