@@ -18,13 +18,13 @@ namespace Final_DMM
                 // The min, max and average are copied into the legend at the moment of the toggle;
                 // the legend does not follow later readings until this handler runs again. The
                 // average is shown with four decimals, e.g. 1.23456 becomes "1.2346".
-                series1.LegendText = Prim_Fun + "(" + Main_unit_display.Text + ")" + "\n Min:" + min_value + "\n Max:" + max_value + "\nAvg.:" + avg_valu1.ToString("0.0000");
+                series1.LegendText = Prim_Fun0 + "(" + Main_unit_display.Text + ")" + "\n Min:" + min_value + "\n Max:" + max_value + "\nAvg.:" + avg_valu1.ToString("0.0000");
                 chart1.Update();
             }
             else
             {
                 // Unchecking restores the plain "function(unit)" legend, e.g. "VDC(V)".
-                series1.LegendText = Prim_Fun + "(" + Main_unit_display.Text + ")";
+                series1.LegendText = Prim_Fun0 + "(" + Main_unit_display.Text + ")";
                 chart1.Update();
             }
         }

@@ -21,6 +21,10 @@ namespace Final_DMM
                 myPort2[k] = new SerialPort(connected[k]);
             port1 = myPort2[0];
             port2 = myPort2[1];
+            // A meter that was not found has no port: its Start/Stop (meter 2) or Connect (meter 3)
+            // stays disabled.
+            button3.Enabled = button4.Enabled = count > 1;
+            Connect3.Enabled = count > 2;
             // Rows are (time, primary reading) or (time, primary, secondary); the charts plot the
             // first two columns.
             foreach (DataTable table in new DataTable[] { dt, dt1, dt20, dtall, dt3 })

@@ -67,7 +67,10 @@ namespace Final_DMM.Tests
         {
             Ui.Run(() =>
             {
-                Two_DMM two = Open(true, 3500);
+                Two_DMM two = Open(true, 500);
+                // Meter 3 was not found: its Connect cannot start it.
+                Get<Button>(two, "Connect3").PerformClick();
+                Ui.Pump(3000);
                 AssertMeter(two, "1", "main_digit_lbl", "V", 10, 20, "V DC");
                 AssertMeter(two, "2", "main_digit_lbl1", "KΩ", 46, 48, "Resistance");
                 Assert.Equal("", Text(two, "Date3"));
@@ -128,8 +131,10 @@ namespace Final_DMM.Tests
                 Ui.Pump(1200);
                 Assert.Equal("V DC(V)\n Min:" + Text(two, "Min_value1") + "\n Max:" + Text(two, "Max_Value1") + "\nAvg.:" + Text(two, "Avg_value1"), Get<Series>(two, "series1").LegendText);
                 Assert.Equal("Resistance(KΩ)\n Min:" + Text(two, "Min_Value2") + "\n Max:" + Text(two, "Max_Value2") + "\nAvg.:" + Text(two, "Avg_Value2"), Get<Series>(two, "series2").LegendText);
-                Get<CheckBox>(two, "Chart_Min_max").Checked = false;
+                // Meter 1 stopped: meter 2 (resistance) is read last.
+                Get<Button>(two, "button2").PerformClick();
                 Ui.Pump(1200);
+                Get<CheckBox>(two, "Chart_Min_max").Checked = false;
                 Assert.Equal("V DC(V)", Get<Series>(two, "series1").LegendText);
             });
         }
