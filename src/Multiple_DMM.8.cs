@@ -960,6 +960,9 @@ namespace Final_DMM
             int i = Array.IndexOf(Connect, sender);
             dt1[i].Rows.Clear();
             dt[i].Rows.Clear();
+            series[i].Points.Clear();
+            // What the meter sent before its stop frame belongs to the ended session.
+            myPort2[i].DiscardInBuffer();
             myPort2[i].Write(online, 0, 18);
             port3_flag_stop[i] = false;
             DisConnect[i].Enabled = true;

@@ -196,25 +196,32 @@ namespace Final_DMM.Tests
             {
                 Multiple_DMM m = Open();
                 int k = Meter(m, "V DC");
+                SerialPort port = Ui.Get<SerialPort[]>(m, "myPort2")[k];
+                // A reading the meter sent is still unread when DisConnect is pressed.
+                Ui.WaitUntil(() => port.BytesToRead > 0);
                 Of<Button>(m, "DisConnect", k).PerformClick();
                 string[] item = Saved(m, k);
                 ListView list = Of<ListView>(m, "File_details", k);
                 // The meter has stopped sending; the other one goes on logging.
-                SerialPort port = Ui.Get<SerialPort[]>(m, "myPort2")[k];
                 Ui.Pump(500);
-                port.DiscardInBuffer();
-                int other = Log(m)[1 - k].Rows.Count;
+                int left = port.BytesToRead, other = Log(m)[1 - k].Rows.Count;
                 Ui.Pump(1500);
-                Assert.Equal(0, port.BytesToRead);
+                Assert.Equal(left, port.BytesToRead);
                 Assert.True(Log(m)[1 - k].Rows.Count > other);
                 list.Items[0].Selected = true;
                 Assert.Equal(item[3], Of<TextBox>(m, "total_readings", k).Text);
                 Assert.Equal(int.Parse(item[3]), Log(m)[k].Rows.Count);
+                // Readings carry whole seconds; the ended session stopped at least two seconds ago.
+                DateTime connected = DateTime.Now.AddSeconds(-1);
                 Of<Button>(m, "Connect", k).PerformClick();
                 Assert.False(Of<Button>(m, "Connect", k).Enabled || list.Enabled);
                 Assert.True(Of<Button>(m, "DisConnect", k).Enabled);
                 Ui.WaitUntil(() => Log(m)[k].Rows.Count >= 3, 20000);
                 Assert.Equal(Enumerable.Range(1, Log(m)[k].Rows.Count).Select(n => (long)n), Log(m)[k].Rows.Cast<DataRow>().Select(r => (long)r[0]));
+                // The new session holds no reading of the old one, in its log or its chart.
+                DataRow first = Log(m)[k].Rows[0];
+                Assert.True(DateTime.Parse(first[1] + " " + first[2]) >= connected, first[2] + " < " + connected);
+                Assert.All(Of<Series>(m, "series", k).Points, p => Assert.True(DateTime.FromOADate(p.XValue) >= connected));
                 m.Close();
             });
         }
