@@ -67,8 +67,9 @@ start() {
         pid=$!
         echo "$pid $link" >> "$pidfile"
         for _ in $(seq 600); do
-            grep -q "^Meter on" "$log" && break
-            grep -q Meter.exe "/proc/$pid/cmdline" 2>/dev/null || break
+            # The background shell may not yet have made the log or started mono.
+            grep -q "^Meter on" "$log" 2>/dev/null && break
+            kill -0 "$pid" 2>/dev/null || break
             sleep 0.05
         done
         if ! grep -q "^Meter on" "$log"; then
