@@ -384,7 +384,7 @@ namespace Final_DMM
                                 }
                                 
                                       // If the graph image will not fit below the last rows, key k
-                                      // + 1 is set as an empty page with no columns and no rows.
+                                      // + maxPagesWide is set as an empty page with no columns and no rows.
                                       // pd_PrintPage then draws the graph on the last page key on
                                       // its own.
                                       if(bmp1!=null)
@@ -392,7 +392,7 @@ namespace Final_DMM
                                     bmp1.Height > c)
                                 {
                                     image_next = true;
-                                    pages[k + 1] = new pageDetails()
+                                    pages[k + maxPagesWide] = new pageDetails()
                                    {
                                        columns = 0,
                                        rows = 0,
@@ -524,7 +524,7 @@ namespace Final_DMM
                                 // When column 3 is titled "X Axis Function", the Min, Max and Avg
                                 // row is left out. This requires the grid to have at least four
                                 // columns.
-                                if (lv.Columns[3].HeaderText != "X Axis Function")
+                                if (lv1.Columns[3].HeaderText != "X Axis Function")
                                 {
                                     s = "Min.:- ";
                                     sizek = e.Graphics.MeasureString(s, new Font("Times New Roman", 12));
@@ -569,7 +569,7 @@ namespace Final_DMM
                                 
                                 // The NoGo row appears only when a condition string is set. An
                                 // empty 1st or 2nd value is shown as "NA".
-                                if (NoGo_Cond.CompareTo("") != 0)
+                                if (!String.IsNullOrEmpty(NoGo_Cond))
                                 {
                                     s = "NoGo Cond.:- ";
                                     sizek = e.Graphics.MeasureString(s, new Font("Times New Roman", 12));
