@@ -504,12 +504,6 @@ namespace Final_DMM
 
 
                                 xml_data.Save(xml_path);
-
-                                // The fields are cleared after being written, so the update loops
-                                // below write empty text into the selected file.
-                                textBox7.Text = "";
-                                form_date1.Text = "";
-                                richTextBox1.Text = "";
                             }
                             FolderBrowserDialog browser_dialog = new FolderBrowserDialog();
                             DialogResult f_res = browser_dialog.ShowDialog();
@@ -668,25 +662,20 @@ namespace Final_DMM
                                     listView1.Clear();
                                 }
 
+                                // The fields are cleared only after the update loops above have
+                                // written them into the selected file.
+                                if (id > 1)
+                                {
+                                    textBox7.Text = "";
+                                    form_date1.Text = "";
+                                    richTextBox1.Text = "";
+                                }
                             }
                             else
                             {
-                                // If the folder dialog is cancelled after choosing Yes, every
-                                // session file is deleted, the same as choosing No. Files that
-                                // cannot be deleted are skipped.
+                                // If the folder dialog is cancelled after choosing Yes, the
+                                // session files are kept in the session folder.
                                 form_cancel = false;
-                                file_names = Directory.GetFiles(folderPath);
-                                for (int i = 0; i < file_names.Length; i++)
-                                {
-                                    try
-                                    {
-                                        File.Delete(file_names[i]);
-                                    }
-                                    catch (Exception ex)
-                                    {
-
-                                    }
-                                }
                             }
 
                         }

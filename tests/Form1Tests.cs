@@ -427,6 +427,7 @@ namespace Final_DMM.Tests
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Pick(f, 0);
                 Log(f, 2);
+                C<TextBox>(f, "textBox7").Text = "Bench 7";
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.AnswerFolder(Out);
                 f.Close();
@@ -435,9 +436,8 @@ namespace Final_DMM.Tests
                 Assert.Empty(Directory.GetFiles(Sessions));
                 string[] moved = Directory.GetFiles(Path.Combine(Out, "DMM", "Single Meter")).Select(Path.GetFileName).ToArray();
                 Assert.Equal(2, moved.Length);
-                // The picked session's report fields are rewritten with the form's, which saving
-                // the live session has cleared.
-                Assert.Matches(@"<RNAME>\s*</RNAME>", File.ReadAllText(Path.Combine(Out, "DMM", "Single Meter", "File V_DC 10_15_30_AM 12.xml")));
+                // The picked session's report fields are rewritten with the form's.
+                Assert.Contains("<RNAME>Bench 7</RNAME>", File.ReadAllText(Path.Combine(Out, "DMM", "Single Meter", "File V_DC 10_15_30_AM 12.xml")));
             });
         }
 
