@@ -15,7 +15,7 @@ namespace Final_DMM
 		/// <summary>
 		/// Ends a logging session: sends the stop frame three times, writes the readings to an XML
 		/// file with operator, date and notes, lists it, and empties the Cur folder. Every
-		/// exception is swallowed, so a failure partway leaves the form partly reset.
+		/// exception is reported to the user and the Connect button is enabled again.
 		/// </summary>
 		public void DisConnect_Click(object sender, EventArgs e)
         {
@@ -140,8 +140,7 @@ namespace Final_DMM
                             Connect.Enabled = true;
                             DisConnect.Enabled = false;
                             string folder = folderPath + @"Cur\";
-                            // Cur must already exist, or GetFiles throws.
-                            string[] fileNames = Directory.GetFiles(folder);
+                            string[] fileNames = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
                             for (int i1 = 0; i1 < fileNames.Length; i1++)
                             {
                                 if (File.Exists(fileNames[i1]))
@@ -156,8 +155,12 @@ namespace Final_DMM
 
 
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Disconnect", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Connect.Enabled = true;
+                DisConnect.Enabled = false;
+            }
         }
     }
 }
