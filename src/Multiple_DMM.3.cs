@@ -660,11 +660,11 @@ namespace Final_DMM
                     /*** Nogo Condition Ends Here ***/
                     time_inter[k]++;
                     // gr means a scheduled start has been reached. gs means a scheduled stop has
-                    // been reached. Each requires its setting to be on, its date to be today or
-                    // earlier, and the present time of day to be past its set time.
+                    // been reached. Each requires its setting to be on and its date and time
+                    // together to be in the past.
                     bool gr = false;
                     bool gs = false;
-                    if (Final_DMM.Properties.Settings.Default.Schedule_start && startt_date.Date <= (DateTime.Now.Date) && startt_time.TimeOfDay < (DateTime.Now.TimeOfDay))
+                    if (Final_DMM.Properties.Settings.Default.Schedule_start && (startt_date.Date + startt_time.TimeOfDay) < DateTime.Now)
                     {
                         gr = true;
                         File_details[k].Enabled = false;
@@ -674,7 +674,7 @@ namespace Final_DMM
                         gr = false;
                         File_details[k].Enabled = true;
                     }
-                    if (Final_DMM.Properties.Settings.Default.Schedule_Stop && stoop_date.Date <= (DateTime.Now.Date) && stoop_time.TimeOfDay < (DateTime.Now.TimeOfDay))
+                    if (Final_DMM.Properties.Settings.Default.Schedule_Stop && (stoop_date.Date + stoop_time.TimeOfDay) < DateTime.Now)
                     {
                         gs = true;
                         File_details[k].Enabled = true;
@@ -2217,7 +2217,7 @@ namespace Final_DMM
                     
 
                     /* For OverRange Purpose */
-                    if (ol[k] == true)
+                    if (ol[k] == true && chart[k].Series[0].Points.Count > 0)
                     {
                         // The last chart point gets a tooltip showing the OL text instead of only
                         // the plotted number.
