@@ -1098,7 +1098,7 @@ namespace Final_DMM
 
                         // The Y maximum is set on every row, so the chart ends with the last row's
                         // scale.
-                        chart[i].ChartAreas[0].AxisY.Maximum = System.Double.Parse(Max_Axial_Value[i]);
+                        chart[i].ChartAreas[0].AxisY.Maximum = System.Double.Parse(Max_Axial_Value[i], CultureInfo.InvariantCulture);
                         try
                         {
                             // ol_first_time is false at the start of each load (reset after the
