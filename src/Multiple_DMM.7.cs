@@ -82,9 +82,8 @@ namespace Final_DMM
                     {
                         if (Table_Data[i].Columns[c].Visible == true)
                         {
-                            // A cell whose Value is null throws here. The whole print is then
-                            // abandoned and the catch below runs.
-                            row1[co] = Table_Data[i].Rows[j].Cells[c].Value.ToString();
+                            // A cell whose Value is null is copied as an empty string.
+                            row1[co] = Convert.ToString(Table_Data[i].Rows[j].Cells[c].Value);
                             co = co + 1;
                         }
                     }
@@ -204,9 +203,8 @@ namespace Final_DMM
                     {
                         if (Table_Data[i].Columns[c].Visible == true)
                         {
-                            // A null cell value throws here, and the empty catch at the end of
-                            // this method swallows it without a message.
-                            row1[co] = Table_Data[i].Rows[j].Cells[c].Value.ToString();
+                            // A null cell value is copied as an empty string.
+                            row1[co] = Convert.ToString(Table_Data[i].Rows[j].Cells[c].Value);
                             co = co + 1;
                         }
                     }
@@ -256,7 +254,7 @@ namespace Final_DMM
             }
             catch (Exception e)
             {
-                
+                MessageBox.Show("Print preview failed: " + e.Message);
             }
         }
 
