@@ -575,6 +575,7 @@ namespace Final_DMM
              }
              catch (Exception e)
              {
+                 MessageBox.Show("Connect failed: " + e.Message);
              }
         }
     }
