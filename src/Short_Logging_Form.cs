@@ -1355,7 +1355,7 @@ namespace Final_DMM
 
                                     main_val=digit+"."+digit1;
 
-                                    if(min_max_avg.CompareTo("00")==0 || hold.CompareTo("1")!=0 || rel_key.CompareTo("1")!=0)
+                                    if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         sub_val="";
                                         sub_digit_lbl.Text="";
@@ -1406,7 +1406,7 @@ namespace Final_DMM
 
                                     main_val=digit+"."+digit1;
 
-                                    if(min_max_avg.CompareTo("00")==0 || hold.CompareTo("1")!=0 || rel_key.CompareTo("1")!=0)
+                                    if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         sub_val="";
                                         sub_digit_lbl.Text="";
@@ -1515,7 +1515,7 @@ namespace Final_DMM
                                         break;
                                     }
 
-                                    if(min_max_avg.CompareTo("00")==0 || hold.CompareTo("1")!=0 || rel_key.CompareTo("1")!=0)
+                                    if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         // The leakage-current secondary covers 1 to 1000 mA. For
                                         // "01234", range 0 reads "0.1234" mA and range 3 reads
@@ -1673,7 +1673,7 @@ namespace Final_DMM
                                         break;
                                     }
 
-                                    if(min_max_avg.CompareTo("00")==0 || hold.CompareTo("1")!=0 || rel_key.CompareTo("1")!=0)
+                                    if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         // Time-period ranges 0 to 2 all split 3.2: "01234" reads
                                         // "012.34" in S, mS or uS.
@@ -1772,7 +1772,7 @@ namespace Final_DMM
                                     Prim_Range="100 %";
                                     Sec_Fun="";
                                     Sec_Range="";
-                                    if(min_max_avg.CompareTo("00")==0 || hold.CompareTo("1")!=0 || rel_key.CompareTo("1")!=0)
+                                    if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         // Without a held value, the secondary line is meant to
                                         // show the word DUTY. sub_val is set as well because the
@@ -1974,7 +1974,7 @@ namespace Final_DMM
                                         break;
                                     }
 
-                                    if(min_max_avg.CompareTo("00")==0 || hold.CompareTo("1")!=0 || rel_key.CompareTo("1")!=0)
+                                    if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         Sec_Fun="Frequency";
                                         switch(sub_rng)
@@ -2265,7 +2265,7 @@ namespace Final_DMM
                                         }
                                         break;
                                     }
-                                    if(min_max_avg.CompareTo("00")==0 || hold.CompareTo("1")!=0 || rel_key.CompareTo("1")!=0)
+                                    if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         // This function names its frequency secondary "Freq"; the
                                         // other AC functions use "Frequency". Anything matching on
