@@ -164,7 +164,7 @@ namespace Final_DMM
                                     case 0: Prim_Range = "6V"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
                                     case 1: Prim_Range = "60V"; digit1 = main_display.Substring(0, 2); digit2 = main_display.Substring(2, 3); main_display = digit1 + "." + digit2; break;
                                     case 2: Prim_Range = "600V"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
-                                    case 3: Prim_Range = "1000V"; digit1 = main_display.Substring(0, 4); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
+                                    case 3: Prim_Range = "1000V"; digit1 = main_display.Substring(0, 4); digit2 = main_display.Substring(4, 1); main_display = digit1 + "." + digit2; break;
                                 }
                                 //Secondary Display Calculation  if Min,Max,Avg,Hold or Rel are on
                                 if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
@@ -180,7 +180,7 @@ namespace Final_DMM
                                         case 0: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                         case 1: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
                                         case 2: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
-                                        case 3: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 4); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
+                                        case 3: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 4); digit2 = sub_main_display.Substring(4, 1); sub_main_display = digit1 + "." + digit2; break;
                                     }
                                     // This tells the sign step after the switch to keep the
                                     // secondary and apply sub_sign to it.
@@ -265,7 +265,7 @@ namespace Final_DMM
                                     case 0: Prim_Range = "6V"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
                                     case 1: Prim_Range = "60V"; digit1 = main_display.Substring(0, 2); digit2 = main_display.Substring(2, 3); main_display = digit1 + "." + digit2; break;
                                     case 2: Prim_Range = "600V"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
-                                    case 3: Prim_Range = "1000V"; digit1 = main_display.Substring(0, 4); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
+                                    case 3: Prim_Range = "1000V"; digit1 = main_display.Substring(0, 4); digit2 = main_display.Substring(4, 1); main_display = digit1 + "." + digit2; break;
                                 }
 
                                 if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
@@ -280,7 +280,7 @@ namespace Final_DMM
                                         case 0: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                         case 1: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
                                         case 2: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
-                                        case 3: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 4); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
+                                        case 3: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 4); digit2 = sub_main_display.Substring(4, 1); sub_main_display = digit1 + "." + digit2; break;
                                     }
                                     min_max = true;
                                 }
@@ -357,7 +357,7 @@ namespace Final_DMM
                                     case 0: Prim_Range = "6V"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
                                     case 1: Prim_Range = "60V"; digit1 = main_display.Substring(0, 2); digit2 = main_display.Substring(2, 3); main_display = digit1 + "." + digit2; break;
                                     case 2: Prim_Range = "600V"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
-                                    case 3: Prim_Range = "1000V"; digit1 = main_display.Substring(0, 4); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
+                                    case 3: Prim_Range = "1000V"; digit1 = main_display.Substring(0, 4); digit2 = main_display.Substring(4, 1); main_display = digit1 + "." + digit2; break;
                                 }
 
                                 switch (Coun_fun_subvalue)
@@ -376,7 +376,7 @@ namespace Final_DMM
                                         case 0: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2;  break;
                                         case 1: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2;  break;
                                         case 2: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2;  break;
-                                        case 3: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 4); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
+                                        case 3: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 4); digit2 = sub_main_display.Substring(4, 1); sub_main_display = digit1 + "." + digit2; break;
                                     }
                                     min_max = true;
                                 }
@@ -745,7 +745,7 @@ namespace Final_DMM
                                             Sec_Fun = "Time Period";
                                             switch (Inivalue_sub)
                                             {
-                                                case 0: Sec_Range = "0 S"; sub_unit_display2 = "S"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(2, 2); sub_main_display = digit1 + "." + digit2; break;
+                                                case 0: Sec_Range = "0 S"; sub_unit_display2 = "S"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "1 mS"; sub_unit_display2 = "mS"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 2: Sec_Range = "2 uS"; sub_unit_display2 = "uS"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                             }
