@@ -200,7 +200,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                         {
                             Prim_Range1 = "1000V";
                             copy_main_disp_caliberated = main_disp_caliberated.Substring(0,4);
-                            copy_sub_disp_caliberated = main_disp_caliberated.Substring(3,2);
+                            copy_sub_disp_caliberated = main_disp_caliberated.Substring(4,1);
                             main_disp_caliberated = copy_main_disp_caliberated + "." + copy_sub_disp_caliberated;
                             break;
                         }
@@ -248,7 +248,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                             {
                                 sub_unit_display1.Text = "";
                                 copy_main_disp_caliberated_2 = sub_disp_caliberated.Substring(0,4);
-                                copy_sub_disp_caliberated = sub_disp_caliberated.Substring(3,2);
+                                copy_sub_disp_caliberated = sub_disp_caliberated.Substring(4,1);
                                 sub_disp_caliberated = copy_main_disp_caliberated_2 + "." + copy_sub_disp_caliberated;
                                 break;
                             }
@@ -486,7 +486,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                         {
                             Prim_Range1 = "1000V";
                             copy_main_disp_caliberated = main_disp_caliberated.Substring(0,4);
-                            copy_sub_disp_caliberated = main_disp_caliberated.Substring(3,2);
+                            copy_sub_disp_caliberated = main_disp_caliberated.Substring(4,1);
                             main_disp_caliberated = copy_main_disp_caliberated + "." + copy_sub_disp_caliberated;
                             break;
                         }
@@ -531,7 +531,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                             {
                                 sub_unit_display1.Text = "";
                                 copy_main_disp_caliberated_2 = sub_disp_caliberated.Substring(0,4);
-                                copy_sub_disp_caliberated = sub_disp_caliberated.Substring(3,2);
+                                copy_sub_disp_caliberated = sub_disp_caliberated.Substring(4,1);
                                 sub_disp_caliberated = copy_main_disp_caliberated_2 + "." + copy_sub_disp_caliberated;
                                 break;
                             }
@@ -749,7 +749,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                         {
                             Prim_Range1 = "1000V";
                             copy_main_disp_caliberated = main_disp_caliberated.Substring(0,4);
-                            copy_sub_disp_caliberated = main_disp_caliberated.Substring(3,2);
+                            copy_sub_disp_caliberated = main_disp_caliberated.Substring(4,1);
                             main_disp_caliberated = copy_main_disp_caliberated + "." + copy_sub_disp_caliberated;
                             break;
                         }
@@ -812,7 +812,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                             {
                                 sub_unit_display1.Text = "";
                                 copy_main_disp_caliberated_2 = sub_disp_caliberated.Substring(0,4);
-                                copy_sub_disp_caliberated = sub_disp_caliberated.Substring(3,2);
+                                copy_sub_disp_caliberated = sub_disp_caliberated.Substring(4,1);
                                 sub_disp_caliberated = copy_main_disp_caliberated_2 + "." + copy_sub_disp_caliberated;
                                 break;
                             }
@@ -1174,7 +1174,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                 }
                 // Diode and continuity use one fixed 6 V scale. primary_range is not read, and the
                 // reading always keeps one integer digit: "12345" becomes "1.2345". The secondary
-                // is cleared before the sub-function is chosen.
+                // is cleared in normal mode only.
                 case 6:
                 {
                     //++++++++++++++++++++++++DIODE++++++++++++++++++++++
@@ -1185,7 +1185,6 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                     Sec_Range1 = "";
                     LPF1.Text="";
                     sub_digit_lbl1.Text="";
-                    sub_disp_caliberated = "";
                     sub_unit_display1.Text="";
 
                     switch(function_count)
@@ -1227,6 +1226,10 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                             }
                         }
                         min_max = true;
+                    }
+                    else
+                    {
+                        sub_disp_caliberated = "";
                     }
                     break;
                 }
@@ -1346,7 +1349,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                             copy_main_disp_caliberated = main_disp_caliberated.Substring(0,3);
                             copy_sub_disp_caliberated = main_disp_caliberated.Substring(3,2);
                             main_disp_caliberated = copy_main_disp_caliberated + "." + copy_sub_disp_caliberated;
-                            if((min_max_avg.CompareTo("00")!=0)&&(hold.CompareTo("1")==0)&&(rel_key.CompareTo("1")==0))//!NORMAL MODE
+                            if((min_max_avg.CompareTo("00")!=0)||(hold.CompareTo("1")==0)||(rel_key.CompareTo("1")==0))//!NORMAL MODE
                             {
                                 copy_main_disp_caliberated_2 = sub_disp_caliberated.Substring(0,3);
                                 copy_sub_disp_caliberated = sub_disp_caliberated.Substring(3,2);
@@ -1392,7 +1395,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                             copy_main_disp_caliberated = main_disp_caliberated.Substring(0,3);
                             copy_sub_disp_caliberated = main_disp_caliberated.Substring(3,2);
                             main_disp_caliberated = copy_main_disp_caliberated + "." + copy_sub_disp_caliberated;
-                            if((min_max_avg.CompareTo("00")!=0)&&(hold.CompareTo("1")==0)&&(rel_key.CompareTo("1")==0))//!NORMAL MODE
+                            if((min_max_avg.CompareTo("00")!=0)||(hold.CompareTo("1")==0)||(rel_key.CompareTo("1")==0))//!NORMAL MODE
                             {
                                 copy_main_disp_caliberated_2 = sub_disp_caliberated.Substring(0,3);
                                 copy_sub_disp_caliberated = sub_disp_caliberated.Substring(3,2);
@@ -1720,7 +1723,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
                                         Sec_Range1 = "0 S";
                                         sub_unit_display1.Text="S";
                                         copy_main_disp_caliberated_2 = sub_disp_caliberated.Substring(0,3);
-                                        copy_sub_disp_caliberated = sub_disp_caliberated.Substring(2,2);
+                                        copy_sub_disp_caliberated = sub_disp_caliberated.Substring(3,2);
                                         sub_disp_caliberated = copy_main_disp_caliberated_2 + "." + copy_sub_disp_caliberated;
                                         break;
                                     }
@@ -2413,7 +2416,7 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
             }
             else
             {
-                sub_digit_lbl.Text="";
+                sub_digit_lbl1.Text="";
                 this.sub_unit_display1.Text="";
             }
         }
