@@ -433,7 +433,8 @@ namespace Final_DMM
             {
                 sent_byte[i] = 0;
             }
-            port1.Write(sent_byte, 0, 16);
+            if (port1.IsOpen)
+                port1.Write(sent_byte, 0, 16);
             port1_flag_stop = true;         
         }
 
@@ -463,7 +464,8 @@ namespace Final_DMM
             {
                 sent_byte[i] = 0;
             }
-            port2.Write(sent_byte, 0, 16);
+            if (port2.IsOpen)
+                port2.Write(sent_byte, 0, 16);
             port2_flag_stop = true;     
         }
 
