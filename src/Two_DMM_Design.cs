@@ -168,11 +168,11 @@ namespace Final_DMM
                                         break;
                                     case 3:
                                         // Bytes 3 and 4 keep their hex text, so each one adds its
-                                        // hex digits to the main reading.
-                                        thu_hun = stringi;
+                                        // two hex digits to the main reading.
+                                        thu_hun = stringi.PadLeft(2, '0');
                                         break;
                                     case 4:
-                                        ten_uni = stringi;
+                                        ten_uni = stringi.PadLeft(2, '0');
                                         break;
                                     case 5:
                                         // Same layout as byte 2, for the secondary display's sign
@@ -194,10 +194,10 @@ namespace Final_DMM
                                         }
                                         break;
                                     case 6:
-                                        sub_thu_hun = stringi;
+                                        sub_thu_hun = stringi.PadLeft(2, '0');
                                         break;
                                     case 7:
-                                        sub_ten_uni = stringi;
+                                        sub_ten_uni = stringi.PadLeft(2, '0');
                                         break;
                                     case 8:
                                         // This test never passes on padded text, so the else
