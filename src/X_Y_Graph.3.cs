@@ -580,9 +580,8 @@ namespace Final_DMM
                         }
 
 
-                        // Date and time-of-day are compared separately. A start time later in the
-                        // day than now blocks logging even on a later date.
-                        if (Final_DMM.Properties.Settings.Default.Schedule_start == true && startt_date.Date <= DateTime.Now.Date && startt_time.TimeOfDay < DateTime.Now.TimeOfDay)
+                        // Date and time-of-day are combined into one moment and compared with now.
+                        if (Final_DMM.Properties.Settings.Default.Schedule_start == true && startt_date.Date.Add(startt_time.TimeOfDay) < DateTime.Now)
                         {
                             gg = true;
                             File_details.Enabled = false;
@@ -594,7 +593,7 @@ namespace Final_DMM
                             File_details.Enabled = true;
                         }
 
-                        if ((Final_DMM.Properties.Settings.Default.Schedule_Stop == true && stoop_date.Date <= DateTime.Now.Date && stoop_time.TimeOfDay < DateTime.Now.TimeOfDay))
+                        if ((Final_DMM.Properties.Settings.Default.Schedule_Stop == true && stoop_date.Date.Add(stoop_time.TimeOfDay) < DateTime.Now))
                         {
                             gg1 = true;
                             File_details.Enabled = true;
