@@ -3791,10 +3791,9 @@ namespace Final_DMM
                 else
                 {
                     sub_ol[k] = false;
-                    // batt is not "1" on every non-battery reading, so the secondary label and
-                    // unit are cleared whenever sub_ol1 is not "1". For a battery reading they are
-                    // cleared only when flag_sub_data is "0" and the secondary text is not "DUTY".
-                    if ((flag_sub_data == "0" && sub_main_display != "DUTY") || batt != "1")
+                    // The secondary label and unit are cleared on a battery reading, and where
+                    // flag_sub_data is "0" and the secondary text is not "DUTY".
+                    if ((flag_sub_data == "0" && sub_main_display != "DUTY") || batt == "1")
                     {
                         sub_digit_lbl[k].Text = "";
                         sub_unit_display2 = "";
