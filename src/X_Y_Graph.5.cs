@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml;
@@ -133,7 +134,7 @@ namespace Final_DMM
                                 if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                     max_initial_range[0] = 0;
                                 else
-                                    max_initial_range[0] = -(double.Parse(value[0]));
+                                    max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                             }
                             else
                             {
@@ -191,7 +192,7 @@ namespace Final_DMM
 
                                  // DC voltage is always symmetric, so the minimum mirrors whatever
                                  // maximum is current, REL or not.
-                                 max_initial_range[0] = -(double.Parse(value[0]));
+                                 max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                              }
                         }
                         else if(dt1.Rows[i][3].ToString() == "Diode" || dt1.Rows[i][3].ToString() == "Continuity")
@@ -227,7 +228,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                 max_initial_range[0] = 0;
                             else
-                                max_initial_range[0] = -(double.Parse(value[0]));
+                                max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][3].ToString() == "mV DC")
                         {
@@ -269,7 +270,7 @@ namespace Final_DMM
                             if (norm[0] > max_range[0])
                                 DC_Rel[0] = false;
 
-                            max_initial_range[0] = -(double.Parse(value[0]));
+                            max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][3].ToString() == "Frequency")
                         {
@@ -304,7 +305,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                 max_initial_range[0] = 0;
                             else
-                                max_initial_range[0] = -(double.Parse(value[0]));
+                                max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][3].ToString() == "Duty")
                         {
@@ -354,7 +355,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                 max_initial_range[0] = 0;
                             else
-                                max_initial_range[0] = -(double.Parse(value[0]));
+                                max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][3].ToString() == "TC K")
                         {
@@ -604,7 +605,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                 max_initial_range[0] = 0;
                             else
-                                max_initial_range[0] = -(double.Parse(value[0]));
+                                max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][3].ToString() == "mA DC" || dt1.Rows[i][3].ToString() == "mA AC" || dt1.Rows[i][3].ToString() == "mA AC DC" || dt1.Rows[i][3].ToString() == "Scale" || dt1.Rows[i][3].ToString() == "Clamp mA ACDC")
                         {
@@ -650,7 +651,7 @@ namespace Final_DMM
                                 if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                     max_initial_range[0] = 0;
                                 else
-                                    max_initial_range[0] = -(double.Parse(value[0]));
+                                    max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                             }
                             else
                             {
@@ -691,7 +692,7 @@ namespace Final_DMM
                                         if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                             max_initial_range[0] = 0;
                                         else
-                                            max_initial_range[0] = -(double.Parse(value[0]));
+                                            max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                                     }
                                     else
                                     {
@@ -745,7 +746,7 @@ namespace Final_DMM
                                             DC_Rel[0] = false;
 
                                         // mA DC is always symmetric around 0.
-                                        max_initial_range[0] = -(double.Parse(value[0]));
+                                        max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                                     }
                                 }
                                 else
@@ -801,7 +802,7 @@ namespace Final_DMM
                                     if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                         max_initial_range[0] = 0;
                                     else
-                                        max_initial_range[0] = -(double.Parse(value[0]));
+                                        max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -849,7 +850,7 @@ namespace Final_DMM
                                         DC_Rel[0] = false;
 
                                     // A DC is always symmetric around 0.
-                                    max_initial_range[0] = -(double.Parse(value[0]));
+                                    max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                                 }
                             }
                             else
@@ -885,7 +886,7 @@ namespace Final_DMM
                                 if (dt1.Rows[i][13].ToString() != "REL" && max_initial_range[0] == 0)
                                     max_initial_range[0] = 0;
                                 else
-                                    max_initial_range[0] = -(double.Parse(value[0]));
+                                    max_initial_range[0] = -(double.Parse(value[0], CultureInfo.InvariantCulture));
                             }
                         }
 
@@ -920,7 +921,7 @@ namespace Final_DMM
                                 if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                     max_initial_range[1] = 0;
                                 else
-                                    max_initial_range[1] = -(double.Parse(value[1]));
+                                    max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                             }
                             else
                             {
@@ -972,7 +973,7 @@ namespace Final_DMM
                                 if (norm[1] > max_range[1])
                                     DC_Rel[1] = false;
 
-                                max_initial_range[1] = -(double.Parse(value[1]));
+                                max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                             }
                         }
                         else if (dt1.Rows[i][8].ToString() == "Diode" || dt1.Rows[i][8].ToString() == "Continuity")
@@ -1003,7 +1004,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                 max_initial_range[1] = 0;
                             else
-                                max_initial_range[1] = -(double.Parse(value[1]));
+                                max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][8].ToString() == "mV DC")
                         {
@@ -1042,7 +1043,7 @@ namespace Final_DMM
                             if (norm[1] > max_range[1])
                                 DC_Rel[1] = false;
 
-                            max_initial_range[1] = -(double.Parse(value[1]));
+                            max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][8].ToString() == "Frequency")
                         {
@@ -1075,7 +1076,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                 max_initial_range[1] = 0;
                             else
-                                max_initial_range[1] = -(double.Parse(value[1]));
+                                max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][8].ToString() == "Duty")
                         {
@@ -1121,7 +1122,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                 max_initial_range[1] = 0;
                             else
-                                max_initial_range[1] = -(double.Parse(value[1]));
+                                max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][8].ToString() == "TC K")
                         {
@@ -1356,7 +1357,7 @@ namespace Final_DMM
                             if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                 max_initial_range[1] = 0;
                             else
-                                max_initial_range[1] = -(double.Parse(value[1]));
+                                max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                         }
                         else if (dt1.Rows[i][8].ToString() == "mA DC" || dt1.Rows[i][8].ToString() == "mA AC" || dt1.Rows[i][8].ToString() == "mA AC DC" || dt1.Rows[i][8].ToString() == "Scale" || dt1.Rows[i][8].ToString() == "Clamp mA ACDC")
                         {
@@ -1396,7 +1397,7 @@ namespace Final_DMM
                                 if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                     max_initial_range[1] = 0;
                                 else
-                                    max_initial_range[1] = -(double.Parse(value[1]));
+                                    max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                             }
                             else
                             {
@@ -1429,7 +1430,7 @@ namespace Final_DMM
                                         if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                             max_initial_range[1] = 0;
                                         else
-                                            max_initial_range[1] = -(double.Parse(value[1]));
+                                            max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                                     }
                                     else
                                     {
@@ -1479,7 +1480,7 @@ namespace Final_DMM
                                         if (norm[1] > max_range[1])
                                             DC_Rel[1] = false;
 
-                                        max_initial_range[1] = -(double.Parse(value[1]));
+                                        max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                                     }
                                 }
                                 else
@@ -1526,7 +1527,7 @@ namespace Final_DMM
                                     if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                         max_initial_range[1] = 0;
                                     else
-                                        max_initial_range[1] = -(double.Parse(value[1]));
+                                        max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -1567,7 +1568,7 @@ namespace Final_DMM
                                     if (norm[1] > max_range[1])
                                         DC_Rel[1] = false;
 
-                                    max_initial_range[1] = -(double.Parse(value[1]));
+                                    max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                                 }
                             }
                             else
@@ -1596,7 +1597,7 @@ namespace Final_DMM
                                 if (dt1.Rows[i][14].ToString() != "REL" && max_initial_range[1] == 0)
                                     max_initial_range[1] = 0;
                                 else
-                                    max_initial_range[1] = -(double.Parse(value[1]));
+                                    max_initial_range[1] = -(double.Parse(value[1], CultureInfo.InvariantCulture));
                             }
                         }
 
@@ -1641,10 +1642,10 @@ namespace Final_DMM
                     // The limits are the state left after the last row, so they cover the widest
                     // rank reached in the file.
                     chart.ChartAreas[0].AxisX.Minimum = max_initial_range[0];
-                    chart.ChartAreas[0].AxisX.Maximum = double.Parse(value[0]);
+                    chart.ChartAreas[0].AxisX.Maximum = double.Parse(value[0], CultureInfo.InvariantCulture);
 
                     chart.ChartAreas[0].AxisY.Minimum = max_initial_range[1];
-                    chart.ChartAreas[0].AxisY.Maximum = double.Parse(value[1]);
+                    chart.ChartAreas[0].AxisY.Maximum = double.Parse(value[1], CultureInfo.InvariantCulture);
 
                     // Label precision follows the decimals in the maximum text. For example,
                     // "650.00" has two decimals and gives "0.00".
