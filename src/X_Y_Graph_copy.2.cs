@@ -250,9 +250,8 @@ namespace Final_DMM
                     {
                         if (Table_Data.Columns[every_col].Visible)
                         {
-                            // A cell with a null Value throws here. The catch below then ends the
-                            // print without showing an error.
-                            every_row_content[j] = Table_Data.Rows[every_row].Cells[every_col].Value.ToString();
+                            // A cell with a null Value is printed as an empty string.
+                            every_row_content[j] = Convert.ToString(Table_Data.Rows[every_row].Cells[every_col].Value);
                             j++;
                         }
                     }
@@ -264,14 +263,14 @@ namespace Final_DMM
                 }
                 // When the table option is off, a null grid is passed to the printer in place of
                 // the table.
-                if (table_ch.Checked == false)
+                if (Tabel_Ch.Checked == false)
                 {
                     dv = null;
                 }
                 // saving the image to the location and getting it back
                 Image x = null;
                 ChartImageFormat format = new ChartImageFormat();
-                if (graph_ch.Checked == true)
+                if (checkBox1.Checked == true)
                 {
                     format = ChartImageFormat.Jpeg;
                     string appdata = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -811,7 +810,7 @@ namespace Final_DMM
                 {
                     if (Table_Data.Columns[every_col].Visible)
                     {
-                        every_row_content[j] = Table_Data.Rows[every_row].Cells[every_col].Value.ToString();
+                        every_row_content[j] = Convert.ToString(Table_Data.Rows[every_row].Cells[every_col].Value);
                         j++;
                     }
                 }
@@ -821,14 +820,14 @@ namespace Final_DMM
                 {
                 }
             }
-            if (table_ch.Checked == false)
+            if (Tabel_Ch.Checked == false)
             {
                 dv = null;
             }
             // saving the image to the location and getting it back
             Image x = null;
             ChartImageFormat format = new ChartImageFormat();
-            if (graph_ch.Checked == true)
+            if (checkBox1.Checked == true)
             {
                 format = ChartImageFormat.Jpeg;
                 string appdata = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -848,9 +847,10 @@ namespace Final_DMM
 
             // directly gave a public call to the printing dialog
             d1.print();
-            // This handler has no try/catch. With the graph option off, x is null and this line
-            // throws after the print dialog returns.
-            x.Dispose();
+            // This handler has no try/catch. With the graph option off, x is null and there is
+            // no image to dispose.
+            if (x != null)
+                x.Dispose();
 
         }
         #endregion
