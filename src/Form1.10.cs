@@ -1226,7 +1226,7 @@ namespace Final_DMM
                                                     Sec_Range = "S";
                                                     sub_unit_display2 = "S";
                                                     String_integer_part = sub_main_display.Substring(0, 3);
-                                                    String_fractional_part = sub_main_display.Substring(2, 2);
+                                                    String_fractional_part = sub_main_display.Substring(3, 2);
                                                     sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 1:
@@ -2212,7 +2212,7 @@ namespace Final_DMM
                                 if (double.Parse(main_display) >= 1100)
                                 {
                                     ol = true;
-                                    main_display = "01105";
+                                    main_display = "1105";
                                 }
                                 else
                                 {

@@ -2174,14 +2174,13 @@ namespace Final_DMM
                             main_display = main_display.Substring(1, 4);
                             sub_unit_display2 = "";
 
-                            // The overload test compares the four-digit count against 1100. The
-                            // replacement "01105" is five characters, and the range splits below
-                            // read only its first four. Example: range 0 gives "01.10". With REL
-                            // and mma_dis_flag, "04000" gives "04.00" in range 0.
+                            // The overload test compares the four-digit count against 1100. With
+                            // REL and mma_dis_flag, "04000" is five characters, and the range splits
+                            // below read only its first four: "04.00" in range 0.
                             if (double.Parse(main_display) >= 1100 && rel_key == "0")
                             {
                                 ol[k] = true;
-                                main_display = "01105";
+                                main_display = "1105";
                             }
                             else
                             {
