@@ -1201,7 +1201,6 @@ namespace Final_DMM
                             Sec_Range="";
                             LPF.Text="";
                             sub_digit_lbl.Text="";
-                            sub_val="";
                             sub_unit_display.Text="";
                             switch(cod2)
                             {
@@ -1246,6 +1245,8 @@ namespace Final_DMM
                                 }
                                 min_max=true;
                             }
+                            else
+                                sub_val="";
                         }
                         break;
 

@@ -529,12 +529,12 @@ namespace Final_DMM
                             {
                             #region Diode
                                 // Diode and continuity always use the fixed 6 V range, so pre_rng
-                                // is not read here. The secondary is cleared before the
-                                // sub-function is handled.
+                                // is not read here. The secondary is cleared in normal mode
+                                // only.
                                 Prim_Range = "6 V";
                                 Main_unit_display2 = "V";
                                 AC_DC2 = "DC";
-                                Sec_Fun = ""; Sec_Range = ""; LPF2 = ""; sub_digit_lbl.Text = ""; sub_main_display = ""; sub_unit_display2 = "";
+                                Sec_Fun = ""; Sec_Range = ""; LPF2 = ""; sub_digit_lbl.Text = ""; sub_unit_display2 = "";
                                 switch (Coun_fun_subvalue)
                                 {
                                     case 0://Diode
@@ -568,6 +568,8 @@ namespace Final_DMM
                                     }
                                     min_max = true;
                                 }
+                                else
+                                    sub_main_display = "";
                                 break;
                             #endregion
                             }
