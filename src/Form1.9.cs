@@ -154,20 +154,20 @@ namespace Final_DMM
                                     ten_thu = Convert.ToString(Convert.ToInt64(binary.Substring(1, 7), 2), 16);
                                     break;
                                 case 3:
-                                    thu_hun = tenth;
+                                    thu_hun = tenth.PadLeft(2, '0');
                                     break;
                                 case 4:
-                                    ten_uni = tenth;
+                                    ten_uni = tenth.PadLeft(2, '0');
                                     break;
                                 case 5:
                                     sub_sign = Convert.ToInt64(binary.Substring(0, 1), 2);
                                     sub_ten_thu = Convert.ToString(Convert.ToInt64(binary.Substring(1, 7), 2), 16);
                                     break;
                                 case 6:
-                                    sub_thu_hun = tenth;
+                                    sub_thu_hun = tenth.PadLeft(2, '0');
                                     break;
                                 case 7:
-                                    sub_ten_uni = tenth;
+                                    sub_ten_uni = tenth.PadLeft(2, '0');
                                     break;
                                 case 8:
                                     clamp_ratio = binary.Substring(0, 3);

@@ -1078,11 +1078,11 @@ namespace Final_DMM
                                     break;
 
                                 case 3:
-                                    thu_hun = data1;
+                                    thu_hun = data1.PadLeft(2, '0');
                                     break;
 
                                 case 4:
-                                    ten_uni = data1;
+                                    ten_uni = data1.PadLeft(2, '0');
                                     break;
 
                                 case 5:
@@ -1091,11 +1091,11 @@ namespace Final_DMM
                                     break;
 
                                 case 6:
-                                    sub_thu_hun = data1;
+                                    sub_thu_hun = data1.PadLeft(2, '0');
                                     break;
 
                                 case 7:
-                                    sub_ten_uni = data1;
+                                    sub_ten_uni = data1.PadLeft(2, '0');
                                     break;
 
                                 case 8:

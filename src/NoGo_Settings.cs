@@ -1054,11 +1054,11 @@ namespace Final_DMM
                         break;
 
                     case 3:
-                        thu_hun = tenth;
+                        thu_hun = tenth.PadLeft(2, '0');
                         break;
 
                     case 4:
-                        ten_uni = tenth;
+                        ten_uni = tenth.PadLeft(2, '0');
                         break;
                     case 5:
                         if (binary.CompareTo("0") == 0)
@@ -1086,12 +1086,12 @@ namespace Final_DMM
 
                     case 6:
 
-                        sub_thu_hun = tenth;
+                        sub_thu_hun = tenth.PadLeft(2, '0');
                         break;
 
                     case 7:
 
-                        sub_ten_uni = tenth;
+                        sub_ten_uni = tenth.PadLeft(2, '0');
                         break;
 
                     case 8:
@@ -5142,11 +5142,11 @@ namespace Final_DMM
                                         break;
 
                                     case 3:
-                                        thu_hun = tenth;
+                                        thu_hun = tenth.PadLeft(2, '0');
                                         break;
 
                                     case 4:
-                                        ten_uni = tenth;
+                                        ten_uni = tenth.PadLeft(2, '0');
                                         break;
                                     case 5:
                                         if (binary.CompareTo("0") == 0)
@@ -5174,12 +5174,12 @@ namespace Final_DMM
 
                                     case 6:
 
-                                        sub_thu_hun = tenth;
+                                        sub_thu_hun = tenth.PadLeft(2, '0');
                                         break;
 
                                     case 7:
 
-                                        sub_ten_uni = tenth;
+                                        sub_ten_uni = tenth.PadLeft(2, '0');
                                         break;
 
                                     case 8:

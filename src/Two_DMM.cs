@@ -862,14 +862,13 @@ namespace Final_DMM
                                         break;
 
                                     case 3:
-                                        // Digit bytes are kept as unpadded hex text and joined
-                                        // later. A byte below 0x10 therefore adds one character,
-                                        // not two.
-                                        thu_hun = data1;
+                                        // Digit bytes are kept as two-digit hex text and joined
+                                        // later.
+                                        thu_hun = data1.PadLeft(2, '0');
                                         break;
 
                                     case 4:
-                                        ten_uni = data1;
+                                        ten_uni = data1.PadLeft(2, '0');
                                         break;
 
                                     case 5:
@@ -896,12 +895,12 @@ namespace Final_DMM
                                         break;
 
                                     case 6:
-                                        sub_thu_hun = data1;
+                                        sub_thu_hun = data1.PadLeft(2, '0');
                                        
                                         break;
 
                                     case 7:
-                                        sub_ten_uni = data1;
+                                        sub_ten_uni = data1.PadLeft(2, '0');
                                         break;
 
 

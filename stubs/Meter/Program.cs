@@ -19,8 +19,7 @@
 //   RANGE     byte 9, decimal: tens = primary range, units = secondary range
 //   COUNT     the first count shown; negative counts are sent with the minus bit
 //   STEP      added to the count after each frame (default 0); it wraps within LOW..HIGH
-//             (default 0..59999). Counts whose bytes the decoders would join wrongly (a byte below
-//             0x10 under a non-zero higher byte) are passed over.
+//             (default 0..59999).
 //   sub=N     secondary count (default 0); flags=N byte 8 (default 0); b15=N byte 15 (default 0x20,
 //             AUTO). Numbers may be written in hex with 0x.
 using System;
@@ -148,15 +147,8 @@ namespace Meter
                 throw new ArgumentException("FUNCTION, RANGE, flags and b15 are bytes (0..255)");
             if (low > high || count < low || count > high || Math.Abs(low) > 0x7FFFFF || Math.Abs(high) > 0x7FFFFF)
                 throw new ArgumentException("COUNT must lie in LOW..HIGH, within -8388607..8388607");
-            if (!Joinable(sub) || Math.Abs(sub) > 0x7FFFFF)
-                throw new ArgumentException("sub=" + sub + " is not sent as the same number (a byte below 0x10 under a non-zero higher byte)");
-            int tries = 0;
-            while (!Joinable(count))
-            {
-                count = Wrap(count + (step < 0 ? -1 : 1));
-                if (++tries > high - low)
-                    throw new ArgumentException("no count in LOW..HIGH can be sent");
-            }
+            if (Math.Abs(sub) > 0x7FFFFF)
+                throw new ArgumentException("sub=" + sub + " lies outside -8388607..8388607");
         }
 
         static int Number(string s)
@@ -164,18 +156,6 @@ namespace Meter
             if (s.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                 return int.Parse(s.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
             return int.Parse(s, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
-        /// The decoders join the unpadded hex text of the three count bytes, so a byte below 0x10
-        /// under a non-zero higher byte would lose its leading zero.
-        /// </summary>
-        static bool Joinable(int value)
-        {
-            int m = Math.Abs(value), hi = (m >> 16) & 0x7F, mid = (m >> 8) & 0xFF, lo = m & 0xFF;
-            if (hi != 0 && mid < 0x10)
-                return false;
-            return (hi == 0 && mid == 0) || lo >= 0x10;
         }
 
         static int Wrap(int value)
@@ -189,8 +169,6 @@ namespace Meter
             if (step == 0)
                 return;
             count = Wrap(count + step);
-            while (!Joinable(count))
-                count = Wrap(count + (step < 0 ? -1 : 1));
         }
 
         static void PutCount(byte[] f, int at, int value)
