@@ -22,9 +22,9 @@ namespace Final_DMM.Tests
         /// 6 A range, 1.5000 A rising); with start, Start is pressed for meters 1 and 2 and they
         /// are polled for ms.
         /// </summary>
-        private static Two_DMM Open(bool start = false, int ms = 2500, bool third = false)
+        private static Two_DMM Open(bool start = false, int ms = 2500, bool third = false, string[] meters = null)
         {
-            Meters.Start(third ? 3 : 2, "30 10 12345 37 10000 20000", "50 20 47000 -21 46000 48000", "100 0 15000 53 12000 18000");
+            Meters.Start(third ? 3 : 2, meters ?? new[] { "30 10 12345 37 10000 20000", "50 20 47000 -21 46000 48000", "100 0 15000 53 12000 18000" });
             Ui.ClickMenu(Ui.Start(), "Meters", "Two DMM");
             Two_DMM two = Ui.Open<Two_DMM>();
             if (start)
@@ -83,7 +83,13 @@ namespace Final_DMM.Tests
         {
             Ui.Run(() =>
             {
-                Two_DMM two = Open(true);
+                // Stop before Start leaves the closed ports alone.
+                Two_DMM two = Open();
+                Get<Button>(two, "button2").PerformClick();
+                Get<Button>(two, "button4").PerformClick();
+                Get<Button>(two, "button1").PerformClick();
+                Get<Button>(two, "button3").PerformClick();
+                Ui.Pump(2500);
                 Get<Button>(two, "button2").PerformClick();
                 Ui.Pump(300);
                 string time = Text(two, "Time1");
@@ -95,6 +101,19 @@ namespace Final_DMM.Tests
                 Ui.Pump(3000);
                 Assert.NotEqual(time, Text(two, "Time1"));
                 Assert.True(Get<DataGridView>(two, "dataGridView1").RowCount > 0);
+            });
+        }
+
+        [Fact]
+        public void A_held_diode_reading_and_the_1000_V_range_show_each_digit_once()
+        {
+            Ui.Run(() =>
+            {
+                Two_DMM two = Open(true, 3000, meters: new[] { "60 0 12345 sub=23456 flags=0x18", "30 33 9876 sub=5432 flags=0x18" });
+                Assert.Equal("0987.6", Text(two, "main_digit_lbl1"));
+                Assert.Equal("0543.2", Text(two, "sub_digit_lbl1"));
+                Assert.Equal("1.2345", Text(two, "main_digit_lbl"));
+                Assert.Equal("2.3456", Text(two, "sub_digit_lbl"));
             });
         }
 
