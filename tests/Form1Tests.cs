@@ -488,5 +488,18 @@ namespace Final_DMM.Tests
                 Assert.Equal("OL", C<Label>(f, "main_digit_lbl").Text);
             });
         }
+
+        [Fact]
+        public void A_count_byte_below_0x10_keeps_its_place_in_the_reading()
+        {
+            Run(() =>
+            {
+                // 1283 is sent as the bytes 00 05 03.
+                Form1 f = OpenWith("30 10 1283");
+                DataTable dt = Log(f, 1);
+                Assert.Equal(1.283, Number((string)dt.Rows[0][4]));
+                Assert.Equal(1.283, Number(C<Label>(f, "main_digit_lbl").Text));
+            });
+        }
     }
 }
