@@ -579,7 +579,7 @@ namespace Final_DMM
                     chart[k].ChartAreas[0].AxisX.Title = "Time";
                     chart[k].ChartAreas[0].AxisY.Title = Prim_Fun + " [ " + temp_unit + " ] ";
 
-                    chart[k].ChartAreas[0].AxisY.Maximum = double.Parse(Max_Axial_Value[k]);
+                    chart[k].ChartAreas[0].AxisY.Maximum = double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                     // This is cleared on every reading and set only where a reading is logged; it
                     // gates the statistics block at 1838.

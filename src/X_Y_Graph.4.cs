@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Ports;
 
@@ -284,7 +285,7 @@ namespace Final_DMM
                             // the top on every later reading, even after REL is released. The axis
                             // then stays symmetric around zero. Example: top "65.000" gives -65.
                             if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
 
 
@@ -596,7 +597,7 @@ namespace Final_DMM
                             }
 
                             if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
 
                             // Same limits as the 10M case: 11000 on the 1000V range and 63000 on
@@ -957,7 +958,7 @@ namespace Final_DMM
                                 // branch raised max_range[k]. When it fires, the next reading goes
                                 // through the normal branch again.
                                 if (pre_rang > max_range[k]) DC_Rel[k] = false;
-                                Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                             }
 
@@ -975,7 +976,7 @@ namespace Final_DMM
                                     else Max_Axial_Value[k] = "1150.0";
                                 }
                                 if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                                else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
                             }
 
 
@@ -1152,7 +1153,7 @@ namespace Final_DMM
                                     // DC_Rel[k] takes effect on the next reading.
                                     if (pre_rang > max_range[k]) DC_Rel[k] = false;
 
-                                    Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                    Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                                     // Point positions for "12345": the 60 mV range gives "12.345"
                                     // and the 600 mV range gives "123.45". Any other pre_rang
@@ -1245,7 +1246,7 @@ namespace Final_DMM
                                         else Max_Axial_Value[k] = "650.00";
                                     }
                                     if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                                     switch (pre_rang)
                                     {
@@ -1413,7 +1414,7 @@ namespace Final_DMM
                                         else Max_Axial_Value[k] = "1550.0";
                                     }
                                     if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                                     // Point positions for "12345": 0 gives "123.45" Hz, 1 "1.2345"
                                     // kHz, 2 "12.345" kHz, 3 "123.45" kHz, 4 "1.2345" MHz and 5
@@ -1662,7 +1663,7 @@ namespace Final_DMM
 
 
                             if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                             switch (fun_coun1)
                             {
@@ -2210,7 +2211,7 @@ namespace Final_DMM
                             }
 
                             if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                            else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
                             switch (fun_coun1)
                             {
 
@@ -2438,7 +2439,7 @@ namespace Final_DMM
                                     // refreshed only on readings that pass it. After a range drop,
                                     // the limit keeps its last value.
                                     if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                                 }
 
@@ -2471,7 +2472,7 @@ namespace Final_DMM
                                 // Placed after the updates, so a range rise under a set DC_Rel[k]
                                 // takes effect on the next reading.
                                 if (pre_rang > max_range[k]) DC_Rel[k] = false;
-                                Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                             }
 
@@ -3274,7 +3275,7 @@ namespace Final_DMM
                                     }
 
                                     if (rel_key == "0" && Min_Axial_Value[k] == 0) Min_Axial_Value[k] = 0;
-                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                    else Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
                                 }
                             }
                             else
@@ -3310,7 +3311,7 @@ namespace Final_DMM
                                 // Runs after both updates, so a range rise while DC_Rel[k] is set
                                 // changes the axis only on the next reading.
                                 if (pre_rang > max_range[k]) DC_Rel[k] = false;
-                                Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k]);
+                                Min_Axial_Value[k] = -double.Parse(Max_Axial_Value[k], CultureInfo.InvariantCulture);
 
                             }
 

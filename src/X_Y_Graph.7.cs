@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -56,9 +57,9 @@ namespace Final_DMM
                     chart.ChartAreas[0].AxisY.Title = y_function + " [ " + y_value[1] + " ]";
                     // The axis limits display_fun_c keeps for each meter's function and range.
                     chart.ChartAreas[0].AxisX.Minimum = Min_Axial_Value[meter1];
-                    chart.ChartAreas[0].AxisX.Maximum = double.Parse(Max_Axial_Value[meter1]);
+                    chart.ChartAreas[0].AxisX.Maximum = double.Parse(Max_Axial_Value[meter1], CultureInfo.InvariantCulture);
                     chart.ChartAreas[0].AxisY.Minimum = Min_Axial_Value[meter2];
-                    chart.ChartAreas[0].AxisY.Maximum = double.Parse(Max_Axial_Value[meter2]);
+                    chart.ChartAreas[0].AxisY.Maximum = double.Parse(Max_Axial_Value[meter2], CultureInfo.InvariantCulture);
                     chart.Update();
                 }
             }
