@@ -231,17 +231,33 @@ namespace Final_DMM.Tests
         {
             Ui.Run(() =>
             {
-                Multiple_DMM m = Open(rows: 0, settings: () =>
+                // 11.000 A on the 10 A range: an overload before the first logged reading.
+                Multiple_DMM m = Open(new[] { "100 10 11000", "100 10 11000" }, rows: 0, settings: () =>
                 {
                     Settings.Default.Schedule_start = true;
                     Settings.Default.Shedule_start_date = DateTime.Now.ToShortDateString();
                     Settings.Default.Shedule_start_time = DateTime.Now.AddSeconds(8).ToLongTimeString();
                 });
-                Ui.WaitUntil(() => Ui.Get<Label[]>(m, "main_digit_lbl").All(l => l.Text != ""));
+                Ui.WaitUntil(() => Ui.Get<Label[]>(m, "main_digit_lbl").All(l => l.Text == "OL"));
                 Ui.Pump(1500);
                 Assert.All(Log(m), t => Assert.Equal(0, t.Rows.Count));
                 Assert.True(Of<ListView>(m, "File_details", 0).Enabled);
                 Ui.WaitUntil(() => Log(m).All(t => t.Rows.Count > 0), 20000);
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void A_scheduled_start_on_an_earlier_day_at_a_later_time_of_day_has_been_reached()
+        {
+            Ui.Run(() =>
+            {
+                Multiple_DMM m = Open(settings: () =>
+                {
+                    Settings.Default.Schedule_start = true;
+                    Settings.Default.Shedule_start_date = DateTime.Now.AddDays(-1).ToShortDateString();
+                    Settings.Default.Shedule_start_time = DateTime.Now.AddHours(1).ToLongTimeString();
+                });
                 m.Close();
             });
         }
