@@ -10,7 +10,7 @@ namespace Final_DMM
         /// strings (main_display, sub_main_display, the unit and mode strings) and the function,
         /// range, overload and axis fields Store_Date reads. It is Multiple_DMM.4.cs's
         /// display_fun_c for one meter: the per-meter arrays there are the single fields of
-        /// Form1.8.cs here (ol, sub_ol, min_max, maxrange, ymax, DC_rel, ...), and the meter index
+        /// Form1.Fields.cs here (ol, sub_ol, min_max, maxrange, ymax, DC_rel, ...), and the meter index
         /// is nogo_fun_counter.
         /// </summary>
         protected void display_fun_c(Int64 l2, Int64 l3)
