@@ -8,7 +8,7 @@ namespace Final_DMM
         /// <summary>
         /// Turns the two counts of one decoded frame (l2 primary, l3 secondary) into the display
         /// strings (main_display, sub_main_display, the unit and mode strings) and the function,
-        /// range, overload and axis fields Store_Date reads. It is Multiple_DMM.4.cs's
+        /// range, overload and axis fields Store_Date reads. It is Multiple_DMM.Display.cs's
         /// display_fun_c for one meter: the per-meter arrays there are the single fields of
         /// Form1.Fields.cs here (ol, sub_ol, min_max, maxrange, ymax, DC_rel, ...), and the meter index
         /// is nogo_fun_counter.
