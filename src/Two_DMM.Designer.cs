@@ -1721,7 +1721,7 @@ namespace Final_DMM
         private DataTable dt3 = new DataTable();
         private SeriesChartType c;
         private SeriesChartType c1;
-        // Statistics, static like avg_count and first_time (Two_DMM.5.cs) that go with them.
+        // Statistics, static like avg_count and first_time (Two_DMM.Fields.cs) that go with them.
         static double min_value = 0;
         static double max_value = 0;
         static double avg_value = 0;
