@@ -10,54 +10,52 @@ namespace Final_DMM
     {
         private void Multiple_Graph_dmm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            int clz1 = 0;
+            int meter = 0;
 
-            for (; clz1 < Port_count; clz1++)
+            for (; meter < Port_count; meter++)
             {
-                if (myPort2[clz1].IsOpen)
+                if (myPort2[meter].IsOpen)
                 {
-                    byte[] data1 = new byte[18];
+                    byte[] stop_frame = new byte[18];
 
-                    data1[0] = (byte)0x5e;
-                    data1[1] = (byte)0x00;
+                    stop_frame[0] = 0x5e;
+                    stop_frame[1] = 0x00;
                     int i = 2;
                     for (; i < 18; i++)
-                        data1[i] = (byte)0x00;
+                        stop_frame[i] = 0x00;
 
-                    string parity = (data1[0] + data1[1] + data1[2]).ToString();
+                    long checksum = stop_frame[0] + stop_frame[1] + stop_frame[2];
+                    checksum = (checksum % 256);
+                    checksum = 256 - checksum;
+                    stop_frame[17] = System.Convert.ToByte(checksum);
+                    myPort2[meter].Write(stop_frame, 0, 18);
 
-                    long paraty = System.Convert.ToInt64(parity);
-                    paraty = (paraty % 256);
-                    paraty = 256 - paraty;
-                    data1[17] = System.Convert.ToByte(paraty);
-                    myPort2[clz1].Write(data1, 0, 18);
-
-                    myPort2[clz1].Close();
+                    myPort2[meter].Close();
 
                 }
             }
-            int cur_dmdisp_cnt_ = 1, fz_s = 0;
-            Form fm_clz;
+            int display_count = 1, form_index = 0;
+            Form open_form;
 
-            for (; fz_s < Application.OpenForms.Count; fz_s++)
+            for (; form_index < Application.OpenForms.Count; form_index++)
             {
-                fm_clz = Application.OpenForms[fz_s];
-                if ((fm_clz.Text.Contains("Meter_Display"))  && (fm_clz.Name == "Multiple1"))
+                open_form = Application.OpenForms[form_index];
+                if ((open_form.Text.Contains("Meter_Display"))  && (open_form.Name == "Multiple1"))
                 {
-                    cur_dmdisp_cnt_++;
+                    display_count++;
                 }
             }
 
-            int t7_ = 0;
-            for (; t7_ < cur_dmdisp_cnt_; t7_++)
+            int pass = 0;
+            for (; pass < display_count; pass++)
             {
-                fz_s = 0;
-                for (; fz_s < Application.OpenForms.Count; fz_s++)
+                form_index = 0;
+                for (; form_index < Application.OpenForms.Count; form_index++)
                 {
-                    fm_clz = Application.OpenForms[fz_s];
-                    if ((fm_clz.Text.Contains("Meter_Display")) && (fm_clz.Name == "Multiple1"))
+                    open_form = Application.OpenForms[form_index];
+                    if ((open_form.Text.Contains("Meter_Display")) && (open_form.Name == "Multiple1"))
                     {
-                        fm_clz.Close();
+                        open_form.Close();
                         break;
                     }
                 }
