@@ -729,28 +729,26 @@ namespace Final_DMM
                     // This sends an 18-byte frame whose last byte is a checksum. It equals 256
                     // minus the sum of the first three bytes modulo 256. With a sum of 94, the
                     // checksum is 256 - 94 = 162.
-                    byte[] ssdsdd = new byte[18];
-                    ssdsdd[0] = 0x5E;
-                    ssdsdd[1] = 0x00;
+                    byte[] stop_frame = new byte[18];
+                    stop_frame[0] = 0x5E;
+                    stop_frame[1] = 0x00;
 
                     for (int ii = 2; ii < 18; ii++)
-                        ssdsdd[ii] = 0x00;
-                    string t = (ssdsdd[0] + ssdsdd[1] + ssdsdd[2]).ToString();
-
-                    Int64 ff = Convert.ToInt64(t);
-                    ff = ff % 256;
-                    ff = 256 - ff;
-                    ssdsdd[17] = Convert.ToByte(ff);
+                        stop_frame[ii] = 0x00;
+                    Int64 checksum = stop_frame[0] + stop_frame[1] + stop_frame[2];
+                    checksum = checksum % 256;
+                    checksum = 256 - checksum;
+                    stop_frame[17] = Convert.ToByte(checksum);
 
                     // The frame is sent three times, 50 ms apart. Pending input is then discarded
                     // so the port closes with no unread data.
-                    myPort.Write(ssdsdd, 0, 18);
+                    myPort.Write(stop_frame, 0, 18);
                     Thread.Sleep(50);
 
-                    myPort.Write(ssdsdd, 0, 18);
+                    myPort.Write(stop_frame, 0, 18);
                     Thread.Sleep(50);
 
-                    myPort.Write(ssdsdd, 0, 18);
+                    myPort.Write(stop_frame, 0, 18);
                     Thread.Sleep(50);
 
                     myPort.DiscardInBuffer();

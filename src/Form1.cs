@@ -34,34 +34,33 @@ namespace Final_DMM
                 {
                     Date_Time_Counter = 0;
                     Form_Date.Text = DateTime.Now.ToString();
-                    byte[] serial_read = new byte[18];
-                    serial_read[0] = (byte)94;
-                    serial_read[1] = (byte)0;
+                    byte[] stop_frame = new byte[18];
+                    stop_frame[0] = 94;
+                    stop_frame[1] = 0;
                     for (int ik = 2; ik < 18; ik++)
-                        serial_read[ik] = (byte)0;
+                        stop_frame[ik] = 0;
                     // The checksum adds only bytes 0 to 2, which are 94, 0 and 0, so it comes to
                     // 94; 256 - 94 = 162 goes in byte 17. If the sum were a multiple of 256, s
                     // would be 256 and Convert.ToByte would throw.
-                    string ch1 = (serial_read[0] + serial_read[1] + serial_read[2]).ToString();
-                    Int64 s = Convert.ToInt64(ch1);
+                    Int64 s = stop_frame[0] + stop_frame[1] + stop_frame[2];
                     s %= 256;
                     s = 256 - s;
                     bool data_saved = first = nogo_first_time = ol_first_time = false;
-                    serial_read[17] = Convert.ToByte(s);
+                    stop_frame[17] = Convert.ToByte(s);
                     if (myPort.IsOpen)
                     {
                         // The frame is sent three times with 50 ms gaps. The reply bytes are then
                         // read and discarded before the port closes.
-                        myPort.Write(serial_read, 0, 18);
+                        myPort.Write(stop_frame, 0, 18);
 
                         Thread.Sleep(50);
-                        myPort.Write(serial_read, 0, 18);
+                        myPort.Write(stop_frame, 0, 18);
                         Thread.Sleep(50);
-                        myPort.Write(serial_read, 0, 18);
+                        myPort.Write(stop_frame, 0, 18);
                         Thread.Sleep(50);
-                        byte[] serial_readd = new byte[myPort.BytesToRead];
-                        if (serial_readd.Length > 0)
-                            myPort.Read(serial_readd, 0, serial_readd.Length);
+                        byte[] port_empty = new byte[myPort.BytesToRead];
+                        if (port_empty.Length > 0)
+                            myPort.Read(port_empty, 0, port_empty.Length);
                         if (myPort.IsOpen)
                             myPort.Close();
                         if (!data_saved)
