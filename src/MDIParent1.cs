@@ -56,17 +56,17 @@ namespace Final_DMM
             string[] ports = SerialPort.GetPortNames();
             connected_port = new string[ports.Length];
             Port_count = 0;
-            byte[] first_byte = new byte[18];
-            first_byte[0] = 0x5E;
-            first_byte[1] = 0x01;
-            first_byte[17] = Convert.ToByte(256 - (first_byte[0] + first_byte[1]) % 256);
+            byte[] start_frame = new byte[18];
+            start_frame[0] = 0x5E;
+            start_frame[1] = 0x01;
+            start_frame[17] = Convert.ToByte(256 - (start_frame[0] + start_frame[1]) % 256);
             for (int count = 0; count < ports.Length; count++)
             {
                 SerialPort port = new SerialPort(ports[count]);
                 try
                 {
                     port.Open();
-                    port.Write(first_byte, 0, 18);
+                    port.Write(start_frame, 0, 18);
                     Thread.Sleep(300);
                     if (port.BytesToRead > 0)
                     {
@@ -78,10 +78,10 @@ namespace Final_DMM
                         if (data_in[0] == 36 && data_in[17] == Convert.ToByte(256 - sum % 256))
                             connected_port[Port_count++] = ports[count];
                     }
-                    byte[] stop_byte = new byte[18];
-                    stop_byte[0] = 0x5E;
-                    stop_byte[17] = Convert.ToByte(256 - stop_byte[0] % 256);
-                    port.Write(stop_byte, 0, 18);
+                    byte[] stop_frame = new byte[18];
+                    stop_frame[0] = 0x5E;
+                    stop_frame[17] = Convert.ToByte(256 - stop_frame[0] % 256);
+                    port.Write(stop_frame, 0, 18);
                     Thread.Sleep(50);
                     port.DiscardInBuffer();
                 }

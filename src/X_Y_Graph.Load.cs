@@ -1094,28 +1094,26 @@ namespace Final_DMM
 
                         // An 18-byte frame: byte 0 is 94, byte 1 is 1 here (0 in the stop frame),
                         // bytes 2 to 16 are zero, and byte 17 is the checksum.
-                        byte[] test_array = new byte[18];
-                        test_array[0] = 94;
-                        test_array[1] = 1;
+                        byte[] start_frame = new byte[18];
+                        start_frame[0] = 94;
+                        start_frame[1] = 1;
 
                         for (int i = 2; i < 18; i++)
-                            test_array[i] = 0;
+                            start_frame[i] = 0;
                         stop_time.Text = "";
                         total_readings.Text = "";
 
-                        // Only bytes 0 to 2 are summed, because the rest are zero. The sum is
-                        // built as a string and parsed back into a long.
-                        string paxket = (test_array[0] + test_array[1] + test_array[2]).ToString();
-                        long checksum1 = Convert.ToInt64(paxket);
+                        // Only bytes 0 to 2 are summed, because the rest are zero.
+                        long checksum1 = start_frame[0] + start_frame[1] + start_frame[2];
                         checksum1 = checksum1 % 256;
                         // Two's-complement style checksum: 94 + 1 + 0 = 95, and 256 - 95 = 161
                         // goes in byte 17. With these fixed bytes the sum is never a multiple of
                         // 256, so the result stays within 1 to 255 and fits a byte.
                         checksum1 = 256 - checksum1;           // calculated check-sum
-                        test_array[17] = Convert.ToByte(checksum1);
+                        start_frame[17] = Convert.ToByte(checksum1);
                         // The same start frame goes to both meters, first X then Y.
-                        myPort2[meter1].Write(test_array, 0, 18);
-                        myPort2[meter2].Write(test_array, 0, 18);
+                        myPort2[meter1].Write(start_frame, 0, 18);
+                        myPort2[meter2].Write(start_frame, 0, 18);
                         // Port choice and the file list are locked until DisConnect, so the
                         // selection cannot change mid-session.
                         Connect.Enabled = false;
@@ -1179,26 +1177,25 @@ namespace Final_DMM
                         // the event.
                         if ((DisConnect == sender1))
                         {
-                            byte[] test_arrayfinal = new byte[18];
-                            test_arrayfinal[0] = 94;
-                            test_arrayfinal[1] = 0;
+                            byte[] stop_frame = new byte[18];
+                            stop_frame[0] = 94;
+                            stop_frame[1] = 0;
                             for (int i = 2; i < 18; i++)
-                                test_arrayfinal[i] = 0;
+                                stop_frame[i] = 0;
 
                             // Stop-frame checksum: 94 + 0 + 0 = 94, and 256 - 94 = 162 in byte 17.
-                            string paxket1 = (test_arrayfinal[0] + test_arrayfinal[1] + test_arrayfinal[2]).ToString();
-                            long checksum2 = Convert.ToInt64(paxket1);
+                            long checksum2 = stop_frame[0] + stop_frame[1] + stop_frame[2];
                             checksum2 = checksum2 % 256;
                             checksum2 = 256 - checksum2;           // calculated check-sum
-                            test_arrayfinal[17] = Convert.ToByte(checksum2);
+                            stop_frame[17] = Convert.ToByte(checksum2);
                             // Sent three times with 50 ms gaps, giving the meter repeated chances
                             // to receive the stop command. This blocks the UI thread for about 150
                             // ms per port.
-                            myPort2[port].Write(test_arrayfinal, 0, 18);
+                            myPort2[port].Write(stop_frame, 0, 18);
                             System.Threading.Thread.Sleep(50);
-                            myPort2[port].Write(test_arrayfinal,0,18);
+                            myPort2[port].Write(stop_frame,0,18);
                             System.Threading.Thread.Sleep(50);
-                            myPort2[port].Write(test_arrayfinal,0,18);
+                            myPort2[port].Write(stop_frame,0,18);
                             System.Threading.Thread.Sleep(50);
                             Date_Time_Counter[port] = 0;
                             Report_Date.Text = System.DateTime.Now.ToString();
