@@ -6,14 +6,14 @@ namespace Final_DMM
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Turns the two counts of one decoded frame (l2 primary, l3 secondary) into the display
+        /// Turns the two counts of one decoded frame (primary_count, secondary_count) into the display
         /// strings (main_display, sub_main_display, the unit and mode strings) and the function,
         /// range, overload and axis fields Store_Date reads. It is Multiple_DMM.Display.cs's
         /// display_fun_c for one meter: the per-meter arrays there are the single fields of
         /// Form1.Fields.cs here (ol, sub_ol, min_max, maxrange, ymax, DC_rel, ...), and the meter index
         /// is nogo_fun_counter.
         /// </summary>
-        protected void display_fun_c(Int64 l2, Int64 l3)
+        protected void display_fun_c(Int64 primary_count, Int64 secondary_count)
         {
             try
             {
@@ -54,47 +54,47 @@ namespace Final_DMM
                 }
                buzzer = diode = false;
 
-                if(ten_thu.CompareTo("0") == 0 && l2.ToString().Length!=5 )
+                if(ten_thu.CompareTo("0") == 0 && primary_count.ToString().Length!=5 )
                 {
-                    switch(l2.ToString().Length){
-                        case 1: main_display = "0000"+l2.ToString();
+                    switch(primary_count.ToString().Length){
+                        case 1: main_display = "0000"+primary_count.ToString();
                         break;
 
-                        case 2: main_display=  "000"+l2.ToString();
+                        case 2: main_display=  "000"+primary_count.ToString();
                         break;
 
-                        case 3: main_display = "00"+l2.ToString();
+                        case 3: main_display = "00"+primary_count.ToString();
                         break;
 
-                        case 4: main_display = "0"+l2.ToString();
+                        case 4: main_display = "0"+primary_count.ToString();
                         break;
                     }
                 }
                 else
                 {
-                    main_display = l2.ToString();
+                    main_display = primary_count.ToString();
                 }
 
-                if (sub_ten_thu.CompareTo("0") == 0 && l3.ToString().Length!=5)
+                if (sub_ten_thu.CompareTo("0") == 0 && secondary_count.ToString().Length!=5)
                 {
-                    switch (l3.ToString().Length)
+                    switch (secondary_count.ToString().Length)
                     {
-                        case 1: sub_main_display = "0000" + l3.ToString();
+                        case 1: sub_main_display = "0000" + secondary_count.ToString();
                             break;
 
-                        case 2: sub_main_display = "000" + l3.ToString();
+                        case 2: sub_main_display = "000" + secondary_count.ToString();
                             break;
 
-                        case 3: sub_main_display = "00" + l3.ToString();
+                        case 3: sub_main_display = "00" + secondary_count.ToString();
                             break;
 
-                        case 4: sub_main_display = "0" + l3.ToString();
+                        case 4: sub_main_display = "0" + secondary_count.ToString();
                             break;
                     }
                 }
                 else
                 {
-                    sub_main_display = l3.ToString();
+                    sub_main_display = secondary_count.ToString();
                 }
 
                 if (auto_man.CompareTo("0") == 0)

@@ -13,10 +13,10 @@ namespace Final_DMM
         /// processes the data received from the meter
         /// into the form that can be displayed on the computer
         /// </summary>
-        /// <param name="l2">main data</param>
-        /// <param name="l3">Sub data</param>
+        /// <param name="primary_count">main data</param>
+        /// <param name="secondary_count">Sub data</param>
         /// <param name="k">k denotes meter 1 or Meter 2 Meter 3,  to serial port tab number</param>
-        protected void display_fun_c(Int64 l2, Int64 l3, int k)
+        protected void display_fun_c(Int64 primary_count, Int64 secondary_count, int k)
         {
             // Every branch below slices main_display and sub_main_display with fixed Substring
             // offsets. These assume exactly five digits and no sign. A shorter string, or text
@@ -74,57 +74,57 @@ namespace Final_DMM
                buzzer[k] = diode[k] = false;
 
                 // formatting the main display value in to the required structure for display
-                if(ten_thu.CompareTo("0") == 0 && l2.ToString().Length!=5 )
+                if(ten_thu.CompareTo("0") == 0 && primary_count.ToString().Length!=5 )
                 {
-                    // Example: ten_thu "0" and l2 = 123 give "00123". A value already five digits
+                    // Example: ten_thu "0" and primary_count = 123 give "00123". A value already five digits
                     // long, or any value when ten_thu is not "0", is used as is. With ten_thu not
                     // "0", a short value such as "123" stays unpadded, and the five-digit slicing
                     // below throws on it. A value longer than five digits with ten_thu "0" matches
                     // no case and leaves main_display holding what it had before this call.
-                    switch(l2.ToString().Length){
-                        case 1: main_display = "0000"+l2.ToString();
+                    switch(primary_count.ToString().Length){
+                        case 1: main_display = "0000"+primary_count.ToString();
                         break;
 
-                        case 2: main_display=  "000"+l2.ToString();
+                        case 2: main_display=  "000"+primary_count.ToString();
                         break;
 
-                        case 3: main_display = "00"+l2.ToString();
+                        case 3: main_display = "00"+primary_count.ToString();
                         break;
 
-                        case 4: main_display = "0"+l2.ToString();
+                        case 4: main_display = "0"+primary_count.ToString();
                         break;
                     }
                 }
                 else
                 {
-                    main_display = l2.ToString();
+                    main_display = primary_count.ToString();
                 }
 
                 // formatting the sub display value in to the required structure for display
 
-                if (sub_ten_thu.CompareTo("0") == 0 && l3.ToString().Length!=5)
+                if (sub_ten_thu.CompareTo("0") == 0 && secondary_count.ToString().Length!=5)
                 {
-                    // Same padding as the main value, driven by sub_ten_thu. Example: l3 = 7 gives
+                    // Same padding as the main value, driven by sub_ten_thu. Example: secondary_count = 7 gives
                     // "00007". A value longer than five digits with sub_ten_thu "0" leaves
                     // sub_main_display unchanged.
-                    switch (l3.ToString().Length)
+                    switch (secondary_count.ToString().Length)
                     {
-                        case 1: sub_main_display = "0000" + l3.ToString();
+                        case 1: sub_main_display = "0000" + secondary_count.ToString();
                             break;
 
-                        case 2: sub_main_display = "000" + l3.ToString();
+                        case 2: sub_main_display = "000" + secondary_count.ToString();
                             break;
 
-                        case 3: sub_main_display = "00" + l3.ToString();
+                        case 3: sub_main_display = "00" + secondary_count.ToString();
                             break;
 
-                        case 4: sub_main_display = "0" + l3.ToString();
+                        case 4: sub_main_display = "0" + secondary_count.ToString();
                             break;
                     }
                 }
                 else
                 {
-                    sub_main_display = l3.ToString();
+                    sub_main_display = secondary_count.ToString();
                 }
 
                // setting the manual/Auto flag of the meter

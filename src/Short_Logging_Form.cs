@@ -7,8 +7,8 @@ namespace Final_DMM
     public partial class Short_Logging_Form : Form
     {
         /// <summary>
-        /// Turns one pair of raw counts into display text. l2 is the primary count and l3 the
-        /// secondary count, and both are brought to five-digit strings. fun_code and fun_coun
+        /// Turns one pair of raw counts (primary_count, secondary_count) into display text; both
+        /// are brought to five-digit strings. fun_code and fun_coun
         /// choose the function and sub-mode. pre_rng and sub_pre_rng choose the range and, with it,
         /// where the decimal point goes. auto_man, min_max_avg, hold and rel_key drive the status
         /// labels and decide whether the secondary line shows a held value. Results are written
@@ -17,7 +17,7 @@ namespace Final_DMM
         /// silently: labels assigned before it keep their new text, and the rest keep what the
         /// previous call left.
         /// </summary>
-        protected void display_fun_c(long l2,long l3)
+        protected void display_fun_c(long primary_count,long secondary_count)
         {
             try
             {
@@ -44,21 +44,21 @@ namespace Final_DMM
                 // "0", a shorter count is therefore left-padded with zeros: 7 becomes "00007" and
                 // 1234 becomes "01234". Only lengths 1 to 4 have a case, so a longer count matches
                 // none of them and main_val keeps its initial value.
-                if(ten_thu.CompareTo("0")==0 && (l2.ToString().Length)!=5)
+                if(ten_thu.CompareTo("0")==0 && (primary_count.ToString().Length)!=5)
                 {
-                    switch(l2.ToString().Length)
+                    switch(primary_count.ToString().Length)
                     {
                         case 1:
-                            main_val="0000"+l2.ToString();
+                            main_val="0000"+primary_count.ToString();
                             break;
                         case 2:
-                            main_val="000"+l2.ToString();
+                            main_val="000"+primary_count.ToString();
                             break;
                         case 3:
-                            main_val="00"+l2.ToString();
+                            main_val="00"+primary_count.ToString();
                             break;
                         case 4:
-                            main_val="0"+l2.ToString();
+                            main_val="0"+primary_count.ToString();
                             break;
                     }
                 }
@@ -68,32 +68,32 @@ namespace Final_DMM
                     // unpadded. The splits below then rely on it having at least five characters.
                     // A shorter string makes the first Substring throw, and the update ends in the
                     // catch.
-                    main_val=l2.ToString();
+                    main_val=primary_count.ToString();
                 }
 
                 // The secondary count gets the same padding, gated by sub_ten_thu: 45 becomes
                 // "00045". The same five-character rule applies to every sub_val split below.
-                if(sub_ten_thu.CompareTo("0")==0 && (l3.ToString().Length)!=5)
+                if(sub_ten_thu.CompareTo("0")==0 && (secondary_count.ToString().Length)!=5)
                 {
-                    switch(l3.ToString().Length)
+                    switch(secondary_count.ToString().Length)
                     {
                         case 1:
-                            sub_val="0000"+l3.ToString();
+                            sub_val="0000"+secondary_count.ToString();
                             break;
                         case 2:
-                            sub_val="000"+l3.ToString();
+                            sub_val="000"+secondary_count.ToString();
                             break;
                         case 3:
-                            sub_val="00"+l3.ToString();
+                            sub_val="00"+secondary_count.ToString();
                             break;
                         case 4:
-                            sub_val="0"+l3.ToString();
+                            sub_val="0"+secondary_count.ToString();
                             break;
                     }
                 }
                 else
                 {
-                    sub_val=l3.ToString();
+                    sub_val=secondary_count.ToString();
                 }
 
                 // auto_man "0" shows MAN and "1" shows AUTO. Any other value leaves the label as

@@ -9,11 +9,10 @@ namespace Final_DMM
         #region Data For Function Display
         /// <summary>
         /// Turns the two raw counts into the primary and secondary display strings and fills the
-        /// function, range, unit and mode labels. Nunm1 is the primary count and Nunm2 the
-        /// secondary. Both are treated as unsigned digits, with sign and sub_sign supplying the
+        /// function, range, unit and mode labels. Both counts are treated as unsigned digits, with sign and sub_sign supplying the
         /// minus. Results go only to fields.
         /// </summary>
-        protected void display_fun_c(long Nunm1, long Nunm2)
+        protected void display_fun_c(long primary_count, long secondary_count)
         {
             // Any exception in this body is swallowed by the empty catch. That includes an
             // ArgumentOutOfRangeException from Substring when a display string is shorter than the
@@ -36,38 +35,38 @@ namespace Final_DMM
                 // then already be five digits long. The count is expected without sign, because
                 // the minus comes from sign at the end. A negative count would keep its '-' among
                 // the digits, e.g. -12 becomes "00-12".
-                if (ten_thu.CompareTo("0") == 0 && Nunm1.ToString().Length != 5)
+                if (ten_thu.CompareTo("0") == 0 && primary_count.ToString().Length != 5)
                 {
-                    switch (Nunm1.ToString().Length)
+                    switch (primary_count.ToString().Length)
                     {
-                        case 1: main_display = "0000" + Nunm1.ToString(); break;
-                        case 2: main_display = "000" + Nunm1.ToString(); break;
-                        case 3: main_display = "00" + Nunm1.ToString(); break;
-                        case 4: main_display = "0" + Nunm1.ToString(); break;
+                        case 1: main_display = "0000" + primary_count.ToString(); break;
+                        case 2: main_display = "000" + primary_count.ToString(); break;
+                        case 3: main_display = "00" + primary_count.ToString(); break;
+                        case 4: main_display = "0" + primary_count.ToString(); break;
 
                     }
                 }
                 else
                 {
-                    main_display = Nunm1.ToString();
+                    main_display = primary_count.ToString();
                 }
 
                 // The secondary count gets the same padding; its sign comes from sub_sign at the
                 // end.
-                if (sub_ten_thu.CompareTo("0") == 0 && Nunm2.ToString().Length != 5)
+                if (sub_ten_thu.CompareTo("0") == 0 && secondary_count.ToString().Length != 5)
                 {
-                    switch (Nunm2.ToString().Length)
+                    switch (secondary_count.ToString().Length)
                     {
-                        case 1: sub_main_display = "0000" + Nunm2.ToString(); break;
-                        case 2: sub_main_display = "000" + Nunm2.ToString(); break;
-                        case 3: sub_main_display = "00" + Nunm2.ToString(); break;
-                        case 4: sub_main_display = "0" + Nunm2.ToString(); break;
+                        case 1: sub_main_display = "0000" + secondary_count.ToString(); break;
+                        case 2: sub_main_display = "000" + secondary_count.ToString(); break;
+                        case 3: sub_main_display = "00" + secondary_count.ToString(); break;
+                        case 4: sub_main_display = "0" + secondary_count.ToString(); break;
 
                     }
                 }
                 else
                 {
-                    sub_main_display = Nunm2.ToString();
+                    sub_main_display = secondary_count.ToString();
                 }
 
                 //Calculation for Manual Auto -Primary Display

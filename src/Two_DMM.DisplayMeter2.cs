@@ -6,15 +6,14 @@ namespace Final_DMM
 public partial class Two_DMM : Form
 {
 /// <summary>
-/// Turns one frame's two raw counts into display text. param_to_store is the primary count and
-/// param_to_sub the secondary count, both passed as plain digits. Their signs come separately from
+/// Turns one frame's two raw counts into display text, both passed as plain digits. Their signs come separately from
 /// sign and sub_sign. Function, range and mode come from fields set before the call, so those
 /// fields must already describe the same frame as the two counts. Each reading is placed by slicing
 /// its five-character digit string and inserting a decimal point at a position chosen by the range.
 /// The method writes the form labels, the Prim_Fun1, Prim_Range1, Sec_Fun1, Sec_Range1 and
 /// Sec_Resuln1 fields, and min_max.
 /// </summary>
-protected void display_fun_c1 (long param_to_store, long param_to_sub)
+protected void display_fun_c1 (long primary_count, long secondary_count)
 {
     // Every Substring below assumes its string has at least five characters. A shorter string, or
     // a code Convert.ToInt64 cannot convert, throws, and the empty catch swallows it. The update
@@ -47,35 +46,35 @@ protected void display_fun_c1 (long param_to_store, long param_to_sub)
         // and a count of six or more digits, no case matches and the string stays empty, so the
         // first slice throws. When ten_thu is not "0" the digits are used unpadded, and the slices
         // read at most characters 0 to 4.
-        if((ten_thu.CompareTo("0")==0)&&(param_to_store.ToString().Length!=5))//Checking 6 or 5 Digits
+        if((ten_thu.CompareTo("0")==0)&&(primary_count.ToString().Length!=5))//Checking 6 or 5 Digits
         {
-            switch(param_to_store.ToString().Length)
+            switch(primary_count.ToString().Length)
             {
-                case 1:main_disp_caliberated=("0000"+param_to_store.ToString()); break;
-                case 2:main_disp_caliberated=("000"+param_to_store.ToString()); break;
-                case 3:main_disp_caliberated=("00"+param_to_store.ToString()); break;
-                case 4:main_disp_caliberated=("0"+param_to_store.ToString()); break;
+                case 1:main_disp_caliberated=("0000"+primary_count.ToString()); break;
+                case 2:main_disp_caliberated=("000"+primary_count.ToString()); break;
+                case 3:main_disp_caliberated=("00"+primary_count.ToString()); break;
+                case 4:main_disp_caliberated=("0"+primary_count.ToString()); break;
             };
         }
         else
         {
-            main_disp_caliberated=param_to_store.ToString();
+            main_disp_caliberated=primary_count.ToString();
         }
         // Same padding rule for the secondary count, driven by sub_ten_thu instead of ten_thu, so
         // the two counts of one frame can differ in width.
-        if((sub_ten_thu.CompareTo("0")==0)&&(param_to_sub.ToString().Length!=5))
+        if((sub_ten_thu.CompareTo("0")==0)&&(secondary_count.ToString().Length!=5))
         {
-            switch(param_to_sub.ToString().Length)
+            switch(secondary_count.ToString().Length)
             {
-                case 1:sub_disp_caliberated=("0000"+param_to_sub.ToString()); break;
-                case 2:sub_disp_caliberated=("000"+param_to_sub.ToString()); break;
-                case 3:sub_disp_caliberated=("00"+param_to_sub.ToString()); break;
-                case 4:sub_disp_caliberated=("0"+param_to_sub.ToString()); break;
+                case 1:sub_disp_caliberated=("0000"+secondary_count.ToString()); break;
+                case 2:sub_disp_caliberated=("000"+secondary_count.ToString()); break;
+                case 3:sub_disp_caliberated=("00"+secondary_count.ToString()); break;
+                case 4:sub_disp_caliberated=("0"+secondary_count.ToString()); break;
             };
         }
         else
         {
-            sub_disp_caliberated=param_to_sub.ToString();
+            sub_disp_caliberated=secondary_count.ToString();
         }
 
         // Only "0" and "1" are handled. Any other value leaves the label showing the previous

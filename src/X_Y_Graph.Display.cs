@@ -14,13 +14,13 @@ namespace Final_DMM
 
         /// <summary>
         /// Turns the raw digits of one reading into the strings and flags that the screen and the
-        /// graph use for meter slot k. l2 feeds main_display and l3 feeds sub_main_display. Every
+        /// graph use for meter slot k. primary_count feeds main_display and secondary_count feeds sub_main_display. Every
         /// other input is a field filled before the call, such as fun_code, fun_coun, pre_rang,
         /// sub_pre_rang, rel_key, hold, min_max_avg, clamp_ratio and scale_factor. Per-slot results
         /// are written at index k, so k must be valid for every one of those arrays. Nothing is
         /// returned; the results stay in fields.
         /// </summary>
-        protected void display_fun_c(long l2, long l3, int k)
+        protected void display_fun_c(long primary_count, long secondary_count, int k)
         {
             // Any exception below is caught and dropped. That covers a non-numeric fun_code, a
             // display string shorter than a Substring asks for, and text double.Parse cannot read.
@@ -69,15 +69,15 @@ namespace Final_DMM
 
                 // This step fires at most once per slot, because kap_freq[k] is set here and this
                 // method never clears it. It also needs wait_counter to be exactly 16. It must run
-                // before the padding below, since main_display is built from l2. l2 is a by-value
+                // before the padding below, since main_display is built from primary_count. primary_count is a by-value
                 // copy, so the one-count change affects only this reading. A zero is raised to 1
-                // rather than lowered, so l2 never goes negative here.
+                // rather than lowered, so primary_count never goes negative here.
                 if ((((fun_code1 == 4) && (fun_coun1 == 2)) || (fun_code1 == 8)) && kap_freq[k] == false && wait_counter == 16)
                 {
-                    if (l2 == 0)
-                        l2++;
+                    if (primary_count == 0)
+                        primary_count++;
                     else
-                        l2--;
+                        primary_count--;
                     kap_freq[k] = true;
                 }
 
@@ -90,63 +90,63 @@ namespace Final_DMM
                 // Only the AC+DC current branches with a clamp ratio set this again.
                 clamp_ratio_data[k] = false;
 
-                // Left-pads l2 to five characters when ten_thu is "0". Example: l2 = 123 gives
+                // Left-pads primary_count to five characters when ten_thu is "0". Example: primary_count = 123 gives
                 // "00123". Every later Substring that places the decimal point assumes this
-                // five-character form. When ten_thu is not "0", the digits of l2 are used
+                // five-character form. When ten_thu is not "0", the digits of primary_count are used
                 // unpadded, so they must already be five long. With ten_thu "0" and six or more
                 // digits, no case matches and main_display keeps what the previous reading left.
-                if (ten_thu.CompareTo("0") == 0 && l2.ToString().Length != 5)
+                if (ten_thu.CompareTo("0") == 0 && primary_count.ToString().Length != 5)
                 {
-                    switch (l2.ToString().Length)
+                    switch (primary_count.ToString().Length)
                     {
 
                         case 1:
-                            main_display = "0000" + l2.ToString();
+                            main_display = "0000" + primary_count.ToString();
                             break;
                         case 2:
-                            main_display = "000" + l2.ToString();
+                            main_display = "000" + primary_count.ToString();
                             break;
                         case 3:
-                            main_display = "00" + l2.ToString();
+                            main_display = "00" + primary_count.ToString();
                             break;
                         case 4:
-                            main_display = "0" + l2.ToString();
+                            main_display = "0" + primary_count.ToString();
                             break;
                     }
 
                 }
                 else
                 {
-                    main_display = l2.ToString();
+                    main_display = primary_count.ToString();
                 }
 
 
-                // Same padding for the secondary digits, driven by sub_ten_thu. Example: l3 = 7
+                // Same padding for the secondary digits, driven by sub_ten_thu. Example: secondary_count = 7
                 // gives "00007". The same five-character precondition applies to every
                 // sub_main_display split below.
-                if (sub_ten_thu.CompareTo("0") == 0 && l3.ToString().Length != 5)
+                if (sub_ten_thu.CompareTo("0") == 0 && secondary_count.ToString().Length != 5)
                 {
-                    switch (l3.ToString().Length)
+                    switch (secondary_count.ToString().Length)
                     {
 
                         case 1:
-                            sub_main_display = "0000" + l3.ToString();
+                            sub_main_display = "0000" + secondary_count.ToString();
                             break;
                         case 2:
-                            sub_main_display = "000" + l3.ToString();
+                            sub_main_display = "000" + secondary_count.ToString();
                             break;
                         case 3:
-                            sub_main_display = "00" + l3.ToString();
+                            sub_main_display = "00" + secondary_count.ToString();
                             break;
                         case 4:
-                            sub_main_display = "0" + l3.ToString();
+                            sub_main_display = "0" + secondary_count.ToString();
                             break;
                     }
 
                 }
                 else
                 {
-                    sub_main_display = l3.ToString();
+                    sub_main_display = secondary_count.ToString();
                 }
 
 
