@@ -32,13 +32,14 @@ namespace Final_DMM
                 // The range and function codes are converted once so the switches can match
                 // numbers. A code that does not convert throws here, before any label has been
                 // touched, and the catch drops the whole update.
-                long val=Convert.ToInt64(pre_rng);
-                long sub_rng=Convert.ToInt64(sub_pre_rng);
-                // cod picks the primary function, handled as cases 1 to 10 below. cod2 picks the
-                // sub-mode within that function. Its meaning differs per function: for AC volts it
-                // is the secondary reading, and for temperature it is the sensor type.
-                long cod=Convert.ToInt64(fun_code);
-                long cod2=Convert.ToInt64(fun_coun);
+                long primary_range=Convert.ToInt64(pre_rng);
+                long secondary_range=Convert.ToInt64(sub_pre_rng);
+                // primary_function picks the primary function, handled as cases 1 to 10 below.
+                // function_count picks the sub-mode within that function. Its meaning differs per
+                // function: for AC volts it is the secondary reading, and for temperature it is the
+                // sensor type.
+                long primary_function=Convert.ToInt64(fun_code);
+                long function_count=Convert.ToInt64(fun_coun);
 
                 // Every Substring below assumes a string of exactly five digits. When ten_thu is
                 // "0", a shorter count is therefore left-padded with zeros: 7 becomes "00007" and
@@ -163,9 +164,9 @@ namespace Final_DMM
                     // Only function codes 1 to 10 have a case. Any other code leaves main_val as
                     // raw digits and every function, range and unit label as it was. The sign step
                     // below then shows those raw digits.
-                    switch(cod)
+                    switch(primary_function)
                     {
-                        // Function 1 is AC volts on the 10M input. cod2 chooses the secondary
+                        // Function 1 is AC volts on the 10M input. function_count chooses the secondary
                         // line: 0 is frequency, 1 is frequency with LPF, 2 is dB, 3 is dBm and 4
                         // is dBµ.
                         case 1:
@@ -178,7 +179,7 @@ namespace Final_DMM
                             // leading zeros are kept. For "01234": range 0 gives "0.1234", range 1
                             // gives "01.234", range 2 gives "012.34", and range 3 gives "0123.4".
                             // A range code with no case leaves main_val as raw digits.
-                            switch(val)
+                            switch(primary_range)
                             {
                                 case 0:
                                 {
@@ -218,11 +219,11 @@ namespace Final_DMM
                             if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                             {
                                 // In MIN/MAX/AVG, HOLD or REL mode, the secondary count is split
-                                // by the primary range val. It uses the same point positions as
+                                // by primary_range. It uses the same point positions as
                                 // the main value and is shown without a unit, so on range 2
                                 // "00512" becomes "005.12". Setting min_max afterwards keeps the
                                 // frequency and dB blocks from splitting it a second time.
-                                switch(val)
+                                switch(primary_range)
                                 {
                                     case 0:
                                     {
@@ -265,7 +266,7 @@ namespace Final_DMM
                             // becomes "0.1.23".
                             if(min_max==false)
                             {
-                                switch(cod2)
+                                switch(function_count)
                                 {
                                     //0
                                     case 0:
@@ -282,7 +283,7 @@ namespace Final_DMM
                                         // gives "0.1234" kHz, 2 gives "01.234" kHz, 3 gives
                                         // "012.34" kHz, 4 gives "0.1234" MHz, and 5 gives "01.234"
                                         // MHz. A range with no case leaves sub_val unsplit.
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -353,7 +354,7 @@ namespace Final_DMM
                                         LPF.Text="LPF";
                                         db_U.Text="";
 
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -469,7 +470,7 @@ namespace Final_DMM
                             Prim_Fun="V AC 1M";
                             AC_DC.Text="AC";
                             Main_unit_display.Text="V";
-                            switch(val)
+                            switch(primary_range)
                             {
                                 case 0:
                                 {
@@ -505,11 +506,11 @@ namespace Final_DMM
                                 break;
                             }
 
-                            // As in function 1, a held secondary is split by the primary range val
+                            // As in function 1, a held secondary is split by primary_range
                             // and shown without a unit.
                             if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                             {
-                                switch(val)
+                                switch(primary_range)
                                 {
                                     case 0:
                                     {
@@ -548,7 +549,7 @@ namespace Final_DMM
                             }
                             if(min_max==false)
                             {
-                                switch(cod2)
+                                switch(function_count)
                                 {
                                     //0
                                     case 0:
@@ -557,7 +558,7 @@ namespace Final_DMM
                                         LPF.Text="";
                                         db_U.Text="";
 
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -627,7 +628,7 @@ namespace Final_DMM
                                         LPF.Text="LPF";
                                         db_U.Text="";
 
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -732,12 +733,12 @@ namespace Final_DMM
                         break;
 
                         // Function 3 is DC or AC+DC volts on the same four voltage ranges as the
-                        // AC functions. Prim_Fun and the AC/DC label are set only for cod2 0 and
+                        // AC functions. Prim_Fun and the AC/DC label are set only for function_count 0 and
                         // 1. Any other sub-mode leaves both from the previous call.
                         case 3:
                         {
                             LPF.Text="";
-                            switch(val)
+                            switch(primary_range)
                             {
                                 case 0:
                                 {
@@ -773,7 +774,7 @@ namespace Final_DMM
                                 break;
                             }
 
-                            switch(cod2)
+                            switch(function_count)
                             {
                                 case 0:
                                 {
@@ -790,13 +791,13 @@ namespace Final_DMM
                                 }
                                 break;
                             }
-                            // Here the held secondary is split by its own range sub_rng. The
+                            // Here the held secondary is split by its own range secondary_range. The
                             // splits are: 0 is 1.4, 1 is 2.3, 2 is 3.2, and 3 is 4.1. Outside
                             // MIN/MAX/HOLD/REL there is no secondary reading, so every secondary
                             // field is blanked.
                             if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                             {
-                                switch(sub_rng)
+                                switch(secondary_range)
                                 {
                                     case 0:
                                     {
@@ -851,7 +852,7 @@ namespace Final_DMM
                         {
                             LPF.Text="";
                             Prim_Fun="mV DC";
-                            switch(val)
+                            switch(primary_range)
                             {
                                 case 0:
                                 {
@@ -875,8 +876,8 @@ namespace Final_DMM
                             if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                             {
                                 // A held secondary for millivolts uses the same two point
-                                // positions as the main ranges, keyed by sub_rng.
-                                switch(sub_rng)
+                                // positions as the main ranges, keyed by secondary_range.
+                                switch(secondary_range)
                                 {
                                     case 0:
                                     {
@@ -897,10 +898,10 @@ namespace Final_DMM
                                 }
                                 min_max=true;
                             }
-                            // cod2 0 is plain DC: the secondary line is blanked unless the
-                            // MIN/MAX/HOLD/REL block above already filled it. cod2 1 is AC+DC with
+                            // function_count 0 is plain DC: the secondary line is blanked unless the
+                            // MIN/MAX/HOLD/REL block above already filled it. function_count 1 is AC+DC with
                             // a frequency secondary.
-                            switch(cod2)
+                            switch(function_count)
                             {
                                 //0
                                 case 0:
@@ -924,7 +925,7 @@ namespace Final_DMM
                                     // Sec_Fun still reads Frequency in that case.
                                     if(min_max==false)
                                     {
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -995,7 +996,7 @@ namespace Final_DMM
                         {
                             LPF.Text="";
                             Prim_Fun="Resistance";
-                            switch(val)
+                            switch(primary_range)
                             {
                                 case 0:
                                 {
@@ -1065,9 +1066,9 @@ namespace Final_DMM
                             if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                             {
                                 // For a held resistance secondary, the points follow main ranges 0
-                                // to 5 by sub_rng: 3.2, 1.4, 2.3, 3.2, 1.4, 2.3. There is no case
-                                // for 6, so a held value with sub_rng 6 stays as raw digits.
-                                switch(sub_rng)
+                                // to 5 by secondary_range: 3.2, 1.4, 2.3, 3.2, 1.4, 2.3. There is no case
+                                // for 6, so a held value with secondary_range 6 stays as raw digits.
+                                switch(secondary_range)
                                 {
                                     case 0:
                                     {
@@ -1116,9 +1117,9 @@ namespace Final_DMM
                             }
                             if(min_max==false)
                             {
-                                // cod2 0 adds a conductance secondary in Siemens. cod2 1 is
+                                // function_count 0 adds a conductance secondary in Siemens. function_count 1 is
                                 // continuity, which has no secondary and blanks those fields.
-                                switch(cod2)
+                                switch(function_count)
                                 {
                                     //0
                                     case 0:
@@ -1131,7 +1132,7 @@ namespace Final_DMM
                                             // use 1.4, and ranges 1 and 2 use 3.2. For "01234",
                                             // range 0 reads "0.1234" S and range 1 reads "012.34"
                                             // mS.
-                                            switch(sub_rng)
+                                            switch(secondary_range)
                                             {
                                                 case 0:
                                                 {
@@ -1202,7 +1203,7 @@ namespace Final_DMM
                             LPF.Text="";
                             sub_digit_lbl.Text="";
                             sub_unit_display.Text="";
-                            switch(cod2)
+                            switch(function_count)
                             {
                                 //0
                                 case 0:
@@ -1226,7 +1227,7 @@ namespace Final_DMM
 
                             if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                             {
-                                switch(sub_rng)
+                                switch(secondary_range)
                                 {
                                     case 0:
                                     {
@@ -1251,14 +1252,14 @@ namespace Final_DMM
                         break;
 
 
-                        // Function 7 is temperature. cod2 selects the sensor: 0 is a K
-                        // thermocouple, 1 is a J thermocouple, 2 is Pt 100, and 3 is Pt 1000. val
-                        // selects the unit: 0 is ℃, 1 is °F, and 2 is k. A val outside 0 to 2
+                        // Function 7 is temperature. function_count selects the sensor: 0 is a K
+                        // thermocouple, 1 is a J thermocouple, 2 is Pt 100, and 3 is Pt 1000. primary_range
+                        // selects the unit: 0 is ℃, 1 is °F, and 2 is k. A primary_range outside 0 to 2
                         // leaves the unit label from the previous call.
                         case 7:
                         {
                             LPF.Text="";
-                            switch(cod2)
+                            switch(function_count)
                             {
                                 case 0:
                                 {
@@ -1280,7 +1281,7 @@ namespace Final_DMM
                                     digit1=sub_val.Substring(4,1);
                                     sub_val=digit+"."+digit1;
 
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1319,7 +1320,7 @@ namespace Final_DMM
                                     digit1=sub_val.Substring(4,1);
                                     sub_val=digit+"."+digit1;
 
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1372,7 +1373,7 @@ namespace Final_DMM
                                         min_max=true;
                                     }
 
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1422,7 +1423,7 @@ namespace Final_DMM
                                         min_max=true;
                                     }
 
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1450,21 +1451,21 @@ namespace Final_DMM
                         break;
 
 
-                        // Function 8 groups four sub-modes by cod2. 0 is capacitance, 1 is
+                        // Function 8 groups four sub-modes by function_count. 0 is capacitance, 1 is
                         // frequency, 2 is duty cycle, and 3 is a percentage with a kHz secondary.
                         case 8:
                         {
                             LPF.Text="";
                             Prim_Fun="Capacitance";
                             AC_DC.Text="";
-                            switch(cod2)
+                            switch(function_count)
                             {
                                 case 0:
                                 {
                                     // The capacitance ranges for "01234" read: range 0 "012.34"
                                     // nF, range 1 "0123.4" nF, range 2 "01.234" µF, and range 3
                                     // "012.34" µF.
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1522,7 +1523,7 @@ namespace Final_DMM
                                         // "01234", range 0 reads "0.1234" mA and range 3 reads
                                         // "0123.4" mA.
                                         Sec_Fun="Leakage Current";
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -1565,11 +1566,11 @@ namespace Final_DMM
                                     else
                                     {
                                         min_max=true;
-                                        // A held capacitance secondary is split by sub_rng with
+                                        // A held capacitance secondary is split by secondary_range with
                                         // the same five point positions as the main capacitance
                                         // ranges. This includes the four-digit form with a
                                         // trailing point on range 4.
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -1616,7 +1617,7 @@ namespace Final_DMM
                                     // Frequency as the primary function uses the same six ranges
                                     // and splits as the frequency secondary of AC volts.
                                     Prim_Fun="Frequency";
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1679,7 +1680,7 @@ namespace Final_DMM
                                         // Time-period ranges 0 to 2 all split 3.2: "01234" reads
                                         // "012.34" in S, mS or uS.
                                         Sec_Fun="Time Period";
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -1715,8 +1716,8 @@ namespace Final_DMM
                                         min_max=true;
 
                                         // A held frequency secondary uses the six frequency splits
-                                        // keyed by sub_rng: 3.2, 1.4, 2.3, 3.2, 1.4, 2.3.
-                                        switch(sub_rng)
+                                        // keyed by secondary_range: 3.2, 1.4, 2.3, 3.2, 1.4, 2.3.
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -1826,20 +1827,20 @@ namespace Final_DMM
                         break;
 
 
-                        // Function 9 is small currents on µA and mA ranges. cod2 0 is DC, 1 is AC
+                        // Function 9 is small currents on µA and mA ranges. function_count 0 is DC, 1 is AC
                         // with a frequency secondary, and 2 is AC+DC. For "01234", range 0 reads
                         // "012.34" µA, 1 reads "0.1234" mA, 2 reads "01.234" mA, and 3 reads
                         // "012.34" mA.
                         case 9:
                         {
                             LPF.Text="";
-                            switch(cod2)
+                            switch(function_count)
                             {
                                 case 0:
                                 {
                                     AC_DC.Text="DC";
                                     Prim_Fun="DC";
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1881,9 +1882,9 @@ namespace Final_DMM
 
                                     if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                                     {
-                                        // A held current secondary is split by sub_rng with the
+                                        // A held current secondary is split by secondary_range with the
                                         // same four point positions as the main current ranges.
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -1935,7 +1936,7 @@ namespace Final_DMM
                                     // six-range table as AC volts.
                                     AC_DC.Text="AC";
                                     Prim_Fun="AC";
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -1978,7 +1979,7 @@ namespace Final_DMM
                                     if(min_max_avg.CompareTo("00")==0 && hold.CompareTo("1")!=0 && rel_key.CompareTo("1")!=0)
                                     {
                                         Sec_Fun="Frequency";
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -2039,9 +2040,9 @@ namespace Final_DMM
                                     else
                                     {
                                         min_max=true;
-                                        // A held AC current secondary has cases only for sub_rng 0
+                                        // A held AC current secondary has cases only for secondary_range 0
                                         // to 3. Ranges 4 and 5 leave sub_val as raw digits.
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -2082,7 +2083,7 @@ namespace Final_DMM
                                     // outside the held modes.
                                     AC_DC.Text="AC DC";
                                     Prim_Fun="AC DC";
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -2123,7 +2124,7 @@ namespace Final_DMM
                                     }
                                     if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                                     {
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -2176,14 +2177,14 @@ namespace Final_DMM
                         case 10:
                         {
                             LPF.Text="";
-                            switch(cod2)
+                            switch(function_count)
                             {
                                 //0
                                 case 0:
                                 {
                                     AC_DC.Text="DC";
                                     Prim_Fun="DC";
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -2207,9 +2208,9 @@ namespace Final_DMM
                                     if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                                     {
                                         // A held secondary for amps is split by the primary range
-                                        // val rather than by sub_rng, the same as in the AC
+                                        // primary_range rather than by secondary_range, the same as in the AC
                                         // voltage functions.
-                                        switch(val)
+                                        switch(primary_range)
                                         {
                                             case 0:
                                             {
@@ -2243,7 +2244,7 @@ namespace Final_DMM
                                 {
                                     AC_DC.Text="AC";
                                     Prim_Fun="AC";
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -2272,7 +2273,7 @@ namespace Final_DMM
                                         // other AC functions use "Frequency". Anything matching on
                                         // Sec_Fun has to allow for both.
                                         Sec_Fun="Freq";
-                                        switch(sub_rng)
+                                        switch(secondary_range)
                                         {
                                             case 0:
                                             {
@@ -2332,9 +2333,9 @@ namespace Final_DMM
                                     }
                                     else
                                     {
-                                        // The held AC amps secondary is also keyed by val, with
+                                        // The held AC amps secondary is also keyed by primary_range, with
                                         // the 6 A and 10 A split positions.
-                                        switch(val)
+                                        switch(primary_range)
                                         {
                                             case 0:
                                             {
@@ -2360,7 +2361,7 @@ namespace Final_DMM
                                 {
                                     AC_DC.Text="AC DC";
                                     Prim_Fun="AC DC";
-                                    switch(val)
+                                    switch(primary_range)
                                     {
                                         case 0:
                                         {
@@ -2387,7 +2388,7 @@ namespace Final_DMM
                                     if(min_max_avg.CompareTo("00")!=0 || hold.CompareTo("1")==0 || rel_key.CompareTo("1")==0)
                                     {
                                         // AC+DC amps handle a held secondary exactly like DC amps.
-                                        switch(val)
+                                        switch(primary_range)
                                         {
                                             case 0:
                                             {

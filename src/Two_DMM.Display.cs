@@ -24,10 +24,10 @@ namespace Final_DMM
                 // pre_rng and sub_pre_rng are the primary and secondary range indexes, fun_code is
                 // the function and fun_coun the sub-function. Every switch below keys on one of
                 // these four values.
-                long Inivalue = Convert.ToInt64(pre_rng);
-                long Inivalue_sub = Convert.ToInt64(sub_pre_rng);
-                long Coun_fun_value = Convert.ToInt64(fun_code);
-                long Coun_fun_subvalue = Convert.ToInt64(fun_coun);
+                long primary_range = Convert.ToInt64(pre_rng);
+                long secondary_range = Convert.ToInt64(sub_pre_rng);
+                long primary_function = Convert.ToInt64(fun_code);
+                long function_count = Convert.ToInt64(fun_coun);
 
                 // The primary count is zero-padded to five characters so the fixed Substring
                 // positions below always hit the same digit columns, e.g. 123 becomes "00123" and
@@ -147,7 +147,7 @@ namespace Final_DMM
                     // switch; a branch sets it true only after formatting the secondary as a
                     // MIN/MAX/AVG, HOLD or REL value, and the sign step after the switch depends
                     // on that.
-                    switch (Coun_fun_value)
+                    switch (primary_function)
                     {
                         case 1:
                             {
@@ -155,7 +155,7 @@ namespace Final_DMM
                                 Prim_Fun = "V AC 10M";
                                 AC_DC2 = "AC";
                                 Main_unit_display2 = "V";
-                                switch (Inivalue)
+                                switch (primary_range)
                                 {
                                     // Range 0 puts one digit before the point, e.g. "01234"
                                     // becomes "0.1234". Range 1 puts two ("01.234") and range 2
@@ -170,11 +170,11 @@ namespace Final_DMM
                                 {
                                     // In MIN/MAX/AVG, HOLD or REL mode the secondary shows a value
                                     // of the primary's quantity. It is therefore cut by the
-                                    // primary range index (Inivalue), not by sub_pre_rng, and its
+                                    // primary range index (primary_range), not by sub_pre_rng, and its
                                     // range, resolution and unit text are blanked.
                                     Sec_Range = "";
                                     Sec_Resuln = "";
-                                    switch (Inivalue)
+                                    switch (primary_range)
                                     {
                                         case 0: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                         case 1: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
@@ -190,12 +190,12 @@ namespace Final_DMM
                                     // With no mode on, fun_coun picks the secondary reading: 0
                                     // frequency, 1 frequency with LPF, and 2 to 4 dB with no
                                     // suffix, "m" or "µ".
-                                    switch (Coun_fun_subvalue)
+                                    switch (function_count)
                                     {
                                         case 0://Frequency
                                             Sec_Fun = "Frequency";
                                             LPF2 = ""; db_u2 = "";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 // The frequency ranges run from 600 Hz to 60 MHz and
                                                 // the point moves with the range, e.g. "01234"
@@ -215,7 +215,7 @@ namespace Final_DMM
                                             Sec_Fun = "Frequency";
                                             LPF2 = "LPF";
                                             db_u2 = "";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: Sec_Range = "600 Hz"; sub_unit_display2 = "Hz"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "6 kHz"; sub_unit_display2 = "kHz"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -259,7 +259,7 @@ namespace Final_DMM
                                 Prim_Fun = "V AC 1M";
                                 AC_DC2 = "AC";
                                 Main_unit_display2 = "V";
-                                switch (Inivalue)
+                                switch (primary_range)
                                 {
                                     case 0: Prim_Range = "6V"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
                                     case 1: Prim_Range = "60V"; digit1 = main_display.Substring(0, 2); digit2 = main_display.Substring(2, 3); main_display = digit1 + "." + digit2; break;
@@ -274,7 +274,7 @@ namespace Final_DMM
                                     // blanked.
                                     Sec_Resuln = "";
                                     Sec_Range = "";
-                                    switch (Inivalue)
+                                    switch (primary_range)
                                     {
                                         case 0: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                         case 1: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
@@ -288,12 +288,12 @@ namespace Final_DMM
                                 // the else used in the 10M case.
                                 if (!min_max)
                                 {
-                                    switch (Coun_fun_subvalue)
+                                    switch (function_count)
                                     {
                                         case 0://Frequency
                                             Sec_Fun = "Frequency";
                                             LPF2 = ""; db_u2 = "";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: Sec_Range = "600 Hz"; sub_unit_display2 = "Hz"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "6 kHz"; sub_unit_display2 = "kHz"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -308,7 +308,7 @@ namespace Final_DMM
                                             Sec_Fun = "Frequency";
                                             LPF2 = "LPF";
                                             db_u2 = "";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: Sec_Range = "600 Hz"; sub_unit_display2 = "Hz"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "6 kHz"; sub_unit_display2 = "kHz"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -351,7 +351,7 @@ namespace Final_DMM
                                 LPF2 = "";
                                 Sec_Resuln = ""; Sec_Range = "";
 
-                                switch (Inivalue)
+                                switch (primary_range)
                                 {
                                     case 0: Prim_Range = "6V"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
                                     case 1: Prim_Range = "60V"; digit1 = main_display.Substring(0, 2); digit2 = main_display.Substring(2, 3); main_display = digit1 + "." + digit2; break;
@@ -359,7 +359,7 @@ namespace Final_DMM
                                     case 3: Prim_Range = "1000V"; digit1 = main_display.Substring(0, 4); digit2 = main_display.Substring(4, 1); main_display = digit1 + "." + digit2; break;
                                 }
 
-                                switch (Coun_fun_subvalue)
+                                switch (function_count)
                                 {
                                     // fun_coun 0 is DC and 1 is AC+DC. Other values leave
                                     // Prim_Fun, AC_DC2 and the unit from the previous reading.
@@ -370,7 +370,7 @@ namespace Final_DMM
                                 {
                                     // Unlike the V AC cases, the mode value here is cut by the
                                     // secondary range index.
-                                    switch (Inivalue_sub)
+                                    switch (secondary_range)
                                     {
                                         case 0: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2;  break;
                                         case 1: sub_unit_display2 = ""; digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2;  break;
@@ -398,7 +398,7 @@ namespace Final_DMM
                             #region mV DC
                                 LPF2 = "";
                                 Prim_Fun = "mV DC";
-                                switch (Inivalue)
+                                switch (primary_range)
                                 {
                                     // Range 0 (60 mV) gets two digits before the point and range 1
                                     // (600 mV) three, e.g. "01234" becomes "01.234" or "012.34".
@@ -413,7 +413,7 @@ namespace Final_DMM
                                 if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                 {
                                     Sec_Range = "";
-                                    switch (Inivalue_sub)
+                                    switch (secondary_range)
                                     {
                                         case 0: digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2;
                                             sub_unit_display2 = "";
@@ -425,7 +425,7 @@ namespace Final_DMM
                                     min_max = true;
                                 }
 
-                                switch (Coun_fun_subvalue)
+                                switch (function_count)
                                 {
                                     case 0://DC
                                         // Sec_Range is blanked for mV DC in every mode.
@@ -442,7 +442,7 @@ namespace Final_DMM
                                         if (!min_max)
                                         {
                                             Sec_Fun = "Frequency";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 // mV AC+DC shows frequency on the secondary with the
                                                 // same six ranges as the V AC functions.
@@ -464,7 +464,7 @@ namespace Final_DMM
                             #region Resistance
                                 LPF2 = "";
                                 Prim_Fun = "Resistance";
-                                switch (Inivalue)
+                                switch (primary_range)
                                 {
                                     // The resistance range sets the unit along with the label. The
                                     // three-, one- and two-digit integer parts repeat across the
@@ -480,7 +480,7 @@ namespace Final_DMM
 
                                 if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                 {
-                                    switch (Inivalue_sub)
+                                    switch (secondary_range)
                                     {
                                         // The mode value follows the secondary range index, with
                                         // the same point positions as the primary ranges.
@@ -498,14 +498,14 @@ namespace Final_DMM
                                     // fun_coun 0 adds a Siemens reading on the secondary with one
                                     // digit before the point, e.g. "01234" becomes "0.1234".
                                     // fun_coun 1 is continuity, which has no secondary.
-                                    switch (Coun_fun_subvalue)
+                                    switch (function_count)
                                     {
                                         case 0://Resistance
                                             Prim_Fun = "Resistance";
                                             if (!min_max)
                                             {
                                                 Sec_Fun = "Siemens";
-                                                switch (Inivalue_sub)
+                                                switch (secondary_range)
                                                 {
                                                     case 0: Sec_Range = "0 S"; sub_unit_display2 = "S"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                                     case 1: Sec_Range = "1 mS"; sub_unit_display2 = "mS"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -534,7 +534,7 @@ namespace Final_DMM
                                 Main_unit_display2 = "V";
                                 AC_DC2 = "DC";
                                 Sec_Fun = ""; Sec_Range = ""; LPF2 = ""; sub_digit_lbl.Text = ""; sub_unit_display2 = "";
-                                switch (Coun_fun_subvalue)
+                                switch (function_count)
                                 {
                                     case 0://Diode
                                         Prim_Fun = "Diode";
@@ -554,7 +554,7 @@ namespace Final_DMM
 
                                 if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                 {
-                                    switch (Inivalue_sub)
+                                    switch (secondary_range)
                                     {
                                         case 0:
                                             {
@@ -576,7 +576,7 @@ namespace Final_DMM
                             {
                             #region Thermocouple K
                                 LPF2 = "";
-                                switch (Coun_fun_subvalue)
+                                switch (function_count)
                                 {
                                     case 0: Prim_Fun = "Thermocouple K"; Sec_Range = ""; AC_DC2 = "";
                                         // Thermocouple readings get one decimal place on both
@@ -597,7 +597,7 @@ namespace Final_DMM
                                         }
                                         // Here pre_rng selects the temperature unit rather than a
                                         // point position: 0 gives ℃, 1 gives °F and 2 gives "k".
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "C"; Main_unit_display2 = "℃"; break;
                                             case 1: Prim_Range = "F"; Main_unit_display2 = "°F"; break;
@@ -613,7 +613,7 @@ namespace Final_DMM
                                         {
                                             Sec_Fun = "Room Temp";
                                         }
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "C"; Main_unit_display2 = "℃"; break;
                                             case 1: Prim_Range = "F"; Main_unit_display2 = "°F"; break;
@@ -636,7 +636,7 @@ namespace Final_DMM
                                             }
                                             min_max = true;
                                         }
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "C"; Main_unit_display2 = "℃"; break;
                                             case 1: Prim_Range = "F"; Main_unit_display2 = "°F"; break;
@@ -654,7 +654,7 @@ namespace Final_DMM
                                             digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2;
                                             min_max = true;
                                         }
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "C"; Main_unit_display2 = "℃"; break;
                                             case 1: Prim_Range = "F"; Main_unit_display2 = "°F"; break;
@@ -670,10 +670,10 @@ namespace Final_DMM
                             #region Capacitance
                                 LPF2 = "";
                                 Prim_Fun = "Capacitance"; AC_DC2 = "";
-                                switch (Coun_fun_subvalue)
+                                switch (function_count)
                                 {
                                     case 0:
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             // The capacitance range sets the point: 60 nF three
                                             // digits before it, 600 nF four, 6 uF two and 60 uF
@@ -690,7 +690,7 @@ namespace Final_DMM
                                         if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                         {
                                             min_max = true;
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 4); digit2 = sub_main_display.Substring(4, 1); sub_main_display = digit1 + "." + digit2; break;
@@ -705,7 +705,7 @@ namespace Final_DMM
                                             // with one to four digits before the point across the
                                             // 1 mA to 1000 mA ranges.
                                             Sec_Fun = "Leakage Current";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: Sec_Range = "1 mA"; sub_unit_display2 = "mA"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "10 mA"; sub_unit_display2 = "mA"; digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
@@ -718,7 +718,7 @@ namespace Final_DMM
                                         // fun_coun 1 turns this function into a frequency reading
                                         // with a period on the secondary.
                                         Prim_Fun = "Frequency";
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "600 Hz"; Main_unit_display2 = "Hz"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
                                             case 1: Prim_Range = "6 kHz"; Main_unit_display2 = "kHz"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
@@ -731,7 +731,7 @@ namespace Final_DMM
                                         if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                         {
                                             min_max = true;
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -744,7 +744,7 @@ namespace Final_DMM
                                         else
                                         {
                                             Sec_Fun = "Time Period";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: Sec_Range = "0 S"; sub_unit_display2 = "S"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "1 mS"; sub_unit_display2 = "mS"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
@@ -784,14 +784,14 @@ namespace Final_DMM
                             {
                             #region Current
                                 LPF2 = "";
-                                switch (Coun_fun_subvalue)
+                                switch (function_count)
                                 {
                                     // The current ranges run from 600 uA to 600 mA, with the point
                                     // after three, one, two and three digits, e.g. "01234" becomes
                                     // "012.34" at 600 uA and "0.1234" at 6 mA.
                                     case 0:
                                         Prim_Fun = "DC"; AC_DC2 = "DC";
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "600 uA"; Main_unit_display2 = "µA"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
                                             case 1: Prim_Range = "6 mA"; Main_unit_display2 = "mA"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
@@ -802,7 +802,7 @@ namespace Final_DMM
                                         {
                                             // The mode value is cut by the primary range index,
                                             // not sub_pre_rng.
-                                            switch (Inivalue)
+                                            switch (primary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -819,7 +819,7 @@ namespace Final_DMM
                                         break;
                                     case 1:
                                         AC_DC2 = "AC"; Prim_Fun = "AC";
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "600 uA"; Main_unit_display2 = "µA"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
                                             case 1: Prim_Range = "6 mA"; Main_unit_display2 = "mA"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
@@ -829,7 +829,7 @@ namespace Final_DMM
                                         if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                         {
                                             min_max = true;
-                                            switch (Inivalue)
+                                            switch (primary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -842,7 +842,7 @@ namespace Final_DMM
                                             // Only AC current shows frequency on the secondary; DC
                                             // and AC+DC leave it empty when no mode is on.
                                             Sec_Fun = "Frequency";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: Sec_Range = "600 Hz"; sub_unit_display2 = "Hz"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "6 kHz"; sub_unit_display2 = "kHz"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -855,7 +855,7 @@ namespace Final_DMM
                                         break;
                                     case 2:
                                         AC_DC2 = "AC DC"; Prim_Fun = "AC DC";
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "600 uA"; Main_unit_display2 = "µA"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2; break;
                                             case 1: Prim_Range = "6 mA"; Main_unit_display2 = "mA"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
@@ -864,7 +864,7 @@ namespace Final_DMM
                                         }
                                         if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                         {
-                                            switch (Inivalue)
+                                            switch (primary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -887,11 +887,11 @@ namespace Final_DMM
                             {
                             #region In Amp
                                 LPF2 = "";
-                                switch (Coun_fun_subvalue)
+                                switch (function_count)
                                 {
                                     case 0:
                                         AC_DC2 = "DC"; Prim_Fun = "DC";
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             // 6 A keeps one digit before the point and 10 A two,
                                             // e.g. "01234" becomes "0.1234" or "01.234".
@@ -903,7 +903,7 @@ namespace Final_DMM
                                         {
                                             // The mode value follows the primary range index, as
                                             // in the other current function.
-                                            switch (Inivalue)
+                                            switch (primary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
@@ -915,7 +915,7 @@ namespace Final_DMM
                                         break;
                                     case 1:
                                         AC_DC2 = "AC"; Prim_Fun = "AC";
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "6 A"; Main_unit_display2 = "A"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
                                             case 1: Prim_Range = "10 A"; Main_unit_display2 = "A"; digit1 = main_display.Substring(0, 2); digit2 = main_display.Substring(2, 3); main_display = digit1 + "." + digit2; break;
@@ -923,7 +923,7 @@ namespace Final_DMM
                                         if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                         {
                                             Sec_Range = "";
-                                            switch (Inivalue)
+                                            switch (primary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
@@ -935,7 +935,7 @@ namespace Final_DMM
                                             // Sec_Fun reads "Freq" here, while the other functions
                                             // use "Frequency".
                                             Sec_Fun = "Freq";
-                                            switch (Inivalue_sub)
+                                            switch (secondary_range)
                                             {
                                                 case 0: Sec_Range = "600 Hz"; sub_unit_display2 = "Hz"; digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: Sec_Range = "6 kHz"; sub_unit_display2 = "kHz"; digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
@@ -948,14 +948,14 @@ namespace Final_DMM
                                         break;
                                     case 2:
                                         AC_DC2 = "AC DC"; Prim_Fun = "AC DC";
-                                        switch (Inivalue)
+                                        switch (primary_range)
                                         {
                                             case 0: Prim_Range = "6 A"; Main_unit_display2 = "A"; digit1 = main_display.Substring(0, 1); digit2 = main_display.Substring(1, 4); main_display = digit1 + "." + digit2; break;
                                             case 1: Prim_Range = "10 A"; Main_unit_display2 = "A"; digit1 = main_display.Substring(0, 2); digit2 = main_display.Substring(2, 3); main_display = digit1 + "." + digit2; break;
                                         }
                                         if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                         {
-                                            switch (Inivalue)
+                                            switch (primary_range)
                                             {
                                                 case 0: digit1 = sub_main_display.Substring(0, 1); digit2 = sub_main_display.Substring(1, 4); sub_main_display = digit1 + "." + digit2; break;
                                                 case 1: digit1 = sub_main_display.Substring(0, 2); digit2 = sub_main_display.Substring(2, 3); sub_main_display = digit1 + "." + digit2; break;
