@@ -125,27 +125,27 @@ namespace Final_DMM
 
                         for (int k = 1; k < first.Length; k++)
                         {
-                            string tenth = Convert.ToString(first[k], 16);
+                            string byte_text = Convert.ToString(first[k], 16);
                             string binary = Convert.ToString(first[k], 2).PadLeft(8, '0');
                             switch (k)
                             {
                                 case 1:
-                                    tenth = Convert.ToString(first[k]);
-                                    if (tenth.Length == 2)
+                                    byte_text = Convert.ToString(first[k]);
+                                    if (byte_text.Length == 2)
                                     {
-                                        fun_code = tenth.Substring(0, 1);
-                                        fun_coun = tenth.Substring(1, 1);
+                                        fun_code = byte_text.Substring(0, 1);
+                                        fun_coun = byte_text.Substring(1, 1);
                                     }
-                                    else if (tenth.Length == 3)
+                                    else if (byte_text.Length == 3)
                                     {
-                                        fun_code = tenth.Substring(0, 2);
-                                        fun_coun = tenth.Substring(2, 1);
+                                        fun_code = byte_text.Substring(0, 2);
+                                        fun_coun = byte_text.Substring(2, 1);
                                         if (fun_code.CompareTo("11") == 0)
                                             fun_code = "4";
                                     }
                                     else
                                     {
-                                        fun_coun = tenth;
+                                        fun_coun = byte_text;
                                         fun_code = "0";
                                     }
                                     break;
@@ -154,20 +154,20 @@ namespace Final_DMM
                                     ten_thu = Convert.ToString(Convert.ToInt64(binary.Substring(1, 7), 2), 16);
                                     break;
                                 case 3:
-                                    thu_hun = tenth.PadLeft(2, '0');
+                                    thu_hun = byte_text.PadLeft(2, '0');
                                     break;
                                 case 4:
-                                    ten_uni = tenth.PadLeft(2, '0');
+                                    ten_uni = byte_text.PadLeft(2, '0');
                                     break;
                                 case 5:
                                     sub_sign = Convert.ToInt64(binary.Substring(0, 1), 2);
                                     sub_ten_thu = Convert.ToString(Convert.ToInt64(binary.Substring(1, 7), 2), 16);
                                     break;
                                 case 6:
-                                    sub_thu_hun = tenth.PadLeft(2, '0');
+                                    sub_thu_hun = byte_text.PadLeft(2, '0');
                                     break;
                                 case 7:
-                                    sub_ten_uni = tenth.PadLeft(2, '0');
+                                    sub_ten_uni = byte_text.PadLeft(2, '0');
                                     break;
                                 case 8:
                                     clamp_ratio = binary.Substring(0, 3);
@@ -177,32 +177,32 @@ namespace Final_DMM
                                     min_max_avg = binary.Substring(6, 2);
                                     break;
                                 case 9:
-                                    tenth = Convert.ToString(first[k]);
-                                    if (tenth.Length == 2)
+                                    byte_text = Convert.ToString(first[k]);
+                                    if (byte_text.Length == 2)
                                     {
-                                        pre_rng = tenth.Substring(0, 1);
-                                        sub_pre_rng = tenth.Substring(1, 1);
+                                        pre_rng = byte_text.Substring(0, 1);
+                                        sub_pre_rng = byte_text.Substring(1, 1);
                                     }
                                     else
                                     {
-                                        sub_pre_rng = tenth;
+                                        sub_pre_rng = byte_text;
                                         pre_rng = "0";
                                     }
                                     break;
                                 case 10:
-                                    hr = tenth;
+                                    hr = byte_text;
                                     break;
                                 case 11:
-                                    min = tenth;
+                                    min = byte_text;
                                     break;
                                 case 12:
-                                    sec = tenth;
+                                    sec = byte_text;
                                     break;
                                 case 13:
-                                    dat = tenth;
+                                    dat = byte_text;
                                     break;
                                 case 14:
-                                    month = tenth;
+                                    month = byte_text;
                                     break;
                                 case 15:
                                     mma_dis_flag = binary.Substring(1, 1);

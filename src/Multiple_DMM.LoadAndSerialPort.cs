@@ -1005,14 +1005,14 @@ namespace Final_DMM
                 if (myPort.BytesToRead > 0)
                 {
                     i = 0;
-                    byte[] spectrums = new byte[myPort.BytesToRead];
+                    byte[] buffer = new byte[myPort.BytesToRead];
 
-                    myPort.Read(spectrums, 0, spectrums.Length);
+                    myPort.Read(buffer, 0, buffer.Length);
 
                     // Skip to the first 0x24 byte, the start of a frame.
-                    while (i < spectrums.Length)
+                    while (i < buffer.Length)
                     {
-                        if (spectrums[i] == 0x24)
+                        if (buffer[i] == 0x24)
                             break;
                         else
                             i++;
@@ -1020,18 +1020,18 @@ namespace Final_DMM
 
                     // A scheduled stop reached by one frame leaves the rest of the read unhandled,
                     // as the tick leaves a stopped meter unread.
-                    while (i != spectrums.Length && port3_flag_stop[k] == false)
+                    while (i != buffer.Length && port3_flag_stop[k] == false)
                     {
                         byte[] data = new byte[18];
 
                         // A frame cut short at the end of the buffer never reaches index 17, so
                         // nothing from it is decoded.
-                        for (int x = 0; x < 18 && i < spectrums.Length; i++, x++)
+                        for (int x = 0; x < 18 && i < buffer.Length; i++, x++)
                         {
-                            data[x] = spectrums[i];
+                            data[x] = buffer[i];
 
-                            string data1 = Convert.ToString(data[x], 16);
-                            string data2 = Convert.ToString(data[x], 2).PadLeft(8, '0');
+                            string byte_text = Convert.ToString(data[x], 16);
+                            string binary = Convert.ToString(data[x], 2).PadLeft(8, '0');
 
                             switch (x)
                             {
@@ -1040,21 +1040,21 @@ namespace Final_DMM
 
                                 case 1:
                                     // Read as decimal: tens = function code, units = counter.
-                                    data1 = Convert.ToString(data[x]);
-                                    if (data1.Length == 0)
+                                    byte_text = Convert.ToString(data[x]);
+                                    if (byte_text.Length == 0)
                                     {
                                         fun_code = "0";
                                         fun_coun = "0";
                                     }
-                                    else if (data1.Length == 2)
+                                    else if (byte_text.Length == 2)
                                     {
-                                        fun_code = data1.Substring(0, 1);
-                                        fun_coun = data1.Substring(1, 1);
+                                        fun_code = byte_text.Substring(0, 1);
+                                        fun_coun = byte_text.Substring(1, 1);
                                     }
-                                    else if (data1.Length == 3)
+                                    else if (byte_text.Length == 3)
                                     {
-                                        fun_code = data1.Substring(0, 2);
-                                        fun_coun = data1.Substring(2, 1);
+                                        fun_code = byte_text.Substring(0, 2);
+                                        fun_coun = byte_text.Substring(2, 1);
                                         if (fun_code.CompareTo("11") == 0)
                                         {
                                             fun_code = "4";
@@ -1066,87 +1066,87 @@ namespace Final_DMM
                                     }
                                     else
                                     {
-                                        fun_coun = data1;
+                                        fun_coun = byte_text;
                                         fun_code = "0";
                                     }
                                     break;
 
                                 case 2:
                                     // Sign bit, then the leading digits of the main count.
-                                    sign = Convert.ToInt64(data2.Substring(0, 1), 2);
-                                    ten_thu = Convert.ToString(Convert.ToInt64(data2.Substring(1, 7), 2), 16);
+                                    sign = Convert.ToInt64(binary.Substring(0, 1), 2);
+                                    ten_thu = Convert.ToString(Convert.ToInt64(binary.Substring(1, 7), 2), 16);
                                     break;
 
                                 case 3:
-                                    thu_hun = data1.PadLeft(2, '0');
+                                    thu_hun = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 4:
-                                    ten_uni = data1.PadLeft(2, '0');
+                                    ten_uni = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 5:
-                                    sub_sign = Convert.ToInt64(data2.Substring(0, 1), 2);
-                                    sub_ten_thu = Convert.ToString(Convert.ToInt64(data2.Substring(1, 7), 2), 16);
+                                    sub_sign = Convert.ToInt64(binary.Substring(0, 1), 2);
+                                    sub_ten_thu = Convert.ToString(Convert.ToInt64(binary.Substring(1, 7), 2), 16);
                                     break;
 
                                 case 6:
-                                    sub_thu_hun = data1.PadLeft(2, '0');
+                                    sub_thu_hun = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 7:
-                                    sub_ten_uni = data1.PadLeft(2, '0');
+                                    sub_ten_uni = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 8:
                                     // clamp ratio (3), sub-data flag, hold, relative, min/max/avg (2)
-                                    clamp_ratio = data2.Substring(0, 3);
-                                    flag_sub_data = data2.Substring(3, 1);
-                                    hold = data2.Substring(4, 1);
-                                    rel_key = data2.Substring(5, 1);
-                                    min_max_avg = data2.Substring(6, 2);
+                                    clamp_ratio = binary.Substring(0, 3);
+                                    flag_sub_data = binary.Substring(3, 1);
+                                    hold = binary.Substring(4, 1);
+                                    rel_key = binary.Substring(5, 1);
+                                    min_max_avg = binary.Substring(6, 2);
                                     break;
 
                                 case 9:
                                     // Range, read as decimal: tens = main range, units = sub range.
-                                    data1 = Convert.ToString(data[x]);
-                                    if (data1.Length == 2)
+                                    byte_text = Convert.ToString(data[x]);
+                                    if (byte_text.Length == 2)
                                     {
-                                        pre_rng = data1.Substring(0, 1);
-                                        sub_pre_rng = data1.Substring(1, 1);
+                                        pre_rng = byte_text.Substring(0, 1);
+                                        sub_pre_rng = byte_text.Substring(1, 1);
                                     }
                                     else
                                     {
-                                        sub_pre_rng = data1;
+                                        sub_pre_rng = byte_text;
                                         pre_rng = "0";
                                     }
                                     break;
 
                                 case 10:
-                                    hr = data1;
+                                    hr = byte_text;
                                     break;
 
                                 case 11:
-                                    min = data1;
+                                    min = byte_text;
                                     break;
 
                                 case 12:
-                                    sec = data1;
+                                    sec = byte_text;
                                     break;
 
                                 case 13:
-                                    dat = data1;
+                                    dat = byte_text;
                                     break;
 
                                 case 14:
-                                    month = data1;
+                                    month = byte_text;
                                     break;
 
                                 case 15:
-                                    mma_dis_flag = data2.Substring(1, 1);
-                                    auto_man = data2.Substring(2, 1);
-                                    scale_factor = data2.Substring(3, 2);
-                                    sub_dp_disp = data2.Substring(5, 2);
+                                    mma_dis_flag = binary.Substring(1, 1);
+                                    auto_man = binary.Substring(2, 1);
+                                    scale_factor = binary.Substring(3, 2);
+                                    sub_dp_disp = binary.Substring(5, 2);
                                     break;
                             }
 

@@ -930,7 +930,7 @@ namespace Final_DMM
 
                 // Hex text of the byte. Bytes 3, 4, 6 and 7 keep it as digit groups that are later
                 // joined and read as hex.
-                string tenth = Convert.ToString(first_byte[i], 16);
+                string byte_text = Convert.ToString(first_byte[i], 16);
 
                 // Binary text, left-padded to eight characters below, so the bit-position
                 // substrings used for bytes 2, 5, 8 and 15 always index eight bits.
@@ -981,27 +981,27 @@ namespace Final_DMM
                         // two-digit code and a counter: 103 gives code 10 and counter 3, and 113
                         // gives code 11, which is remapped to 4 with counter 3. A single digit
                         // gives code 0 with that digit as counter.
-                        tenth = Convert.ToString(first_byte[i]);
+                        byte_text = Convert.ToString(first_byte[i]);
 
-                        if ( tenth.Length == 0)
+                        if ( byte_text.Length == 0)
                         {
 
 
                             fun_code = "0";
                             fun_coun = "0";
                         }
-                        else if (tenth.Length == 2)
+                        else if (byte_text.Length == 2)
                         {
 
-                            fun_code = tenth.Substring(0, 1);
-                            fun_coun = tenth.Substring(1,1);
+                            fun_code = byte_text.Substring(0, 1);
+                            fun_coun = byte_text.Substring(1,1);
 
                         }
-                        else if (tenth.Length == 3)
+                        else if (byte_text.Length == 3)
                         {
 
-                            fun_code = tenth.Substring(0, 2);
-                            fun_coun = tenth.Substring(2, 1);
+                            fun_code = byte_text.Substring(0, 2);
+                            fun_coun = byte_text.Substring(2, 1);
                             if (fun_code.CompareTo("11") == 0)
                             {
                                 fun_code = "4";
@@ -1017,7 +1017,7 @@ namespace Final_DMM
                         }
                         else
                         {
-                            fun_coun = tenth;
+                            fun_coun = byte_text;
                             fun_code = "0";
                         
                         }
@@ -1054,11 +1054,11 @@ namespace Final_DMM
                         break;
 
                     case 3:
-                        thu_hun = tenth.PadLeft(2, '0');
+                        thu_hun = byte_text.PadLeft(2, '0');
                         break;
 
                     case 4:
-                        ten_uni = tenth.PadLeft(2, '0');
+                        ten_uni = byte_text.PadLeft(2, '0');
                         break;
                     case 5:
                         if (binary.CompareTo("0") == 0)
@@ -1086,12 +1086,12 @@ namespace Final_DMM
 
                     case 6:
 
-                        sub_thu_hun = tenth.PadLeft(2, '0');
+                        sub_thu_hun = byte_text.PadLeft(2, '0');
                         break;
 
                     case 7:
 
-                        sub_ten_uni = tenth.PadLeft(2, '0');
+                        sub_ten_uni = byte_text.PadLeft(2, '0');
                         break;
 
                     case 8:
@@ -1124,31 +1124,31 @@ namespace Final_DMM
                         // Byte 9 is read as decimal. Two digits split into primary and secondary
                         // range, for example 23 gives 2 and 3. Any other length keeps the whole
                         // text as the secondary range, with primary range "0".
-                        tenth = Convert.ToString(first_byte[i]);
+                        byte_text = Convert.ToString(first_byte[i]);
 
                         
-                        if (tenth.Length == 0)
+                        if (byte_text.Length == 0)
                         {
 
                             pre_rng = "0";
                             sub_pre_rng = "0";
                          
                         }
-                        else if (tenth.Length == 2)
+                        else if (byte_text.Length == 2)
                         {
 
-                            pre_rng = tenth.Substring(0, 1);
-                            sub_pre_rng = tenth.Substring(1, 1);
+                            pre_rng = byte_text.Substring(0, 1);
+                            sub_pre_rng = byte_text.Substring(1, 1);
                             
                         }
-                        else if (tenth.Length > 1)
+                        else if (byte_text.Length > 1)
                         {
-                            sub_pre_rng = tenth;
+                            sub_pre_rng = byte_text;
                             pre_rng = "0";
                         }
                         else
                         {
-                            sub_pre_rng = tenth;
+                            sub_pre_rng = byte_text;
                             pre_rng = "0";
                          
                         }
@@ -1159,27 +1159,27 @@ namespace Final_DMM
                     // strings.
                     case 10:
 
-                        hr = tenth;
+                        hr = byte_text;
                         break;
 
                     case 11:
 
-                        min = tenth;
+                        min = byte_text;
                         break;
 
                     case 12:
 
-                        sec = tenth;
+                        sec = byte_text;
                         break;
 
                     case 13:
 
-                        dat = tenth;
+                        dat = byte_text;
                         break;
 
                     case 14:
 
-                        month = tenth;
+                        month = byte_text;
                         break;
 
                     case 15:
@@ -5028,7 +5028,7 @@ namespace Final_DMM
                             for (k = 0; k < first.Length; k++)
                             {
 
-                                string tenth = Convert.ToString(first[k], 16);
+                                string byte_text = Convert.ToString(first[k], 16);
 
                                 string binary = Convert.ToString(first[k], 2);
 
@@ -5072,27 +5072,27 @@ namespace Final_DMM
                                     case 1:
 
 
-                                        tenth = Convert.ToString(first[k]);
+                                        byte_text = Convert.ToString(first[k]);
 
-                                        if (tenth.Length == 0)
+                                        if (byte_text.Length == 0)
                                         {
 
 
                                             fun_code = "0";
                                             fun_coun = "0";
                                         }
-                                        else if (tenth.Length == 2)
+                                        else if (byte_text.Length == 2)
                                         {
 
-                                            fun_code = tenth.Substring(0, 1);
-                                            fun_coun = tenth.Substring(1, 1);
+                                            fun_code = byte_text.Substring(0, 1);
+                                            fun_coun = byte_text.Substring(1, 1);
 
                                         }
-                                        else if (tenth.Length == 3)
+                                        else if (byte_text.Length == 3)
                                         {
 
-                                            fun_code = tenth.Substring(0, 2);
-                                            fun_coun = tenth.Substring(2, 1);
+                                            fun_code = byte_text.Substring(0, 2);
+                                            fun_coun = byte_text.Substring(2, 1);
                                             if (fun_code.CompareTo("11") == 0)
                                             {
                                                 fun_code = "4";
@@ -5108,7 +5108,7 @@ namespace Final_DMM
                                         }
                                         else
                                         {
-                                            fun_coun = tenth;
+                                            fun_coun = byte_text;
                                             fun_code = "0";
                                         }
 
@@ -5142,11 +5142,11 @@ namespace Final_DMM
                                         break;
 
                                     case 3:
-                                        thu_hun = tenth.PadLeft(2, '0');
+                                        thu_hun = byte_text.PadLeft(2, '0');
                                         break;
 
                                     case 4:
-                                        ten_uni = tenth.PadLeft(2, '0');
+                                        ten_uni = byte_text.PadLeft(2, '0');
                                         break;
                                     case 5:
                                         if (binary.CompareTo("0") == 0)
@@ -5174,12 +5174,12 @@ namespace Final_DMM
 
                                     case 6:
 
-                                        sub_thu_hun = tenth.PadLeft(2, '0');
+                                        sub_thu_hun = byte_text.PadLeft(2, '0');
                                         break;
 
                                     case 7:
 
-                                        sub_ten_uni = tenth.PadLeft(2, '0');
+                                        sub_ten_uni = byte_text.PadLeft(2, '0');
                                         break;
 
                                     case 8:
@@ -5207,28 +5207,28 @@ namespace Final_DMM
                                         break;
                                     case 9:
 
-                                        tenth = Convert.ToString(first[k]);
+                                        byte_text = Convert.ToString(first[k]);
 
-                                        if (tenth.Length == 0)
+                                        if (byte_text.Length == 0)
                                         {
 
                                             pre_rng = "0";
                                             sub_pre_rng = "0";
                                         }
-                                        else if (tenth.Length == 2)
+                                        else if (byte_text.Length == 2)
                                         {
 
-                                            pre_rng = tenth.Substring(0, 1);
-                                            sub_pre_rng = tenth.Substring(1, 1);
+                                            pre_rng = byte_text.Substring(0, 1);
+                                            sub_pre_rng = byte_text.Substring(1, 1);
                                         }
-                                        else if (tenth.Length > 1)
+                                        else if (byte_text.Length > 1)
                                         {
-                                            sub_pre_rng = tenth;
+                                            sub_pre_rng = byte_text;
                                             pre_rng = "0";
                                         }
                                         else
                                         {
-                                            sub_pre_rng = tenth;
+                                            sub_pre_rng = byte_text;
                                             pre_rng = "0";
                                         }
 
@@ -5236,27 +5236,27 @@ namespace Final_DMM
 
                                     case 10:
 
-                                        hr = tenth;
+                                        hr = byte_text;
                                         break;
 
                                     case 11:
 
-                                        min = tenth;
+                                        min = byte_text;
                                         break;
 
                                     case 12:
 
-                                        sec = tenth;
+                                        sec = byte_text;
                                         break;
 
                                     case 13:
 
-                                        dat = tenth;
+                                        dat = byte_text;
                                         break;
 
                                     case 14:
 
-                                        month = tenth;
+                                        month = byte_text;
                                         break;
 
                                     case 15:

@@ -704,20 +704,20 @@ namespace Final_DMM
                 if (myPort.BytesToRead > 0)
                 {
                     i = 0;
-                    byte[] spectrums = new byte[myPort.BytesToRead];
+                    byte[] buffer = new byte[myPort.BytesToRead];
 
-                    myPort.Read(spectrums, 0, spectrums.Length);
+                    myPort.Read(buffer, 0, buffer.Length);
 
-                    if (spectrums.Length > 0)
+                    if (buffer.Length > 0)
                     {
                         i = 0;
 
                         // Skip to the first 0x24 byte, which is taken as the start of a frame.
                         // Bytes before it are dropped. If none is found, i equals the length and
                         // no frame is decoded.
-                        while (i < spectrums.Length)
+                        while (i < buffer.Length)
                         {
-                            if (spectrums[i] == 0x24)
+                            if (buffer[i] == 0x24)
                             {
 
                                 break;
@@ -727,9 +727,9 @@ namespace Final_DMM
                                 i++;
                         }
 
-                        while (i != spectrums.Length)
+                        while (i != buffer.Length)
                         {
-                            if (i > spectrums.Length)
+                            if (i > buffer.Length)
                             {
                                 break;
                             }
@@ -740,9 +740,9 @@ namespace Final_DMM
                             // Copies up to 16 bytes into one frame. A frame cut short at the end
                             // of the buffer never reaches index 15, so nothing from it is decoded
                             // and its bytes are lost.
-                            for (int x = 0; x < 16 && i < spectrums.Length; i++, x++)
+                            for (int x = 0; x < 16 && i < buffer.Length; i++, x++)
                             {
-                                data[x] = spectrums[i];
+                                data[x] = buffer[i];
 
                                 // data1 is the byte in unpadded hex, for example 0x09 gives "9".
                                 // data2 is the byte in binary, padded below to 8 characters so

@@ -68,36 +68,36 @@ namespace Final_DMM
                             for (int j = 0; (j < 16 && i < buffer.Length); j++, i++)
                             {
                                 recValue_DP1[j] = buffer[i];
-                                // stringi is the lowercase hex text of the byte, used as a hex
+                                // byte_text is the lowercase hex text of the byte, used as a hex
                                 // digit pair for the reading and as-is for the clock fields;
-                                // stringj is its 8-bit binary text for the bit fields.
-                                String stringi = Convert.ToString(recValue_DP1[j], 16);
-                                String stringj = Convert.ToString(recValue_DP1[j], 2);
+                                // binary is its 8-bit binary text for the bit fields.
+                                String byte_text = Convert.ToString(recValue_DP1[j], 16);
+                                String binary = Convert.ToString(recValue_DP1[j], 2);
                                 // Left-pads the binary text to 8 characters, so every later
                                 // Substring sees bit 7 at index 0; for example 5 becomes
                                 // "00000101".
-                                switch (stringj.Length)
+                                switch (binary.Length)
                                 {
                                     case 1:
-                                        stringj = "0000000" + stringj;
+                                        binary = "0000000" + binary;
                                         break;
                                     case 2:
-                                        stringj = "000000" + stringj;
+                                        binary = "000000" + binary;
                                         break;
                                     case 3:
-                                        stringj = "00000" + stringj;
+                                        binary = "00000" + binary;
                                         break;
                                     case 4:
-                                        stringj = "0000" + stringj;
+                                        binary = "0000" + binary;
                                         break;
                                     case 5:
-                                        stringj = "000" + stringj;
+                                        binary = "000" + binary;
                                         break;
                                     case 6:
-                                        stringj = "00" + stringj;
+                                        binary = "00" + binary;
                                         break;
                                    case 7:
-                                        stringj = "0" + stringj;
+                                        binary = "0" + binary;
                                         break;
                                     default:
                                         break;
@@ -113,20 +113,20 @@ namespace Final_DMM
                                         // leading digit(s) give fun_code and the last digit gives
                                         // fun_coun, e.g. 23 gives code "2" and count "3". A
                                         // decimal value never yields an empty string.
-                                        stringi = Convert.ToString(recValue_DP1[j]);
-                                        if (stringi.Length == 0)
+                                        byte_text = Convert.ToString(recValue_DP1[j]);
+                                        if (byte_text.Length == 0)
                                         {
                                             fun_code = "0"; fun_coun = "0";
                                         }
-                                        else if (stringi.Length == 2)
+                                        else if (byte_text.Length == 2)
                                         {
-                                            fun_code = stringi.Substring(0, 1);
-                                            fun_coun = stringi.Substring(1, 1);
+                                            fun_code = byte_text.Substring(0, 1);
+                                            fun_coun = byte_text.Substring(1, 1);
                                         }
-                                        else if (stringi.Length == 3)
+                                        else if (byte_text.Length == 3)
                                         {
-                                            fun_code = stringi.Substring(0, 2);
-                                            fun_coun = stringi.Substring(2, 1);
+                                            fun_code = byte_text.Substring(0, 2);
+                                            fun_coun = byte_text.Substring(2, 1);
                                             // A three-digit byte starting with "11" is mapped to
                                             // function code "4"; one starting with "10" keeps
                                             // "10".
@@ -141,69 +141,69 @@ namespace Final_DMM
                                         }
                                         else
                                         {
-                                            fun_coun = stringi;
+                                            fun_coun = byte_text;
                                             fun_code = "0";
                                         }
                                         break;
                                     case 2:
-                                        // stringj is always 8 characters after padding, so only
+                                        // binary is always 8 characters after padding, so only
                                         // the Length == 8 branch runs. Bit 7 is the sign and the
                                         // low 7 bits form the top of the value; e.g. 0x85 gives
                                         // sign 1 and ten_thu "5".
-                                        if (stringj.CompareTo("0") == 0)
+                                        if (binary.CompareTo("0") == 0)
                                         {
                                             sign = 0; ten_thu = "0";
                                         }
-                                        else if (stringj.Length == 8)
+                                        else if (binary.Length == 8)
                                         {
-                                            sign = Convert.ToInt64(stringj.Substring(0, 1), 2);
-                                            temp2 = Convert.ToInt64(stringj.Substring(1, 7), 2);
+                                            sign = Convert.ToInt64(binary.Substring(0, 1), 2);
+                                            temp2 = Convert.ToInt64(binary.Substring(1, 7), 2);
                                             ten_thu = Convert.ToString(temp2, 16);
                                         }
                                         else
                                         {
-                                            temp2 = Convert.ToInt64(stringj, 2);
+                                            temp2 = Convert.ToInt64(binary, 2);
                                             ten_thu = Convert.ToString(temp2, 16);
                                         }
                                         break;
                                     case 3:
                                         // Bytes 3 and 4 keep their hex text, so each one adds its
                                         // two hex digits to the main reading.
-                                        thu_hun = stringi.PadLeft(2, '0');
+                                        thu_hun = byte_text.PadLeft(2, '0');
                                         break;
                                     case 4:
-                                        ten_uni = stringi.PadLeft(2, '0');
+                                        ten_uni = byte_text.PadLeft(2, '0');
                                         break;
                                     case 5:
                                         // Same layout as byte 2, for the secondary display's sign
                                         // and top digits.
-                                        if (stringj.CompareTo("0") == 0)
+                                        if (binary.CompareTo("0") == 0)
                                         {
                                             sub_sign = 0; sub_ten_thu = "0";
                                         }
-                                        else if (stringj.Length == 8)
+                                        else if (binary.Length == 8)
                                         {
-                                            sub_sign= Convert.ToInt64(stringj.Substring(0, 1), 2);
-                                            temp2 = Convert.ToInt64(stringj.Substring(1, 7), 2);
+                                            sub_sign= Convert.ToInt64(binary.Substring(0, 1), 2);
+                                            temp2 = Convert.ToInt64(binary.Substring(1, 7), 2);
                                             sub_ten_thu = Convert.ToString(temp2, 16);
                                         }
                                         else
                                         {
-                                            temp2 = Convert.ToInt64(stringj, 2);
+                                            temp2 = Convert.ToInt64(binary, 2);
                                             sub_ten_thu = Convert.ToString(temp2, 16);
                                         }
                                         break;
                                     case 6:
-                                        sub_thu_hun = stringi.PadLeft(2, '0');
+                                        sub_thu_hun = byte_text.PadLeft(2, '0');
                                         break;
                                     case 7:
-                                        sub_ten_uni = stringi.PadLeft(2, '0');
+                                        sub_ten_uni = byte_text.PadLeft(2, '0');
                                         break;
                                     case 8:
                                         // This test never passes on padded text, so the else
                                         // branch always unpacks the bits: 7-5 clamp/ratio, 4
                                         // sub-data flag, 3 hold, 2 relative, 1-0 min/max/avg.
-                                        if (stringj.Length == 1)
+                                        if (binary.Length == 1)
                                         {
                                             clamp_ratio = "0";
                                             flag_sub_data = "0";
@@ -213,17 +213,17 @@ namespace Final_DMM
                                         }
                                         else
                                         {
-                                            clamp_ratio = stringj.Substring(0, 3);
-                                            flag_sub_data = stringj.Substring(3, 1);
-                                            if (stringj.Substring(4, 1).CompareTo("1") == 0)
+                                            clamp_ratio = binary.Substring(0, 3);
+                                            flag_sub_data = binary.Substring(3, 1);
+                                            if (binary.Substring(4, 1).CompareTo("1") == 0)
                                                 hold = "1";
                                             else
                                                 hold = "0";
-                                            if (stringj.Substring(5, 1).CompareTo("1") == 0)
+                                            if (binary.Substring(5, 1).CompareTo("1") == 0)
                                                 rel_key = "1";
                                             else
                                                 rel_key = "0";
-                                            min_max_avg = stringj.Substring(6, 2);
+                                            min_max_avg = binary.Substring(6, 2);
                                         }
                                         break;
                                     case 9:
@@ -231,53 +231,53 @@ namespace Final_DMM
                                         // tens digit is the main range and the units digit the
                                         // secondary range; any other length goes entirely to
                                         // sub_pre_rng with pre_rng "0".
-                                        stringi = Convert.ToString(recValue_DP1[j]);
-                                        if (stringi.Length == 0)
+                                        byte_text = Convert.ToString(recValue_DP1[j]);
+                                        if (byte_text.Length == 0)
                                         {
                                             pre_rng = "0";
                                             sub_pre_rng = "0";
                                         }
-                                        else if (stringi.Length == 2)
+                                        else if (byte_text.Length == 2)
                                         {
-                                            pre_rng = stringi.Substring(0, 1);
-                                            sub_pre_rng = stringi.Substring(1, 1);
+                                            pre_rng = byte_text.Substring(0, 1);
+                                            sub_pre_rng = byte_text.Substring(1, 1);
                                         }
-                                        else if (stringi.Length > 1)
+                                        else if (byte_text.Length > 1)
                                         {
-                                            sub_pre_rng = stringi;
+                                            sub_pre_rng = byte_text;
                                             pre_rng = "0";
                                         }
                                         else
                                         {
-                                            sub_pre_rng = stringi; 
+                                            sub_pre_rng = byte_text; 
                                             pre_rng = "0";
                                         }
                                         break;
                                     case 10:
                                         // The clock bytes keep their hex text, so a byte 0x12
                                         // shows as "12".
-                                        hr = stringi;
+                                        hr = byte_text;
                                         break;
                                     case 11:
-                                        min = stringi;
+                                        min = byte_text;
                                         break;
                                     case 12:
-                                        sec = stringi;
+                                        sec = byte_text;
                                         break;
                                     case 13:
-                                        dat = stringi;
+                                        dat = byte_text;
                                         break;
                                     case 14:
-                                        month = stringi;
+                                        month = byte_text;
                                         break;
                                     case 15:
                                         // Bit 7 of byte 15 is not read; bit 6 is the min/max/avg
                                         // display flag, bit 5 auto/manual, bits 4-3 the scale
                                         // factor and bits 2-1 the secondary decimal point.
-                                        mma_dis_flag = stringj.Substring(1, 1);
-                                        auto_man = stringj.Substring(2, 1);
-                                        scale_factor = stringj.Substring(3, 2);
-                                        sub_dp_disp = stringj.Substring(5, 2);
+                                        mma_dis_flag = binary.Substring(1, 1);
+                                        auto_man = binary.Substring(2, 1);
+                                        scale_factor = binary.Substring(3, 2);
+                                        sub_dp_disp = binary.Substring(5, 2);
                                         break;
                                     default:
                                         break;

@@ -128,7 +128,7 @@ namespace Final_DMM
 
                         for (int j = 0; j < 16; j++)
                         {
-                            string tenth = Convert.ToString(data[j], 16);
+                            string byte_text = Convert.ToString(data[j], 16);
 
                             string binary = Convert.ToString(data[j], 2).PadLeft(8, '0');
 
@@ -143,17 +143,17 @@ namespace Final_DMM
 
                                     // Read as decimal digits: 30 gives code 3 and counter 0,
                                     // 102 gives code 10 and counter 2, 113 gives code 4.
-                                    tenth = Convert.ToString(data[j]);
+                                    byte_text = Convert.ToString(data[j]);
 
-                                    if (tenth.Length == 2)
+                                    if (byte_text.Length == 2)
                                     {
-                                        fun_code = tenth.Substring(0, 1);
-                                        fun_coun = tenth.Substring(1, 1);
+                                        fun_code = byte_text.Substring(0, 1);
+                                        fun_coun = byte_text.Substring(1, 1);
                                     }
-                                    else if (tenth.Length == 3)
+                                    else if (byte_text.Length == 3)
                                     {
-                                        fun_code = tenth.Substring(0, 2);
-                                        fun_coun = tenth.Substring(2, 1);
+                                        fun_code = byte_text.Substring(0, 2);
+                                        fun_coun = byte_text.Substring(2, 1);
                                         if (fun_code.CompareTo("11") == 0)
                                         {
                                             fun_code = "4";
@@ -161,7 +161,7 @@ namespace Final_DMM
                                     }
                                     else
                                     {
-                                        fun_coun = tenth;
+                                        fun_coun = byte_text;
                                         fun_code = "0";
                                     }
 
@@ -176,11 +176,11 @@ namespace Final_DMM
                                     break;
 
                                 case 3:
-                                    thu_hun = tenth.PadLeft(2, '0');
+                                    thu_hun = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 4:
-                                    ten_uni = tenth.PadLeft(2, '0');
+                                    ten_uni = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 5:
@@ -193,12 +193,12 @@ namespace Final_DMM
 
                                 case 6:
 
-                                    sub_thu_hun = tenth.PadLeft(2, '0');
+                                    sub_thu_hun = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 7:
 
-                                    sub_ten_uni = tenth.PadLeft(2, '0');
+                                    sub_ten_uni = byte_text.PadLeft(2, '0');
                                     break;
 
                                 case 8:
@@ -215,16 +215,16 @@ namespace Final_DMM
 
                                     // Read as decimal: 23 gives range 2 and secondary range 3; a
                                     // single digit is the secondary range with range 0.
-                                    tenth = Convert.ToString(data[j]);
+                                    byte_text = Convert.ToString(data[j]);
 
-                                    if (tenth.Length == 2)
+                                    if (byte_text.Length == 2)
                                     {
-                                        pre_rng = tenth.Substring(0, 1);
-                                        sub_pre_rng = tenth.Substring(1, 1);
+                                        pre_rng = byte_text.Substring(0, 1);
+                                        sub_pre_rng = byte_text.Substring(1, 1);
                                     }
                                     else
                                     {
-                                        sub_pre_rng = tenth;
+                                        sub_pre_rng = byte_text;
                                         pre_rng = "0";
                                     }
 
@@ -233,27 +233,27 @@ namespace Final_DMM
                                 // The clock bytes are BCD, so their hex text is the decimal value.
                                 case 10:
 
-                                    hr = tenth;
+                                    hr = byte_text;
                                     break;
 
                                 case 11:
 
-                                    min = tenth;
+                                    min = byte_text;
                                     break;
 
                                 case 12:
 
-                                    sec = tenth;
+                                    sec = byte_text;
                                     break;
 
                                 case 13:
 
-                                    dat = tenth;
+                                    dat = byte_text;
                                     break;
 
                                 case 14:
 
-                                    month = tenth;
+                                    month = byte_text;
                                     break;
 
                                 case 15:
