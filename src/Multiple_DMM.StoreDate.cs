@@ -659,29 +659,29 @@ namespace Final_DMM
 
                     /*** Nogo Condition Ends Here ***/
                     time_inter[k]++;
-                    // gr means a scheduled start has been reached. gs means a scheduled stop has
-                    // been reached. Each requires its setting to be on and its date and time
-                    // together to be in the past.
-                    bool gr = false;
-                    bool gs = false;
+                    // start_reached and stop_reached tell whether a scheduled start or stop has been
+                    // reached. Each requires its setting to be on and its date and time together to
+                    // be in the past.
+                    bool start_reached = false;
+                    bool stop_reached = false;
                     if (Final_DMM.Properties.Settings.Default.Schedule_start && (startt_date.Date + startt_time.TimeOfDay) < DateTime.Now)
                     {
-                        gr = true;
+                        start_reached = true;
                         File_details[k].Enabled = false;
                     }
                     else
                     {
-                        gr = false;
+                        start_reached = false;
                         File_details[k].Enabled = true;
                     }
                     if (Final_DMM.Properties.Settings.Default.Schedule_Stop && (stoop_date.Date + stoop_time.TimeOfDay) < DateTime.Now)
                     {
-                        gs = true;
+                        stop_reached = true;
                         File_details[k].Enabled = true;
                     }
                     else
                     {
-                        gs = false;
+                        stop_reached = false;
                     }
 
                     // Only one logging path runs per reading: no schedule at all, a stop scheduled
@@ -1139,7 +1139,7 @@ namespace Final_DMM
                             }
                         }
                         // Stop 
-                        else if (Final_DMM.Properties.Settings.Default.Schedule_Stop == true && gs == false)
+                        else if (Final_DMM.Properties.Settings.Default.Schedule_Stop == true && stop_reached == false)
                         {
                             File_details[k].Enabled = false;
                             wait_counter_start_reading[k]++;
@@ -1562,7 +1562,7 @@ namespace Final_DMM
                         }
                     }
 
-                    if (gr == true && gs == false)
+                    if (start_reached == true && stop_reached == false)
                     {
                         wait_counter_start_reading[k]++;
                         if (wait_counter_start_reading[k] >= 10)
@@ -2205,7 +2205,7 @@ namespace Final_DMM
                     // Once recording has begun and the scheduled stop time has passed, every
                     // connected meter's session is saved, not only meter k's. Both schedule
                     // settings are then cleared, so this runs once per schedule.
-                    if (first_time[k] && gs == true)
+                    if (first_time[k] && stop_reached == true)
                     {
 
                         // Port_count must not exceed the length of the per-meter arrays indexed by

@@ -532,15 +532,15 @@ namespace Final_DMM
                     {
                         // The start date and start time are joined into one value, so the duration
                         // is added to the full start moment.
-                        DateTime temp22 = DateTime.Parse(startt_date.ToShortDateString() + " " + startt_time.TimeOfDay.ToString());
+                        DateTime stop_moment = DateTime.Parse(startt_date.ToShortDateString() + " " + startt_time.TimeOfDay.ToString());
                         if (first_time[i] == false)
                         {
-                            String accurracy1 = Final_DMM.Properties.Settings.Default.Shedule_stop_time;
-                            temp22 = temp22.AddMinutes(double.Parse(accurracy1));
-                            accurracy1 = Final_DMM.Properties.Settings.Default.Shedule_stop_date;
-                            temp22 = temp22.AddHours(double.Parse(accurracy1));
-                            stoop_date = temp22;
-                            stoop_time = temp22;
+                            String offset_text = Final_DMM.Properties.Settings.Default.Shedule_stop_time;
+                            stop_moment = stop_moment.AddMinutes(double.Parse(offset_text));
+                            offset_text = Final_DMM.Properties.Settings.Default.Shedule_stop_date;
+                            stop_moment = stop_moment.AddHours(double.Parse(offset_text));
+                            stoop_date = stop_moment;
+                            stoop_time = stop_moment;
                         }
                     }
                 }

@@ -519,12 +519,12 @@ namespace Final_DMM
                         {
                         }
                         
-                        string ttt = "";
+                        string offset_text = "";
 
                         // Counts readings since the last logged row. A row is written once this
                         // reaches MDIParent1.timer_value.
                         time_inter[k]++;
-                        bool gg = false, gg1 = false;
+                        bool start_reached = false, stop_reached = false;
 
                         if (Final_DMM.Properties.Settings.Default.Schedule_start == true)
                         {
@@ -564,15 +564,15 @@ namespace Final_DMM
                             // 30 and 2 give start plus 2 h 30 min.
                             if (first_time[k] == false)
                             {
-                                DateTime ff;
-                                ff = DateTime.Parse(startt_date.ToShortDateString() + " " + startt_time.TimeOfDay.ToString());
-                                ttt = Final_DMM.Properties.Settings.Default.Shedule_stop_time;
-                                ff = ff.AddMinutes(double.Parse(ttt));
-                                ttt = Final_DMM.Properties.Settings.Default.Shedule_stop_date;
-                                ff = ff.AddHours(double.Parse(ttt));
+                                DateTime stop_moment;
+                                stop_moment = DateTime.Parse(startt_date.ToShortDateString() + " " + startt_time.TimeOfDay.ToString());
+                                offset_text = Final_DMM.Properties.Settings.Default.Shedule_stop_time;
+                                stop_moment = stop_moment.AddMinutes(double.Parse(offset_text));
+                                offset_text = Final_DMM.Properties.Settings.Default.Shedule_stop_date;
+                                stop_moment = stop_moment.AddHours(double.Parse(offset_text));
 
-                                stoop_date = ff;
-                                stoop_time = ff;
+                                stoop_date = stop_moment;
+                                stoop_time = stop_moment;
 
                             }
 
@@ -583,25 +583,25 @@ namespace Final_DMM
                         // Date and time-of-day are combined into one moment and compared with now.
                         if (Final_DMM.Properties.Settings.Default.Schedule_start == true && startt_date.Date.Add(startt_time.TimeOfDay) < DateTime.Now)
                         {
-                            gg = true;
+                            start_reached = true;
                             File_details.Enabled = false;
 
                         }
                         else
                         {
-                            gg = false;
+                            start_reached = false;
                             File_details.Enabled = true;
                         }
 
                         if ((Final_DMM.Properties.Settings.Default.Schedule_Stop == true && stoop_date.Date.Add(stoop_time.TimeOfDay) < DateTime.Now))
                         {
-                            gg1 = true;
+                            stop_reached = true;
                             File_details.Enabled = true;
 
                         }
                         else
                         {
-                            gg1 = false;
+                            stop_reached = false;
                         }
 
 
@@ -683,7 +683,7 @@ namespace Final_DMM
 
 
                             }
-                            else if (Final_DMM.Properties.Settings.Default.Schedule_Stop == true && gg1 == false)
+                            else if (Final_DMM.Properties.Settings.Default.Schedule_Stop == true && stop_reached == false)
                             {
                                 File_details.Enabled = false;
                                 wait_counter++;
@@ -739,7 +739,7 @@ namespace Final_DMM
                             }
 
                         }
-                        else if (gg == true && gg1 == false)
+                        else if (start_reached == true && stop_reached == false)
                         {
 
                             wait_counter++;
@@ -799,7 +799,7 @@ namespace Final_DMM
                         }
                         // Once the stop time has passed after logging began, the run is flagged as
                         // finished through Func_change and schedule_flag.
-                        if (first_time[k] == true && gg1 == true)
+                        if (first_time[k] == true && stop_reached == true)
                         {
                             Func_change = true;
                             schedule_flag = true;
