@@ -346,19 +346,19 @@ namespace Final_DMM
         {
             // The custom palette of chart2 is passed even when enlarging the other chart, so both
             // enlarged views use the same colours.
-            Color[] somecolors = chart2.PaletteCustomColors;
+            Color[] palette = chart2.PaletteCustomColors;
 
             if (chart2_min_max.Checked)
             {
                 // The title comes from column 3 of the row in dt at index dt1.Rows.Count - 1, so
                 // dt must hold at least as many rows as dt1 and at least one; this call is not
                 // inside a try.
-                Final_DMM.Full_graph frm = new Final_DMM.Full_graph(dt2, (dt.Rows[dt1.Rows.Count - 1][3]).ToString(), somecolors, Min_value1.Text, Max_Value1.Text, Avg_value1.Text, ymax);
+                Final_DMM.Full_graph frm = new Final_DMM.Full_graph(dt2, (dt.Rows[dt1.Rows.Count - 1][3]).ToString(), palette, Min_value1.Text, Max_Value1.Text, Avg_value1.Text, ymax);
                 frm.ShowDialog();
             }
             else
             {
-                Final_DMM.Full_graph frm = new Final_DMM.Full_graph(dt2, (dt.Rows[dt1.Rows.Count - 1][3]).ToString(), somecolors, "", "", "", ymax);
+                Final_DMM.Full_graph frm = new Final_DMM.Full_graph(dt2, (dt.Rows[dt1.Rows.Count - 1][3]).ToString(), palette, "", "", "", ymax);
                 frm.ShowDialog();
             }
 
@@ -490,14 +490,14 @@ namespace Final_DMM
 
         private void maximize1ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Color[] somecolors = chart2.PaletteCustomColors;
+            Color[] palette = chart2.PaletteCustomColors;
             if (chart2_min_max.Checked)
             {
                 try
                 {
                     // Unlike the other enlarge handler, failures here are swallowed and no window
                     // opens.
-                    Final_DMM.Full_graph frm1 = new Final_DMM.Full_graph(dt1, (dt.Rows[dt.Rows.Count - 1][3]).ToString() + " [ " + temp_unit + " ] ", somecolors, Min_value1.Text, Max_Value1.Text, Avg_value1.Text, ymax);
+                    Final_DMM.Full_graph frm1 = new Final_DMM.Full_graph(dt1, (dt.Rows[dt.Rows.Count - 1][3]).ToString() + " [ " + temp_unit + " ] ", palette, Min_value1.Text, Max_Value1.Text, Avg_value1.Text, ymax);
                     frm1.ShowDialog();
                 }
                 catch (Exception ex)
@@ -507,7 +507,7 @@ namespace Final_DMM
             {
                 try
                 {
-                    Final_DMM.Full_graph frm1 = new Final_DMM.Full_graph(dt1, (dt.Rows[dt.Rows.Count - 1][3]).ToString() + " [ " + temp_unit + " ] ", somecolors, "", "", "", ymax);
+                    Final_DMM.Full_graph frm1 = new Final_DMM.Full_graph(dt1, (dt.Rows[dt.Rows.Count - 1][3]).ToString() + " [ " + temp_unit + " ] ", palette, "", "", "", ymax);
                     frm1.ShowDialog();
                 }
                 catch (Exception ex)

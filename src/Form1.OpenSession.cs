@@ -20,7 +20,7 @@ namespace Final_DMM
         private void listView1_SelectedIndexChanged(object sender, EventArgs e)
         {
             string Yunit = "";
-            double Value__ = 0.0;
+            double reading = 0.0;
 
             String file_name;
             try
@@ -36,7 +36,7 @@ namespace Final_DMM
                 // it is incremented.
                 min_value = 0;
                 max_value = 0;
-                Value__ = 0;
+                reading = 0;
                 avg_count = 1;
                 avg_value = 0;
                 avg_valu1 = 0;
@@ -161,18 +161,18 @@ namespace Final_DMM
 
                     if (dt.Rows[0][3].ToString() == "V AC 10M" || dt.Rows[0][3].ToString() == "V AC 1M" || dt.Rows[0][3].ToString() == "V AC 10M LPF" || dt.Rows[0][3].ToString() == "V AC 1M LPF" || dt.Rows[0][3].ToString() == "V AC DC" || dt.Rows[0][3].ToString() == "V DC")
                     {
-                        Value__ = double.Parse(dt.Rows[0][6].ToString());
+                        reading = double.Parse(dt.Rows[0][6].ToString());
                     }
                     else if (dt.Rows[0][3].ToString() == "Diode" || (dt.Rows[0][5].ToString().Contains("600 Ω") && dt.Rows[0][3].ToString() == "Continuity"))
                     {
 
-                        Value__ = double.Parse(dt.Rows[0][6].ToString());
+                        reading = double.Parse(dt.Rows[0][6].ToString());
 
                     }
                     else if (dt.Rows[0][3].ToString() == "mV AC DC" || dt.Rows[0][3].ToString() == "mV DC")
                     {
 
-                        Value__ = double.Parse(dt.Rows[0][6].ToString());
+                        reading = double.Parse(dt.Rows[0][6].ToString());
 
                     }
                     else if (dt.Rows[0][3].ToString() == "Frequency")
@@ -181,21 +181,21 @@ namespace Final_DMM
                         // 0.5, and 1.2 on "1 MHz" becomes 1200.
                         if (dt.Rows[0][5].ToString() == "600 Hz")
                         {
-                            Value__ = double.Parse(dt.Rows[0][6].ToString()) / 1000;
+                            reading = double.Parse(dt.Rows[0][6].ToString()) / 1000;
                         }
                         else if (dt.Rows[0][5].ToString() == "1 MHz")
                         {
-                            Value__ = double.Parse(dt.Rows[0][6].ToString()) * 1000;
+                            reading = double.Parse(dt.Rows[0][6].ToString()) * 1000;
                         }
                         else
                         {
-                            Value__ = double.Parse(dt.Rows[0][6].ToString());
+                            reading = double.Parse(dt.Rows[0][6].ToString());
                         }
                     }
                     else if (dt.Rows[0][3].ToString() == "Duty")
                     {
 
-                        Value__ = double.Parse(dt.Rows[0][6].ToString());
+                        reading = double.Parse(dt.Rows[0][6].ToString());
 
                     }
                     else if (dt.Rows[0][3].ToString() == "Resistance")
@@ -204,23 +204,23 @@ namespace Final_DMM
                         // and MOhm ranges are multiplied by 1000.
                         if (dt.Rows[0][5].ToString() == "600 Ohm")
                         {
-                            Value__ = double.Parse(dt.Rows[0][6].ToString()) / 1000;
+                            reading = double.Parse(dt.Rows[0][6].ToString()) / 1000;
                         }
                         else if (dt.Rows[0][5].ToString() == "6 MOhm" || dt.Rows[0][5].ToString() == "40 MOhm")
                         {
                   
-                                Value__ = double.Parse(dt.Rows[0][6].ToString()) * 1000;
+                                reading = double.Parse(dt.Rows[0][6].ToString()) * 1000;
                      
                         }
                         else
                         {
-                            Value__ = double.Parse(dt.Rows[0][6].ToString());
+                            reading = double.Parse(dt.Rows[0][6].ToString());
                         }
                     }
                     else if (dt.Rows[0][3].ToString() == "Continuty" && dt.Rows[0][5].ToString().Contains("Ohm"))
                     {
 
-                        Value__ = double.Parse(dt.Rows[0][6].ToString());
+                        reading = double.Parse(dt.Rows[0][6].ToString());
 
                     }
                     else if (dt.Rows[0][3].ToString() == "TC K" || dt.Rows[0][3].ToString() == "TC J" || dt.Rows[0][3].ToString() == "Pt 100" ||
@@ -228,7 +228,7 @@ namespace Final_DMM
                     {
 
 
-                        Value__ = double.Parse(dt.Rows[0][6].ToString());
+                        reading = double.Parse(dt.Rows[0][6].ToString());
 
                     }
                     else if (dt.Rows[0][3].ToString() == "Capacitance")
@@ -236,11 +236,11 @@ namespace Final_DMM
                         // Capacitance is scaled to uF. nF ranges are divided by 1000.
                         if (dt.Rows[0][5].ToString() == "10 nF" || dt.Rows[0][5].ToString() == "100 nF")
                         {
-                            Value__ = double.Parse(dt.Rows[0][6].ToString()) / 1000;
+                            reading = double.Parse(dt.Rows[0][6].ToString()) / 1000;
                         }
                         else
                         {
-                            Value__ = double.Parse(dt.Rows[0][6].ToString());
+                            reading = double.Parse(dt.Rows[0][6].ToString());
                         }
                     }
                     else if (dt.Rows[0][3].ToString() == "mA DC" || dt.Rows[0][3].ToString() == "mA AC" || dt.Rows[0][3].ToString() == "mA AC DC" || dt.Rows[0][3].ToString() == "Scale" || dt.Rows[0][3].ToString() == "Clamp mA ACDC")
@@ -251,23 +251,23 @@ namespace Final_DMM
                             // On the 1:10 clamp ratio with the 600 mA range, the reading is
                             // divided by 1000, matching the unit "A" that non-1:1 ratios get.
                             if (dt.Rows[0][8].ToString() == "1:10" && dt.Rows[0][5].ToString() == "600 mA")
-                                Value__ = double.Parse(dt.Rows[0][6].ToString()) / 1000;
+                                reading = double.Parse(dt.Rows[0][6].ToString()) / 1000;
                             else
-                                Value__ = double.Parse(dt.Rows[0][6].ToString());
+                                reading = double.Parse(dt.Rows[0][6].ToString());
                         }
                         else
                         {
                             if (dt.Rows[0][5].ToString() == "600 uA")
-                                Value__ = double.Parse(dt.Rows[0][6].ToString()) / 1000;
+                                reading = double.Parse(dt.Rows[0][6].ToString()) / 1000;
                             else
-                                Value__ = double.Parse(dt.Rows[0][6].ToString());
+                                reading = double.Parse(dt.Rows[0][6].ToString());
                         }
 
                     }
                     else if (dt.Rows[0][3].ToString() == "A DC" || dt.Rows[0][3].ToString() == "A AC" || dt.Rows[0][3].ToString() == "A AC DC" || dt.Rows[0][3].ToString() == "Clamp A ACDC")
                     {
 
-                        Value__ = double.Parse(dt.Rows[0][6].ToString());
+                        reading = double.Parse(dt.Rows[0][6].ToString());
 
                     }
 
@@ -278,14 +278,14 @@ namespace Final_DMM
                     {
                         if (dt.Rows[0][4].ToString() != "FUSE")
                         {
-                            fd = Value__;
-                            ff = Value__;
+                            fd = reading;
+                            ff = reading;
                             fh = 0;
                         }
                         else
                         {
-                            fd = Value__;
-                            ff = Value__;
+                            fd = reading;
+                            ff = reading;
                             fh = 0;
                         }
                     }
@@ -385,7 +385,7 @@ namespace Final_DMM
 
                             if (dt.Rows[i][3].ToString() == "V AC 10M" || dt.Rows[i][3].ToString() == "V AC 1M" || dt.Rows[i][3].ToString() == "V AC 10M LPF" || dt.Rows[i][3].ToString() == "V AC 1M LPF" || dt.Rows[i][3].ToString() == "V AC DC" || dt.Rows[i][3].ToString() == "V DC")
                             {
-                                Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                reading = double.Parse(dt.Rows[i][6].ToString());
 
                                 // The range text maps to a rank (0 = lowest). maxrange keeps the
                                 // highest rank seen, and ymax is the full-scale value for that
@@ -456,7 +456,7 @@ namespace Final_DMM
                             else if (dt.Rows[i][3].ToString() == "Diode" || (dt.Rows[i][5].ToString().Contains("600 Ω") && dt.Rows[i][3].ToString() == "Continuity"))
                             {
 
-                                Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                reading = double.Parse(dt.Rows[i][6].ToString());
                                 if (dt.Rows[i][3].ToString() == "Diode")
                                     ymax = "6.5000";
                                 else
@@ -466,7 +466,7 @@ namespace Final_DMM
                             else if (dt.Rows[i][3].ToString() == "mV AC DC" || dt.Rows[i][3].ToString() == "mV DC")
                             {
 
-                                Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                reading = double.Parse(dt.Rows[i][6].ToString());
                                 if (dt.Rows[i][5].ToString() == "60 mV")
                                     pre_rang = 0;
                                 else
@@ -509,15 +509,15 @@ namespace Final_DMM
                             {
                                 if (dt.Rows[i][5].ToString() == "600 Hz")
                                 {
-                                    Value__ = double.Parse(dt.Rows[i][6].ToString()) / 1000;
+                                    reading = double.Parse(dt.Rows[i][6].ToString()) / 1000;
                                 }
                                 else if (dt.Rows[i][5].ToString() == "1 MHz")
                                 {
-                                    Value__ = double.Parse(dt.Rows[i][6].ToString()) * 1000;
+                                    reading = double.Parse(dt.Rows[i][6].ToString()) * 1000;
                                 }
                                 else
                                 {
-                                    Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                    reading = double.Parse(dt.Rows[i][6].ToString());
                                 }
                                 // Any frequency range not listed, including "1 MHz", ranks
                                 // highest.
@@ -549,24 +549,24 @@ namespace Final_DMM
                             else if (dt.Rows[i][3].ToString() == "Duty")
                             {
 
-                                Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                reading = double.Parse(dt.Rows[i][6].ToString());
                                 ymax = "99.99";
                             }
                             else if (dt.Rows[i][3].ToString() == "Resistance")
                             {
                                 if (dt.Rows[i][5].ToString() == "600 Ohm")
                                 {
-                                    Value__ = double.Parse(dt.Rows[i][6].ToString()) / 1000;
+                                    reading = double.Parse(dt.Rows[i][6].ToString()) / 1000;
                                 }
                                 else if (dt.Rows[i][5].ToString() == "6 MOhm" || dt.Rows[i][5].ToString() == "40 MOhm")
                                 {
                                    
-                                        Value__ = double.Parse(dt.Rows[i][6].ToString()) * 1000;
+                                        reading = double.Parse(dt.Rows[i][6].ToString()) * 1000;
                                    
                                 }
                                 else
                                 {
-                                    Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                    reading = double.Parse(dt.Rows[i][6].ToString());
                                 }
                                 if (dt.Rows[i][5].ToString() == "600 Ohm")
                                     pre_rang = 0;
@@ -601,14 +601,14 @@ namespace Final_DMM
                             else if (dt.Rows[i][3].ToString() == "Continuity" && dt.Rows[i][5].ToString().Contains("Ohm"))
                             {
 
-                                Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                reading = double.Parse(dt.Rows[i][6].ToString());
                             }
                             else if (dt.Rows[i][3].ToString() == "TC K" || dt.Rows[i][3].ToString() == "TC J" || dt.Rows[i][3].ToString() == "Pt 100" ||
                                 dt.Rows[i][3].ToString() == "Pt 1000")
                             {
 
 
-                                Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                reading = double.Parse(dt.Rows[i][6].ToString());
                                 // For temperature, a REL reading ranks above a normal one, which
                                 // selects the wider REL scale. The axis maximum also depends on
                                 // the unit in column 5.
@@ -739,11 +739,11 @@ namespace Final_DMM
                             {
                                 if (dt.Rows[i][5].ToString() == "10 nF" || dt.Rows[i][5].ToString() == "100 nF")
                                 {
-                                    Value__ = double.Parse(dt.Rows[i][6].ToString()) / 1000;
+                                    reading = double.Parse(dt.Rows[i][6].ToString()) / 1000;
                                 }
                                 else
                                 {
-                                    Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                    reading = double.Parse(dt.Rows[i][6].ToString());
                                 }
                                 // Any capacitance range not listed ranks highest, with ymax
                                 // "1200".
@@ -787,9 +787,9 @@ namespace Final_DMM
                                 if (dt.Rows[i][3].ToString() == "Clamp mA ACDC")
                                 {
                                     if (dt.Rows[i][8].ToString() == "1:10" && dt.Rows[i][5].ToString() == "600 mA")
-                                        Value__ = double.Parse(dt.Rows[i][6].ToString()) / 1000;
+                                        reading = double.Parse(dt.Rows[i][6].ToString()) / 1000;
                                     else
-                                        Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                        reading = double.Parse(dt.Rows[i][6].ToString());
 
                                     if (dt.Rows[i][5].ToString() == "60 mA")
                                         pre_rang = 0;
@@ -827,9 +827,9 @@ namespace Final_DMM
                                 else
                                 {
                                     if (dt.Rows[i][5].ToString() == "600 uA")
-                                        Value__ = double.Parse(dt.Rows[i][6].ToString()) / 1000;
+                                        reading = double.Parse(dt.Rows[i][6].ToString()) / 1000;
                                     else
-                                        Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                        reading = double.Parse(dt.Rows[i][6].ToString());
 
                                     if (dt.Rows[i][5].ToString() == "600 uA")
                                         pre_rang = 0;
@@ -900,7 +900,7 @@ namespace Final_DMM
                             {
 
 
-                                Value__ = double.Parse(dt.Rows[i][6].ToString());
+                                reading = double.Parse(dt.Rows[i][6].ToString());
 
                                 if (dt.Rows[i][5].ToString() == "6 A")
                                     pre_rang = 0;
@@ -985,8 +985,8 @@ namespace Final_DMM
                             // dt1 holds every reading for chart2, as a label string and a value.
                             // dt2 holds parsed DateTimes for chart1 and keeps only the 10 newest
                             // rows.
-                            dt1.Rows.Add(dt.Rows[i][1] + " " + dt.Rows[i][2], Value__);
-                            dt2.Rows.Add(DateTime.Parse(dt.Rows[i][1] + " " + dt.Rows[i][2]), Value__);
+                            dt1.Rows.Add(dt.Rows[i][1] + " " + dt.Rows[i][2], reading);
+                            dt2.Rows.Add(DateTime.Parse(dt.Rows[i][1] + " " + dt.Rows[i][2]), reading);
 
 
 
@@ -1025,8 +1025,8 @@ namespace Final_DMM
                                 // cleared after the loop, but nogo_first_time is not cleared here.
                                 if (!ol_first_time)
                                 {
-                                    min_value = Value__;
-                                    max_value = Value__;
+                                    min_value = reading;
+                                    max_value = reading;
                                     avg_value = 0;
                                     ol_first_time = true;
                                 
@@ -1034,8 +1034,8 @@ namespace Final_DMM
                                 }
                                 if (!nogo_first_time)
                                 {
-                                    min_value = Value__;
-                                    max_value = Value__;
+                                    min_value = reading;
+                                    max_value = reading;
                                     avg_value = 0;
                                     nogo_first_time = true;
 
@@ -1045,10 +1045,10 @@ namespace Final_DMM
                                 {
                                     {
 
-                                        if (min_value > Value__)
-                                            min_value = Value__;
-                                        if (max_value < Value__)
-                                            max_value = Value__;
+                                        if (min_value > reading)
+                                            min_value = reading;
+                                        if (max_value < reading)
+                                            max_value = reading;
 
 
                                         // Overload flags are cleared only when the label does not
@@ -1178,7 +1178,7 @@ namespace Final_DMM
                                 // far. Example: readings 2 and 4 give 2/1, then 6/2 = 3.
                                 if (dt.Rows[i][4].ToString() != "OL" && dt.Rows[i][4].ToString() != "-OL")
                                 {
-                                    avg_value += Value__;
+                                    avg_value += reading;
                                     avg_valu1 = avg_value / avg_count;
                                     avg_count++;
 
@@ -1210,44 +1210,44 @@ namespace Final_DMM
                         // "0.000". A ymax with no '.', such as "42000" or "1200", makes strArr[1]
                         // throw, and the catch falls back to "0".
                         string[] strArr = ymax.Split('.');
-                        string Avg_ss = "";
+                        string avg_text = "";
                         try
                         {
                             switch (strArr[1].Length)
                             {
                                 case 0:
-                                    Avg_ss = "";
+                                    avg_text = "";
 
                                     break;
                                 case 1:
 
 
-                                    Avg_ss = avg_valu1.ToString("0.0",CultureInfo.InvariantCulture);
+                                    avg_text = avg_valu1.ToString("0.0",CultureInfo.InvariantCulture);
                                     chart2.ChartAreas[0].AxisY.LabelStyle.Format = "0.0";
                                     break;
                                 case 2:
 
-                                    Avg_ss = avg_valu1.ToString("0.00",CultureInfo.InvariantCulture);
+                                    avg_text = avg_valu1.ToString("0.00",CultureInfo.InvariantCulture);
                                     chart2.ChartAreas[0].AxisY.LabelStyle.Format = "0.00";
                                     break;
                                 case 3:
 
-                                    Avg_ss = avg_valu1.ToString("0.000",CultureInfo.InvariantCulture);
+                                    avg_text = avg_valu1.ToString("0.000",CultureInfo.InvariantCulture);
                                     chart2.ChartAreas[0].AxisY.LabelStyle.Format = "0.000";
                                     break;
                                 case 4:
 
-                                    Avg_ss = avg_valu1.ToString("0.0000", CultureInfo.InvariantCulture);
+                                    avg_text = avg_valu1.ToString("0.0000", CultureInfo.InvariantCulture);
                                     chart2.ChartAreas[0].AxisY.LabelStyle.Format = "0.0000";
                                     break;
                             }
                         }
                         catch (Exception ex)
                         {
-                            Avg_ss = avg_valu1.ToString("0",CultureInfo.InvariantCulture);
+                            avg_text = avg_valu1.ToString("0",CultureInfo.InvariantCulture);
                             chart2.ChartAreas[0].AxisY.LabelStyle.Format = "0";
                         }
-                        Avg_value1.Text = Avg_ss + " " + Yunit;
+                        Avg_value1.Text = avg_text + " " + Yunit;
                     }
                     catch (Exception ex) { }
 
@@ -1324,7 +1324,7 @@ namespace Final_DMM
 
 
 
-                                double FRSTVALE = 0, SECONDVALLUE = 0;
+                                double first_limit = 0, second_limit = 0;
 
                                 NoGo_Condition.Text = dt.Rows[i][10].ToString();
                                 if (NoGo_Condition.Text == "In-Between")
@@ -1333,8 +1333,8 @@ namespace Final_DMM
                                     First_Value_Nogo.Text = dt.Rows[i][11].ToString();
                                     Sec_Value_Nogo.Text = dt.Rows[i][12].ToString();
 
-                                    FRSTVALE = double.Parse(First_Value_Nogo.Text.Split(' ')[0]);
-                                    SECONDVALLUE = double.Parse(Sec_Value_Nogo.Text.Split(' ')[0]);
+                                    first_limit = double.Parse(First_Value_Nogo.Text.Split(' ')[0]);
+                                    second_limit = double.Parse(Sec_Value_Nogo.Text.Split(' ')[0]);
 
 
 
@@ -1344,8 +1344,8 @@ namespace Final_DMM
                                     First_Value_Nogo.Text = dt.Rows[i][11].ToString();
                                     Sec_Value_Nogo.Text = dt.Rows[i][12].ToString();
 
-                                    FRSTVALE = double.Parse(First_Value_Nogo.Text.Split(' ')[0]);
-                                    SECONDVALLUE = double.Parse(Sec_Value_Nogo.Text.Split(' ')[0]);
+                                    first_limit = double.Parse(First_Value_Nogo.Text.Split(' ')[0]);
+                                    second_limit = double.Parse(Sec_Value_Nogo.Text.Split(' ')[0]);
 
                                 }
                                 else if (NoGo_Condition.Text == "OverFlow")
@@ -1353,7 +1353,7 @@ namespace Final_DMM
                                     First_Value_Nogo.Text = "";
                                     Sec_Value_Nogo.Text = dt.Rows[i][12].ToString();
 
-                                    SECONDVALLUE = double.Parse(Sec_Value_Nogo.Text.Split(' ')[0]);
+                                    second_limit = double.Parse(Sec_Value_Nogo.Text.Split(' ')[0]);
 
                                 }
 
@@ -1362,7 +1362,7 @@ namespace Final_DMM
                                     First_Value_Nogo.Text = dt.Rows[i][11].ToString();
                                     Sec_Value_Nogo.Text = "";
 
-                                    FRSTVALE = double.Parse(First_Value_Nogo.Text.Split(' ')[0]);
+                                    first_limit = double.Parse(First_Value_Nogo.Text.Split(' ')[0]);
 
                                 }
                                 // Rows matching the stored condition are highlighted Khaki.
@@ -1372,7 +1372,7 @@ namespace Final_DMM
                                 // first limit. Bounds themselves are never highlighted.
                                 if (NoGo_Condition.Text == "In-Between")
                                 {
-                                    if (double.Parse(dt.Rows[i][6].ToString()) > FRSTVALE && double.Parse(dt.Rows[i][6].ToString()) < SECONDVALLUE)
+                                    if (double.Parse(dt.Rows[i][6].ToString()) > first_limit && double.Parse(dt.Rows[i][6].ToString()) < second_limit)
                                     {
                                         dataGridView1.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Khaki;
                                     }
@@ -1382,7 +1382,7 @@ namespace Final_DMM
                                 else if (NoGo_Condition.Text == "Both")
                                 {
 
-                                    if (double.Parse(dt.Rows[i][6].ToString()) < FRSTVALE || double.Parse(dt.Rows[i][6].ToString()) > SECONDVALLUE)
+                                    if (double.Parse(dt.Rows[i][6].ToString()) < first_limit || double.Parse(dt.Rows[i][6].ToString()) > second_limit)
                                     {
                                         dataGridView1.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Khaki;
                                     }
@@ -1391,7 +1391,7 @@ namespace Final_DMM
                                 }
                                 else if (NoGo_Condition.Text == "OverFlow")
                                 {
-                                    if (double.Parse(dt.Rows[i][6].ToString()) > SECONDVALLUE)
+                                    if (double.Parse(dt.Rows[i][6].ToString()) > second_limit)
                                     {
 
                                         dataGridView1.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Khaki;
@@ -1401,7 +1401,7 @@ namespace Final_DMM
 
                                 else if (NoGo_Condition.Text == "UnderFlow")
                                 {
-                                    if (double.Parse(dt.Rows[i][6].ToString()) < FRSTVALE)
+                                    if (double.Parse(dt.Rows[i][6].ToString()) < first_limit)
                                     {
 
                                         dataGridView1.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Khaki;

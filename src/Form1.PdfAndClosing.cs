@@ -94,7 +94,7 @@ namespace Final_DMM
                                 else
                                 {
                                     //NoGo = In-Between
-                                    bool NG_FF = false;
+                                    bool nogo_hit = false;
                                     // The last three grid columns are read by position: Count-3
                                     // holds the NoGo condition, Count-2 the first limit and
                                     // Count-1 the second limit. Reordering or appending columns
@@ -121,7 +121,7 @@ namespace Final_DMM
 
                                                 if (NG_3 < Double.Parse(NG_4[0]))
                                                 {
-                                                    NG_FF = true;
+                                                    nogo_hit = true;
                                                 }
                                             }
 
@@ -134,7 +134,7 @@ namespace Final_DMM
 
                                             if (NG_1 < Double.Parse(NG_2[0]))
                                             {
-                                                NG_FF = true;
+                                                nogo_hit = true;
                                             }
                                             else
                                             {
@@ -143,7 +143,7 @@ namespace Final_DMM
 
                                                 if (NG_3 > Double.Parse(NG_4[0]))
                                                 {
-                                                    NG_FF = true;
+                                                    nogo_hit = true;
                                                 }
                                             }
 
@@ -159,13 +159,13 @@ namespace Final_DMM
                                             if (NG_5 > Double.Parse(NG_6[0]))
                                             {
 
-                                                NG_FF = true;
+                                                nogo_hit = true;
 
                                             }
                                             else
                                             {
 
-                                                NG_FF = false;
+                                                nogo_hit = false;
                                             }
                                         }
 
@@ -179,19 +179,19 @@ namespace Final_DMM
                                             if (NG_7 < Double.Parse(NG_8[0]))
                                             {
 
-                                                NG_FF = true;
+                                                nogo_hit = true;
 
                                             }
                                             else
                                             {
 
-                                                NG_FF = false;
+                                                nogo_hit = false;
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        NG_FF = false;
+                                        nogo_hit = false;
                                     }
 
                                     // This check repeats the one above, so it never matches here.
@@ -202,7 +202,7 @@ namespace Final_DMM
                                     {
                                         continue;
                                     }
-                                    else if (NG_FF)
+                                    else if (nogo_hit)
                                     {
                                         // Rows outside the pass limits get a yellow background.
                                         // All other rows use the default cell style.

@@ -90,9 +90,9 @@ namespace Final_DMM
                             }
                             else
                             {
-                                PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Columns[j].HeaderText));
-                                celll.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
-                                table.AddCell(celll);
+                                PdfPCell cell = new PdfPCell(new Phrase(fk.Table_Data[i].Columns[j].HeaderText));
+                                cell.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
+                                table.AddCell(cell);
                             }
                         }
                     }
@@ -184,15 +184,15 @@ namespace Final_DMM
                                             if (flag0 == true
                                                 )
                                             {
-                                                PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
-                                                celll.BackgroundColor = new iTextSharp.text.BaseColor(240, 230, 140);
+                                                PdfPCell cell = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
+                                                cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 230, 140);
 
-                                                table.AddCell(celll);
+                                                table.AddCell(cell);
                                             }
                                             else
                                             {
-                                                PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
-                                                table.AddCell(celll);
+                                                PdfPCell cell = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
+                                                table.AddCell(cell);
                                             }
                                         }
                                     }
@@ -289,12 +289,12 @@ namespace Final_DMM
 
 
 
-                            Chunk cond = new Chunk("Test Purpose:- ", font3);
-                            Chunk cond_result = new Chunk(fk.Test_Purpose[i].Text + "\n");
+                            Chunk test = new Chunk("Test Purpose:- ", font3);
+                            Chunk test_val = new Chunk(fk.Test_Purpose[i].Text + "\n");
 
 
-                            Chunk hhh = new Chunk("Tabular Representation:- ", font3);
-                            hhh.SetUnderline(0.5f, -1.5f);
+                            Chunk t_title = new Chunk("Tabular Representation:- ", font3);
+                            t_title.SetUnderline(0.5f, -1.5f);
 
 
 
@@ -321,8 +321,8 @@ namespace Final_DMM
 
                             phrase.Add(avg);
                             phrase.Add(avg_result);
-                            phrase.Add(cond);
-                            phrase.Add(cond_result);
+                            phrase.Add(test);
+                            phrase.Add(test_val);
 
                             // The "Tabular Representation" heading and the table are added only
                             // when the table checkbox is ticked and the visible count is not 3.
@@ -330,7 +330,7 @@ namespace Final_DMM
                             {
                                 if (fk.table_ch.Checked)
                                 {
-                                    phrase.Add(hhh);
+                                    phrase.Add(t_title);
                                 }
                             }
 
@@ -376,17 +376,17 @@ namespace Final_DMM
 
 
 
-                            Chunk ggg = new Chunk("Graphical Representation:-", font3);
-                            Chunk ggg2 = new Chunk("\n\n");
-                            ggg.SetUnderline(0.5f, -1.5f);
+                            Chunk g_title = new Chunk("Graphical Representation:-", font3);
+                            Chunk enter1 = new Chunk("\n\n");
+                            g_title.SetUnderline(0.5f, -1.5f);
 
 
 
                             Phrase phrase1 = new Phrase();
 
 
-                            phrase1.Add(ggg);
-                            phrase1.Add(ggg2);
+                            phrase1.Add(g_title);
+                            phrase1.Add(enter1);
 
 
                             //---End Paragraph----
@@ -484,9 +484,9 @@ namespace Final_DMM
                             }
                             else
                             {
-                                PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Columns[j].HeaderText));
-                                celll.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
-                                table.AddCell(celll);
+                                PdfPCell cell = new PdfPCell(new Phrase(fk.Table_Data[i].Columns[j].HeaderText));
+                                cell.BackgroundColor = new iTextSharp.text.BaseColor(227, 227, 227);
+                                table.AddCell(cell);
                             }
                         }
                     }
@@ -569,15 +569,15 @@ namespace Final_DMM
                                             if (flag0 == true
                                                 )
                                             {
-                                                PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
-                                                celll.BackgroundColor = new iTextSharp.text.BaseColor(240, 230, 140);
+                                                PdfPCell cell = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
+                                                cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 230, 140);
 
-                                                table.AddCell(celll);
+                                                table.AddCell(cell);
                                             }
                                             else
                                             {
-                                                PdfPCell celll = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
-                                                table.AddCell(celll);
+                                                PdfPCell cell = new PdfPCell(new Phrase(fk.Table_Data[i].Rows[l].Cells[j].Value.ToString()));
+                                                table.AddCell(cell);
                                             }
                                         }
                                     }
@@ -683,8 +683,8 @@ namespace Final_DMM
 
 
 
-                            Chunk cond = new Chunk("Test Purpose:- ", font3);
-                            Chunk cond_result = new Chunk(fk.Test_Purpose[i].Text + "\n");
+                            Chunk test = new Chunk("Test Purpose:- ", font3);
+                            Chunk test_val = new Chunk(fk.Test_Purpose[i].Text + "\n");
 
 
 
@@ -719,8 +719,8 @@ namespace Final_DMM
 
 
 
-                            Chunk hhh = new Chunk("Tabular Representation:- ", font3);
-                            hhh.SetUnderline(0.5f, -1.5f);
+                            Chunk t_title = new Chunk("Tabular Representation:- ", font3);
+                            t_title.SetUnderline(0.5f, -1.5f);
 
 
 
@@ -747,8 +747,8 @@ namespace Final_DMM
 
                             phrase.Add(avg);
                             phrase.Add(avg_result);
-                            phrase.Add(cond);
-                            phrase.Add(cond_result);
+                            phrase.Add(test);
+                            phrase.Add(test_val);
                             // The NoGo label/value chunks go in after Test Purpose and before the
                             // table heading, keeping the same order as the on-screen fields.
                             if (fk.Condion_[i] != "")
@@ -767,7 +767,7 @@ namespace Final_DMM
                             {
                                 if (fk.table_ch.Checked)
                                 {
-                                    phrase.Add(hhh);
+                                    phrase.Add(t_title);
                                 }
                             }
 
@@ -810,17 +810,17 @@ namespace Final_DMM
 
 
 
-                            Chunk ggg = new Chunk("Graphical Representation:-", font3);
-                            Chunk ggg2 = new Chunk("\n\n");
-                            ggg.SetUnderline(0.5f, -1.5f);
+                            Chunk g_title = new Chunk("Graphical Representation:-", font3);
+                            Chunk enter1 = new Chunk("\n\n");
+                            g_title.SetUnderline(0.5f, -1.5f);
 
 
 
                             Phrase phrase1 = new Phrase();
 
 
-                            phrase1.Add(ggg);
-                            phrase1.Add(ggg2);
+                            phrase1.Add(g_title);
+                            phrase1.Add(enter1);
 
 
                             //---End Paragraph----

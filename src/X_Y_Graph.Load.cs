@@ -1168,7 +1168,7 @@ namespace Final_DMM
                         Com_Error_bit_flag[port] = 0;
                         DC_Rel[port] = false;
                         old_data_present[port] = false;
-                        bool com6_flag = false;
+                        bool data_saved = false;
                         // Reads and discards whatever is pending. BytesToRead throws on a port
                         // that is not open, which the per-port catch absorbs.
                         byte[] port_empty = new byte[myPort2[port].BytesToRead];
@@ -1200,11 +1200,11 @@ namespace Final_DMM
                             Date_Time_Counter[port] = 0;
                             Report_Date.Text = System.DateTime.Now.ToString();
                             first[port] = false;
-                            com6_flag = false;
+                            data_saved = false;
                             ol_first_time = false;
                             if (myPort2[port].IsOpen)
                             {
-                                if (!com6_flag)
+                                if (!data_saved)
                                 {
                                     try
                                     {
@@ -1795,8 +1795,8 @@ namespace Final_DMM
                 {
                     if (MaximizeToolStripMenuItem == Sender1)
                     {
-                        Color[] serisercolors = chart.PaletteCustomColors;
-                        Full_graph f_graph = new Full_graph(dt, Prim_Fun, serisercolors, true);
+                        Color[] palette = chart.PaletteCustomColors;
+                        Full_graph f_graph = new Full_graph(dt, Prim_Fun, palette, true);
                         f_graph.ShowDialog();
                     }
                 }

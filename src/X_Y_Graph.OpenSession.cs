@@ -26,7 +26,7 @@ namespace Final_DMM
             string[] value = new string[2];
             // Set once a 10 A range reading reaches 10.5 or more. After that the wider A limits
             // stay for the rest of the file.
-            bool[] k_is_two = new bool[2];
+            bool[] reached_10_5A = new bool[2];
 
             // Everything below runs inside one try, so the first failing step (unreadable file,
             // bad number, empty log) stops the rest without a message.
@@ -45,8 +45,8 @@ namespace Final_DMM
                 max_range[1] = 0;
                 max_initial_range[0] = 0;
                 max_initial_range[1] = 0;
-                k_is_two[0] = false;
-                k_is_two[1] = false;
+                reached_10_5A[0] = false;
+                reached_10_5A[1] = false;
                 DC_Rel[0] = false;
                 DC_Rel[1] = false;
 
@@ -783,15 +783,15 @@ namespace Final_DMM
                                         else
                                         {
                                             // The rank-1 limit is 11.000 until one reading reaches
-                                            // 10.5. From then on k_is_two keeps it at 22.000, even
+                                            // 10.5. From then on reached_10_5A keeps it at 22.000, even
                                             // if later readings drop below 10.5. Column 6 must
                                             // parse as a number here. If it does not, the outer
                                             // catch ends the whole load.
-                                            if (double.Parse(dt1.Rows[i][6].ToString()) < 10.5 && k_is_two[0] == false)
+                                            if (double.Parse(dt1.Rows[i][6].ToString()) < 10.5 && reached_10_5A[0] == false)
                                                 value[0] = "11.000";
                                             else
                                             {
-                                                k_is_two[0] = true;
+                                                reached_10_5A[0] = true;
                                                 value[0] = "22.000";
                                             }
                                         }
@@ -815,11 +815,11 @@ namespace Final_DMM
                                             value[0] = "6.5000";
                                         else
                                         {
-                                            if (double.Parse(dt1.Rows[i][6].ToString()) < 10.5 && k_is_two[0] == false)
+                                            if (double.Parse(dt1.Rows[i][6].ToString()) < 10.5 && reached_10_5A[0] == false)
                                                 value[0] = "11.000";
                                             else
                                             {
-                                                k_is_two[0] = true;
+                                                reached_10_5A[0] = true;
                                                 value[0] = "22.000";
                                             }
                                         }
@@ -833,12 +833,12 @@ namespace Final_DMM
                                         else
                                         {
                                             // REL on the higher A range doubles the plain limits,
-                                            // giving 22.000, or 45.000 once k_is_two is set.
-                                            if (double.Parse(dt1.Rows[i][6].ToString()) < 10.5 && k_is_two[0] == false)
+                                            // giving 22.000, or 45.000 once reached_10_5A is set.
+                                            if (double.Parse(dt1.Rows[i][6].ToString()) < 10.5 && reached_10_5A[0] == false)
                                                 value[0] = "22.000";
                                             else
                                             {
-                                                k_is_two[0] = true;
+                                                reached_10_5A[0] = true;
                                                 value[0] = "45.000";
                                             }
                                         }
@@ -1514,11 +1514,11 @@ namespace Final_DMM
                                         {
                                             // Same 10.5 step as for channel 1, using the raw value
                                             // in column 11.
-                                            if (double.Parse(dt1.Rows[i][11].ToString()) < 10.5 && k_is_two[1] == false)
+                                            if (double.Parse(dt1.Rows[i][11].ToString()) < 10.5 && reached_10_5A[1] == false)
                                                 value[1] = "11.000";
                                             else
                                             {
-                                                k_is_two[1] = true;
+                                                reached_10_5A[1] = true;
                                                 value[1] = "22.000";
                                             }
                                         }
@@ -1538,11 +1538,11 @@ namespace Final_DMM
                                             value[1] = "6.5000";
                                         else
                                         {
-                                            if (double.Parse(dt1.Rows[i][11].ToString()) < 10.5 && k_is_two[1] == false)
+                                            if (double.Parse(dt1.Rows[i][11].ToString()) < 10.5 && reached_10_5A[1] == false)
                                                 value[1] = "11.000";
                                             else
                                             {
-                                                k_is_two[1] = true;
+                                                reached_10_5A[1] = true;
                                                 value[1] = "22.000";
                                             }
                                         }
@@ -1555,11 +1555,11 @@ namespace Final_DMM
                                             value[1] = "9.9999";
                                         else
                                         {
-                                            if (double.Parse(dt1.Rows[i][11].ToString()) < 10.5 && k_is_two[1] == false)
+                                            if (double.Parse(dt1.Rows[i][11].ToString()) < 10.5 && reached_10_5A[1] == false)
                                                 value[1] = "22.000";
                                             else
                                             {
-                                                k_is_two[1] = true;
+                                                reached_10_5A[1] = true;
                                                 value[1] = "45.000";
                                             }
                                         }
