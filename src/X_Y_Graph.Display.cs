@@ -30,10 +30,9 @@ namespace Final_DMM
             {
 
 
-                string zero1 = "";
+                string String_integer_part = "";
 
-                string zero2 = "";
-                string zero3 = "";
+                string String_fractional_part = "";
 
                 // Both codes are converted once, before the battery branch can rewrite fun_code as
                 // "13". The function switch therefore always sees the code that came in. A null
@@ -222,9 +221,9 @@ namespace Final_DMM
                     // first of them. Example: "00375" becomes "375", then "  3.75" with two
                     // leading spaces. This needs a main_display at least five characters long.
                     main_display = main_display.Substring(2, 3);
-                    zero1 = main_display.Substring(0, 1);
-                    zero2 = main_display.Substring(1, 2);
-                    main_display = "  " + zero1 + "." + zero2;
+                    String_integer_part = main_display.Substring(0, 1);
+                    String_fractional_part = main_display.Substring(1, 2);
+                    main_display = "  " + String_integer_part + "." + String_fractional_part;
                     Main_unit_display2 = "V";
                     AC_DC[k].Text = "DC";
                     sub_digit_lbl[k].Text = "bAtt";
@@ -330,30 +329,30 @@ namespace Final_DMM
                                 case 0:
                                     Prim_Range = "6V";
 
-                                    zero1 = main_display.Substring(0, 1);
-                                    zero2 = main_display.Substring(1, 4);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 1);
+                                    String_fractional_part = main_display.Substring(1, 4);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 1:
                                     Prim_Range = "60V";
 
-                                    zero1 = main_display.Substring(0, 2);
-                                    zero2 = main_display.Substring(2, 3);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 2);
+                                    String_fractional_part = main_display.Substring(2, 3);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 2:
                                     Prim_Range = "600V";
 
-                                    zero1 = main_display.Substring(0, 3);
-                                    zero2 = main_display.Substring(3, 2);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 3);
+                                    String_fractional_part = main_display.Substring(3, 2);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 3:
                                     Prim_Range = "1000V";
 
-                                    zero1 = main_display.Substring(0, 4);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 4);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
 
                             }
@@ -372,27 +371,27 @@ namespace Final_DMM
 
                                     case 0:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 1);
-                                        zero2 = sub_main_display.Substring(1, 4);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                     case 1:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                     case 2:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 3);
-                                        zero2 = sub_main_display.Substring(3, 2);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 3);
+                                        String_fractional_part = sub_main_display.Substring(3, 2);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                     case 3:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 4);
-                                        zero2 = sub_main_display.Substring(4, 1);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 4);
+                                        String_fractional_part = sub_main_display.Substring(4, 1);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                 }
 
@@ -422,44 +421,44 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 Hz";
                                                 sub_unit_display2 = "Hz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
                                                 Sec_Range = "6 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 Sec_Range = "60 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -478,44 +477,44 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 Hz";
                                                 sub_unit_display2 = "Hz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
                                                 Sec_Range = "6 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 Sec_Range = "60 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -533,9 +532,9 @@ namespace Final_DMM
 
                                         // dB values always have two integer digits. Example:
                                         // "12345" becomes "12.345".
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
 
                                         break;
 
@@ -549,9 +548,9 @@ namespace Final_DMM
                                         // db_u2 carries the suffix shown with dB: "m" here, "µ"
                                         // for dB u, and empty otherwise.
                                         db_u2 = "m";
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         LPF2 = "";
                                         break;
 
@@ -563,9 +562,9 @@ namespace Final_DMM
                                         LPF2 = "";
                                         sub_unit_display2 = "dB";
                                         db_u2 = "µ";
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
 
                                         break;
 
@@ -635,28 +634,28 @@ namespace Final_DMM
                                 case 0:
                                     Prim_Range = "6V";
 
-                                    zero1 = main_display.Substring(0, 1);
-                                    zero2 = main_display.Substring(1, 4);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 1);
+                                    String_fractional_part = main_display.Substring(1, 4);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 1:
                                     Prim_Range = "60V";
 
-                                    zero1 = main_display.Substring(0, 2);
-                                    zero2 = main_display.Substring(2, 3);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 2);
+                                    String_fractional_part = main_display.Substring(2, 3);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 2:
                                     Prim_Range = "600V";
-                                    zero1 = main_display.Substring(0, 3);
-                                    zero2 = main_display.Substring(3, 2);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 3);
+                                    String_fractional_part = main_display.Substring(3, 2);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 3:
                                     Prim_Range = "1000V";
-                                    zero1 = main_display.Substring(0, 4);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 4);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
 
                             }
@@ -675,27 +674,27 @@ namespace Final_DMM
 
                                     case 0:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 1);
-                                        zero2 = sub_main_display.Substring(1, 4);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                     case 1:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                     case 2:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 3);
-                                        zero2 = sub_main_display.Substring(3, 2);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 3);
+                                        String_fractional_part = sub_main_display.Substring(3, 2);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                     case 3:
                                         sub_unit_display2 = "";
-                                        zero1 = sub_main_display.Substring(0, 4);
-                                        zero2 = sub_main_display.Substring(4, 1);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 4);
+                                        String_fractional_part = sub_main_display.Substring(4, 1);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                 }
 
@@ -721,44 +720,44 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 Hz";
                                                 sub_unit_display2 = "Hz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
                                                 Sec_Range = "6 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 Sec_Range = "60 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -777,44 +776,44 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 Hz";
                                                 sub_unit_display2 = "Hz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
                                                 Sec_Range = "6 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 Sec_Range = "60 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -830,9 +829,9 @@ namespace Final_DMM
                                         sub_unit_display2 = "dB";
                                         db_u2 = "";
 
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
 
                                         break;
 
@@ -844,9 +843,9 @@ namespace Final_DMM
                                         LPF2 = "";
                                         sub_unit_display2 = "dB";
                                         db_u2 = "m";
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         LPF2 = "";
                                         break;
 
@@ -858,9 +857,9 @@ namespace Final_DMM
                                         LPF2 = "";
                                         sub_unit_display2 = "dB";
                                         db_u2 = "µ";
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 3);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
 
 
@@ -1017,27 +1016,27 @@ namespace Final_DMM
 
                                 case 0:
                                     Prim_Range = "6V";
-                                    zero1 = main_display.Substring(0, 1);
-                                    zero2 = main_display.Substring(1, 4);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 1);
+                                    String_fractional_part = main_display.Substring(1, 4);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 1:
                                     Prim_Range = "60V";
-                                    zero1 = main_display.Substring(0, 2);
-                                    zero2 = main_display.Substring(2, 3);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 2);
+                                    String_fractional_part = main_display.Substring(2, 3);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 2:
                                     Prim_Range = "600V";
-                                    zero1 = main_display.Substring(0, 3);
-                                    zero2 = main_display.Substring(3, 2);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 3);
+                                    String_fractional_part = main_display.Substring(3, 2);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
                                 case 3:
                                     Prim_Range = "1000V";
-                                    zero1 = main_display.Substring(0, 4);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 4);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
 
                             }
@@ -1054,27 +1053,27 @@ namespace Final_DMM
 
                                         case 0:
                                             sub_unit_display2 = "";
-                                            zero1 = sub_main_display.Substring(0, 1);
-                                            zero2 = sub_main_display.Substring(1, 4);
-                                            sub_main_display = zero1 + "." + zero2;
+                                            String_integer_part = sub_main_display.Substring(0, 1);
+                                            String_fractional_part = sub_main_display.Substring(1, 4);
+                                            sub_main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
                                             sub_unit_display2 = "";
-                                            zero1 = sub_main_display.Substring(0, 2);
-                                            zero2 = sub_main_display.Substring(2, 3);
-                                            sub_main_display = zero1 + "." + zero2;
+                                            String_integer_part = sub_main_display.Substring(0, 2);
+                                            String_fractional_part = sub_main_display.Substring(2, 3);
+                                            sub_main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 2:
                                             sub_unit_display2 = "";
-                                            zero1 = sub_main_display.Substring(0, 3);
-                                            zero2 = sub_main_display.Substring(3, 2);
-                                            sub_main_display = zero1 + "." + zero2;
+                                            String_integer_part = sub_main_display.Substring(0, 3);
+                                            String_fractional_part = sub_main_display.Substring(3, 2);
+                                            sub_main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 3:
                                             sub_unit_display2 = "";
-                                            zero1 = sub_main_display.Substring(0, 4);
-                                            zero2 = sub_main_display.Substring(4, 1);
-                                            sub_main_display = zero1 + "." + zero2;
+                                            String_integer_part = sub_main_display.Substring(0, 4);
+                                            String_fractional_part = sub_main_display.Substring(4, 1);
+                                            sub_main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                     }
 
@@ -1163,15 +1162,15 @@ namespace Final_DMM
 
                                         case 0:
                                             Prim_Range = "60 mV";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
                                             Prim_Range = "600 mV";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
 
                                     }
@@ -1188,16 +1187,16 @@ namespace Final_DMM
 
                                             case 0:
 
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 sub_unit_display2 = "";
                                                 break;
                                             case 1:
 
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 sub_unit_display2 = "";
                                                 break;
                                         }
@@ -1253,15 +1252,15 @@ namespace Final_DMM
 
                                         case 0:
                                             Prim_Range = "60 mV";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
                                             Prim_Range = "600 mV";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
 
                                     }
@@ -1276,16 +1275,16 @@ namespace Final_DMM
 
                                             case 0:
 
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 sub_unit_display2 = "";
                                                 break;
                                             case 1:
 
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 sub_unit_display2 = "";
                                                 break;
 
@@ -1308,44 +1307,44 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 Hz";
                                                 sub_unit_display2 = "Hz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
                                                 Sec_Range = "6 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 Sec_Range = "60 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                         }
 
@@ -1424,44 +1423,44 @@ namespace Final_DMM
                                         case 0:
                                             Prim_Range = "600 Hz";
                                             Main_unit_display2 = "Hz";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
                                             Prim_Range = "6 kHz";
                                             Main_unit_display2 = "kHz";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 2:
                                             Prim_Range = "60 kHz";
                                             Main_unit_display2 = "kHz";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 3:
                                             Prim_Range = "600 kHz";
                                             Main_unit_display2 = "kHz";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 4:
                                             Prim_Range = "1 MHz";
                                             Main_unit_display2 = "MHz";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 5:
                                             Prim_Range = "60 MHz";
                                             Main_unit_display2 = "MHz";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
 
 
@@ -1480,34 +1479,34 @@ namespace Final_DMM
                                         switch (pre_rang)
                                         {
                                             case 0:
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
 
@@ -1525,23 +1524,23 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "0S";
                                                 sub_unit_display2 = "S";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "mS";
                                                 sub_unit_display2 = "mS";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "uS";
                                                 sub_unit_display2 = "uS";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -1570,9 +1569,9 @@ namespace Final_DMM
                                     {
                                         // Same four-digit "xx.xx" form as the duty primary.
                                         sub_main_display = sub_main_display.Substring(1, 4);
-                                        zero1 = sub_main_display.Substring(0, 2);
-                                        zero2 = sub_main_display.Substring(2, 2);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                        String_fractional_part = sub_main_display.Substring(2, 2);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         min_max[k] = true;
                                         duty=false;
                                     }
@@ -1592,9 +1591,9 @@ namespace Final_DMM
                                     Main_unit_display2 = "%";
 
                                     main_display = main_display.Substring(1, 4);
-                                    zero1 = main_display.Substring(0, 2);
-                                    zero2 = main_display.Substring(2, 2);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 2);
+                                    String_fractional_part = main_display.Substring(2, 2);
+                                    main_display = String_integer_part + "." + String_fractional_part;
 
                                     break;
 
@@ -1678,53 +1677,53 @@ namespace Final_DMM
                                         case 0:
                                             Prim_Range = "600 Ohm";
                                             Main_unit_display2 = "Ω";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
                                             Prim_Range = "6 KOhm";
                                             Main_unit_display2 = "KΩ";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 2:
                                             Prim_Range = "60 KOhm";
                                             Main_unit_display2 = "KΩ";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 3:
                                             Prim_Range = "600 KOhm";
                                             Main_unit_display2 = "KΩ";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 4:
                                             Prim_Range = "6 MOhm";
                                             Main_unit_display2 = "MΩ";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 5:
                                             Prim_Range = "40 MOhm";
                                             main_display = main_display.Substring(1, 4);
                                             Main_unit_display2 = "MΩ";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 6:
                                             Prim_Range = "60 MOhm";
                                             main_display = main_display.Substring(1, 4);
                                             Main_unit_display2 = "MΩ";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
 
                                     }
@@ -1739,41 +1738,41 @@ namespace Final_DMM
                                         switch (pre_rang)
                                         {
                                             case 0:
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 sub_main_display = sub_main_display.Substring(1, 4);
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 6:
                                                 sub_main_display = sub_main_display.Substring(1, 4);
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                         }
 
@@ -1804,30 +1803,30 @@ namespace Final_DMM
                                                 case 0:
                                                     Sec_Range = "S";
                                                     sub_unit_display2 = "S";
-                                                    zero1 = sub_main_display.Substring(0, 1);
-                                                    zero2 = sub_main_display.Substring(1, 4);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 1);
+                                                    String_fractional_part = sub_main_display.Substring(1, 4);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 1:
                                                     Sec_Range = "mS";
                                                     sub_unit_display2 = "mS";
-                                                    zero1 = sub_main_display.Substring(0, 3);
-                                                    zero2 = sub_main_display.Substring(3, 2);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 3);
+                                                    String_fractional_part = sub_main_display.Substring(3, 2);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 2:
                                                     Sec_Range = "uS";
                                                     sub_unit_display2 = "uS";
-                                                    zero1 = sub_main_display.Substring(0, 3);
-                                                    zero2 = sub_main_display.Substring(3, 2);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 3);
+                                                    String_fractional_part = sub_main_display.Substring(3, 2);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 3:
                                                     Sec_Range = "uS";
                                                     sub_unit_display2 = "uS";
-                                                    zero1 = sub_main_display.Substring(0, 1);
-                                                    zero2 = sub_main_display.Substring(1, 4);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 1);
+                                                    String_fractional_part = sub_main_display.Substring(1, 4);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                             }
 
@@ -1845,9 +1844,9 @@ namespace Final_DMM
                                     Sec_Range = "";
                                     Sec_Fun = "";
                                     Main_unit_display2 = "Ω";
-                                    zero1 = main_display.Substring(1, 3);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(1, 3);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     sub_unit_display2 = "";
                                     sub_main_display = "";
                                     // The secondary label is cleared here directly, not only
@@ -1894,9 +1893,9 @@ namespace Final_DMM
                                     diode[k] = true;
                                     Prim_Fun = "Diode";
 
-                                    zero1 = main_display.Substring(0, 1);
-                                    zero2 = main_display.Substring(1, 4);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 1);
+                                    String_fractional_part = main_display.Substring(1, 4);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     break;
 
                                 case 1:
@@ -1915,9 +1914,9 @@ namespace Final_DMM
                                     diode[k] = false;
                                     Prim_Fun = "Continuity";
 
-                                    zero1 = main_display.Substring(1, 3);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(1, 3);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
                                     Prim_Range = "600 Ω";
                                     Main_unit_display2 = "Ω";
                                     break;
@@ -1933,14 +1932,14 @@ namespace Final_DMM
                                 switch (pre_rang)
                                 {
                                     case 0:
-                                        zero1 = sub_main_display.Substring(0, 1);
-                                        zero2 = sub_main_display.Substring(1, 4);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
                                     case 1:
-                                        zero1 = sub_main_display.Substring(0, 1);
-                                        zero2 = sub_main_display.Substring(1, 4);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         break;
 
 
@@ -1996,12 +1995,12 @@ namespace Final_DMM
                                     // Main and secondary both get one decimal: "13755" becomes
                                     // "1375.5". sub_main_display is split here even outside the
                                     // hold modes.
-                                    zero1 = main_display.Substring(0, 4);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
-                                    zero1 = sub_main_display.Substring(0, 4);
-                                    zero2 = sub_main_display.Substring(4, 1);
-                                    sub_main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 4);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
+                                    String_integer_part = sub_main_display.Substring(0, 4);
+                                    String_fractional_part = sub_main_display.Substring(4, 1);
+                                    sub_main_display = String_integer_part + "." + String_fractional_part;
 
                                     // The secondary is renamed only outside the hold modes;
                                     // otherwise it keeps the MIN, MAX, AVG, HOLD or REL label.
@@ -2044,12 +2043,12 @@ namespace Final_DMM
                                     Sec_Range = "";
                                     AC_DC2 = "";
 
-                                    zero1 = main_display.Substring(0, 4);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
-                                    zero1 = sub_main_display.Substring(0, 4);
-                                    zero2 = sub_main_display.Substring(4, 1);
-                                    sub_main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 4);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
+                                    String_integer_part = sub_main_display.Substring(0, 4);
+                                    String_fractional_part = sub_main_display.Substring(4, 1);
+                                    sub_main_display = String_integer_part + "." + String_fractional_part;
 
                                     if (min_max_avg == "00" && hold != "1" && rel_key != "1")
                                     {
@@ -2086,17 +2085,17 @@ namespace Final_DMM
                                     Sec_Range = AC_DC2 = Sec_Fun = "";
                                     LPF2 = "Pt 100";
 
-                                    zero1 = main_display.Substring(0, 4);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 4);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
 
                                     // In a hold mode the secondary gets one decimal and min_max[k]
                                     // is set, so sub_sign can apply to it.
                                     if (min_max_avg != "00" || hold == "1" || rel_key == "1")
                                     {
-                                        zero1 = sub_main_display.Substring(0, 4);
-                                        zero2 = sub_main_display.Substring(4, 1);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 4);
+                                        String_fractional_part = sub_main_display.Substring(4, 1);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         min_max[k] = true;
                                     }
                                     else
@@ -2133,15 +2132,15 @@ namespace Final_DMM
                                     Sec_Range = AC_DC2 = Sec_Fun = "";
                                     LPF2 = "Pt 1000";
 
-                                    zero1 = main_display.Substring(0, 4);
-                                    zero2 = main_display.Substring(4, 1);
-                                    main_display = zero1 + "." + zero2;
+                                    String_integer_part = main_display.Substring(0, 4);
+                                    String_fractional_part = main_display.Substring(4, 1);
+                                    main_display = String_integer_part + "." + String_fractional_part;
 
                                     if (min_max_avg != "00" || hold == "1" || rel_key == "1")
                                     {
-                                        zero1 = sub_main_display.Substring(0, 4);
-                                        zero2 = sub_main_display.Substring(4, 1);
-                                        sub_main_display = zero1 + "." + zero2;
+                                        String_integer_part = sub_main_display.Substring(0, 4);
+                                        String_fractional_part = sub_main_display.Substring(4, 1);
+                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                         min_max[k] = true;
                                     }
                                     else
@@ -2227,37 +2226,37 @@ namespace Final_DMM
                                         case 0:
                                             Prim_Range = "10 nF";
                                             Main_unit_display2 = "nF";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
                                             Prim_Range = "100 nF";
                                             Main_unit_display2 = "nF";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 1);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 1);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 2:
                                             Prim_Range = "1 uF";
                                             Main_unit_display2 = "µF";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 3:
                                             Prim_Range = "10 uF";
                                             Main_unit_display2 = "µF";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 4:
                                             Prim_Range = "100 uF";
                                             Main_unit_display2 = "µF";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 1);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 1);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 5:
                                             Prim_Range = "1000 uF";
@@ -2277,31 +2276,31 @@ namespace Final_DMM
                                         {
 
                                             case 0:
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
 
                                                 break;
                                             case 1:
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 1);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 1);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
 
                                                 break;
                                             case 4:
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 1);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 1);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                         }
 
@@ -2326,13 +2325,13 @@ namespace Final_DMM
                                     Sec_Fun = "Frequency";
                                     Sec_Range = "kHz";
 
-                                    zero1 = main_display.Substring(0, 1);
-                                    zero2 = main_display.Substring(1, 3);
-                                    main_display = zero2;
+                                    String_integer_part = main_display.Substring(0, 1);
+                                    String_fractional_part = main_display.Substring(1, 3);
+                                    main_display = String_fractional_part;
                                     sub_unit_display2 = "kHz";
-                                    zero1 = sub_main_display.Substring(0, 3);
-                                    zero2 = sub_main_display.Substring(3, 2);
-                                    sub_main_display = zero1 + "." + zero2;
+                                    String_integer_part = sub_main_display.Substring(0, 3);
+                                    String_fractional_part = sub_main_display.Substring(3, 2);
+                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                     break;
 
 
@@ -2505,30 +2504,30 @@ namespace Final_DMM
                                             case 0:
                                                 Prim_Range = "600 uA";
                                                 Main_unit_display2 = "µA";
-                                                zero1 = main_display.Substring(0, 3);
-                                                zero2 = main_display.Substring(3, 2);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 3);
+                                                String_fractional_part = main_display.Substring(3, 2);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Prim_Range = "6 mA";
                                                 Main_unit_display2 = "mA";
-                                                zero1 = main_display.Substring(0, 1);
-                                                zero2 = main_display.Substring(1, 4);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 1);
+                                                String_fractional_part = main_display.Substring(1, 4);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Prim_Range = "60 mA";
                                                 Main_unit_display2 = "mA";
-                                                zero1 = main_display.Substring(0, 2);
-                                                zero2 = main_display.Substring(2, 3);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 2);
+                                                String_fractional_part = main_display.Substring(2, 3);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Prim_Range = "600 mA";
                                                 Main_unit_display2 = "mA";
-                                                zero1 = main_display.Substring(0, 3);
-                                                zero2 = main_display.Substring(3, 2);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 3);
+                                                String_fractional_part = main_display.Substring(3, 2);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -2544,24 +2543,24 @@ namespace Final_DMM
                                             switch (pre_rang)
                                             {
                                                 case 0:
-                                                    zero1 = sub_main_display.Substring(0, 3);
-                                                    zero2 = sub_main_display.Substring(3, 2);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 3);
+                                                    String_fractional_part = sub_main_display.Substring(3, 2);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 1:
-                                                    zero1 = sub_main_display.Substring(0, 1);
-                                                    zero2 = sub_main_display.Substring(1, 4);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 1);
+                                                    String_fractional_part = sub_main_display.Substring(1, 4);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 2:
-                                                    zero1 = sub_main_display.Substring(0, 2);
-                                                    zero2 = sub_main_display.Substring(2, 3);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 2);
+                                                    String_fractional_part = sub_main_display.Substring(2, 3);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 3:
-                                                    zero1 = sub_main_display.Substring(0, 3);
-                                                    zero2 = sub_main_display.Substring(3, 2);
-                                                    sub_main_display = zero1 + "." + zero2;
+                                                    String_integer_part = sub_main_display.Substring(0, 3);
+                                                    String_fractional_part = sub_main_display.Substring(3, 2);
+                                                    sub_main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                             }
 
@@ -2589,9 +2588,9 @@ namespace Final_DMM
                                         Sec_Fun = "mA DC";
 
                                         Main_unit_display2 = "%";
-                                        zero1 = main_display.Substring(0, 3);
-                                        zero2 = main_display.Substring(3, 2);
-                                        main_display = zero1 + "." + zero2;
+                                        String_integer_part = main_display.Substring(0, 3);
+                                        String_fractional_part = main_display.Substring(3, 2);
+                                        main_display = String_integer_part + "." + String_fractional_part;
 
                                         switch (pre_rang)
                                         {
@@ -2599,30 +2598,30 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 uA";
                                                 sub_unit_display2 = "µA";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 mA";
                                                 sub_unit_display2 = "mA";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 mA";
                                                 sub_unit_display2 = "mA";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 mA";
                                                 sub_unit_display2 = "mA";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -2668,30 +2667,30 @@ namespace Final_DMM
                                         case 0:
                                             Prim_Range = "600 uA";
                                             Main_unit_display2 = "µA";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
                                             Prim_Range = "6 mA";
                                             Main_unit_display2 = "mA";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 2:
                                             Prim_Range = "60 mA";
                                             Main_unit_display2 = "mA";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 3:
                                             Prim_Range = "600 mA";
                                             Main_unit_display2 = "mA";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
 
                                     }
@@ -2705,27 +2704,27 @@ namespace Final_DMM
                                         {
                                             case 0:
 
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
 
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
 
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
 
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                         }
                                     }
@@ -2741,44 +2740,44 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 Hz";
                                                 sub_unit_display2 = "Hz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
                                                 Sec_Range = "6 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 Sec_Range = "60 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -2815,16 +2814,16 @@ namespace Final_DMM
                                                 case 2:
                                                     Main_unit_display2 = "mA";
                                                     Prim_Range = "60 mA";
-                                                    zero1 = main_display.Substring(0, 2);
-                                                    zero2 = main_display.Substring(2, 3);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 2);
+                                                    String_fractional_part = main_display.Substring(2, 3);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 3:
                                                     Main_unit_display2 = "mA";
                                                     Prim_Range = "600 mA";
-                                                    zero1 = main_display.Substring(0, 3);
-                                                    zero2 = main_display.Substring(3, 2);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 3);
+                                                    String_fractional_part = main_display.Substring(3, 2);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
 
                                             }
@@ -2839,16 +2838,16 @@ namespace Final_DMM
                                                 case 2:
                                                     Main_unit_display2 = "mA";
                                                     Prim_Range = "600 mA";
-                                                    zero1 = main_display.Substring(0, 3);
-                                                    zero2 = main_display.Substring(3, 2);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 3);
+                                                    String_fractional_part = main_display.Substring(3, 2);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 3:
                                                     Main_unit_display2 = "A";
                                                     Prim_Range = "6 A";
-                                                    zero1 = main_display.Substring(0, 1);
-                                                    zero2 = main_display.Substring(1, 4);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 1);
+                                                    String_fractional_part = main_display.Substring(1, 4);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
 
                                             }
@@ -2864,16 +2863,16 @@ namespace Final_DMM
                                                 case 2:
                                                     Main_unit_display2 = "A";
                                                     Prim_Range = "6 A";
-                                                    zero1 = main_display.Substring(0, 1);
-                                                    zero2 = main_display.Substring(1, 4);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 1);
+                                                    String_fractional_part = main_display.Substring(1, 4);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 3:
                                                     Main_unit_display2 = "A";
                                                     Prim_Range = "60 A";
-                                                    zero1 = main_display.Substring(0, 2);
-                                                    zero2 = main_display.Substring(2, 3);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 2);
+                                                    String_fractional_part = main_display.Substring(2, 3);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
 
                                             }
@@ -2887,16 +2886,16 @@ namespace Final_DMM
                                                 case 2:
                                                     Main_unit_display2 = "A";
                                                     Prim_Range = "60 A";
-                                                    zero1 = main_display.Substring(0, 2);
-                                                    zero2 = main_display.Substring(2, 3);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 2);
+                                                    String_fractional_part = main_display.Substring(2, 3);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
                                                 case 3:
                                                     Main_unit_display2 = "A";
                                                     Prim_Range = "600 A";
-                                                    zero1 = main_display.Substring(0, 3);
-                                                    zero2 = main_display.Substring(3, 2);
-                                                    main_display = zero1 + "." + zero2;
+                                                    String_integer_part = main_display.Substring(0, 3);
+                                                    String_fractional_part = main_display.Substring(3, 2);
+                                                    main_display = String_integer_part + "." + String_fractional_part;
                                                     break;
 
                                             }
@@ -2922,16 +2921,16 @@ namespace Final_DMM
                                                     case 2:
                                                         Main_unit_display2 = "mA";
                                                         Prim_Range = "60 mA";
-                                                        zero1 = sub_main_display.Substring(0, 2);
-                                                        zero2 = sub_main_display.Substring(2, 3);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 3:
                                                         Main_unit_display2 = "mA";
                                                         Prim_Range = "600 mA";
-                                                        zero1 = sub_main_display.Substring(0, 3);
-                                                        zero2 = sub_main_display.Substring(3, 2);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 3);
+                                                        String_fractional_part = sub_main_display.Substring(3, 2);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
 
                                                 }
@@ -2946,16 +2945,16 @@ namespace Final_DMM
                                                     case 2:
                                                         Main_unit_display2 = "mA";
                                                         Prim_Range = "600 mA";
-                                                        zero1 = sub_main_display.Substring(0, 3);
-                                                        zero2 = sub_main_display.Substring(3, 2);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 3);
+                                                        String_fractional_part = sub_main_display.Substring(3, 2);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 3:
                                                         Main_unit_display2 = "A";
                                                         Prim_Range = "6 A";
-                                                        zero1 = sub_main_display.Substring(0, 1);
-                                                        zero2 = sub_main_display.Substring(1, 4);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
 
                                                 }
@@ -2971,16 +2970,16 @@ namespace Final_DMM
                                                     case 2:
                                                         Main_unit_display2 = "A";
                                                         Prim_Range = "6 A";
-                                                        zero1 = sub_main_display.Substring(0, 1);
-                                                        zero2 = sub_main_display.Substring(1, 4);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 3:
                                                         Main_unit_display2 = "A";
                                                         Prim_Range = "60 A";
-                                                        zero1 = sub_main_display.Substring(0, 2);
-                                                        zero2 = sub_main_display.Substring(2, 3);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
 
                                                 }
@@ -2994,16 +2993,16 @@ namespace Final_DMM
                                                     case 2:
                                                         Main_unit_display2 = "A";
                                                         Prim_Range = "60 A";
-                                                        zero1 = sub_main_display.Substring(0, 2);
-                                                        zero2 = sub_main_display.Substring(2, 3);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 3:
                                                         Main_unit_display2 = "A";
                                                         Prim_Range = "600 A";
-                                                        zero1 = sub_main_display.Substring(0, 3);
-                                                        zero2 = sub_main_display.Substring(3, 2);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 3);
+                                                        String_fractional_part = sub_main_display.Substring(3, 2);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
 
                                                 }
@@ -3032,30 +3031,30 @@ namespace Final_DMM
                                             case 0:
                                                 Prim_Range = "600 uA";
                                                 Main_unit_display2 = "µA";
-                                                zero1 = main_display.Substring(0, 3);
-                                                zero2 = main_display.Substring(3, 2);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 3);
+                                                String_fractional_part = main_display.Substring(3, 2);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Prim_Range = "6 mA";
                                                 Main_unit_display2 = "mA";
-                                                zero1 = main_display.Substring(0, 1);
-                                                zero2 = main_display.Substring(1, 4);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 1);
+                                                String_fractional_part = main_display.Substring(1, 4);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Prim_Range = "60 mA";
                                                 Main_unit_display2 = "mA";
-                                                zero1 = main_display.Substring(0, 2);
-                                                zero2 = main_display.Substring(2, 3);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 2);
+                                                String_fractional_part = main_display.Substring(2, 3);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Prim_Range = "600 mA";
                                                 Main_unit_display2 = "mA";
-                                                zero1 = main_display.Substring(0, 3);
-                                                zero2 = main_display.Substring(3, 2);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 3);
+                                                String_fractional_part = main_display.Substring(3, 2);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -3106,24 +3105,24 @@ namespace Final_DMM
                                                 {
 
                                                     case 0:
-                                                        zero1 = sub_main_display.Substring(0, 3);
-                                                        zero2 = sub_main_display.Substring(3, 2);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 3);
+                                                        String_fractional_part = sub_main_display.Substring(3, 2);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 1:
-                                                        zero1 = sub_main_display.Substring(0, 1);
-                                                        zero2 = sub_main_display.Substring(1, 4);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 2:
-                                                        zero1 = sub_main_display.Substring(0, 2);
-                                                        zero2 = sub_main_display.Substring(2, 3);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 3:
-                                                        zero1 = sub_main_display.Substring(0, 3);
-                                                        zero2 = sub_main_display.Substring(3, 2);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 3);
+                                                        String_fractional_part = sub_main_display.Substring(3, 2);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
 
                                                 }
@@ -3328,18 +3327,18 @@ namespace Final_DMM
                                         case 0:
                                             Prim_Range = "6 A";
                                             Main_unit_display2 = "A";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
 
                                             if (MDIParent1.Model_Version[k] != 13) Prim_Range = "10 A";
                                             else Prim_Range = "16 A";
                                             Main_unit_display2 = "A";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
 
                                     }
@@ -3352,14 +3351,14 @@ namespace Final_DMM
                                         switch (pre_rang)
                                         {
                                             case 0:
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -3390,18 +3389,18 @@ namespace Final_DMM
                                         case 0:
                                             Prim_Range = "6 A";
                                             Main_unit_display2 = "A";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
                                         case 1:
 
                                             if (MDIParent1.Model_Version[k] != 13) Prim_Range = "10 A";
                                             else Prim_Range = "16 A";
                                             Main_unit_display2 = "A";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                             break;
 
                                     }
@@ -3417,15 +3416,15 @@ namespace Final_DMM
                                         {
                                             case 0:
 
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
 
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -3444,44 +3443,44 @@ namespace Final_DMM
                                             case 0:
                                                 Sec_Range = "600 Hz";
                                                 sub_unit_display2 = "Hz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
                                                 Sec_Range = "6 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 2:
                                                 Sec_Range = "60 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 3:
                                                 Sec_Range = "600 kHz";
                                                 sub_unit_display2 = "kHz";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 4:
                                                 Sec_Range = "6 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 5:
                                                 Sec_Range = "60 MHz";
                                                 sub_unit_display2 = "MHz";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                         }
 
@@ -3512,33 +3511,33 @@ namespace Final_DMM
                                         {
                                             Main_unit_display2 = "A";
                                             Prim_Range = "6 A";
-                                            zero1 = main_display.Substring(0, 1);
-                                            zero2 = main_display.Substring(1, 4);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 1);
+                                            String_fractional_part = main_display.Substring(1, 4);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                         }
                                         else if (clamp_ratio.CompareTo("010") == 0)
                                         {
                                             Main_unit_display2 = "A";
                                             Prim_Range = "60 A";
-                                            zero1 = main_display.Substring(0, 2);
-                                            zero2 = main_display.Substring(2, 3);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 2);
+                                            String_fractional_part = main_display.Substring(2, 3);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                         }
                                         else if (clamp_ratio.CompareTo("011") == 0)
                                         {
                                             Main_unit_display2 = "A";
                                             Prim_Range = "600 A";
-                                            zero1 = main_display.Substring(0, 3);
-                                            zero2 = main_display.Substring(3, 2);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 3);
+                                            String_fractional_part = main_display.Substring(3, 2);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                         }
                                         else if (clamp_ratio.CompareTo("100") == 0)
                                         {
                                             Main_unit_display2 = "A";
                                             Prim_Range = "6000 A";
-                                            zero1 = main_display.Substring(0, 4);
-                                            zero2 = main_display.Substring(4, 1);
-                                            main_display = zero1 + "." + zero2;
+                                            String_integer_part = main_display.Substring(0, 4);
+                                            String_fractional_part = main_display.Substring(4, 1);
+                                            main_display = String_integer_part + "." + String_fractional_part;
                                         }
 
 
@@ -3555,33 +3554,33 @@ namespace Final_DMM
                                             {
                                                 Main_unit_display2 = "A";
                                                 Prim_Range = "6 A";
-                                                zero1 = sub_main_display.Substring(0, 1);
-                                                zero2 = sub_main_display.Substring(1, 4);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 1);
+                                                String_fractional_part = sub_main_display.Substring(1, 4);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                             }
                                             else if (clamp_ratio.CompareTo("010") == 0)
                                             {
                                                 Main_unit_display2 = "A";
                                                 Prim_Range = "60 A";
-                                                zero1 = sub_main_display.Substring(0, 2);
-                                                zero2 = sub_main_display.Substring(2, 3);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 2);
+                                                String_fractional_part = sub_main_display.Substring(2, 3);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                             }
                                             else if (clamp_ratio.CompareTo("011") == 0)
                                             {
                                                 Main_unit_display2 = "A";
                                                 Prim_Range = "600 A";
-                                                zero1 = sub_main_display.Substring(0, 3);
-                                                zero2 = sub_main_display.Substring(3, 2);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 3);
+                                                String_fractional_part = sub_main_display.Substring(3, 2);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                             }
                                             else if (clamp_ratio.CompareTo("100") == 0)
                                             {
                                                 Main_unit_display2 = "A";
                                                 Prim_Range = "6000 A";
-                                                zero1 = sub_main_display.Substring(0, 4);
-                                                zero2 = sub_main_display.Substring(4, 1);
-                                                sub_main_display = zero1 + "." + zero2;
+                                                String_integer_part = sub_main_display.Substring(0, 4);
+                                                String_fractional_part = sub_main_display.Substring(4, 1);
+                                                sub_main_display = String_integer_part + "." + String_fractional_part;
                                             }
 
 
@@ -3599,18 +3598,18 @@ namespace Final_DMM
 
                                                 Prim_Range = "6 A";
                                                 Main_unit_display2 = "A";
-                                                zero1 = main_display.Substring(0, 1);
-                                                zero2 = main_display.Substring(1, 4);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 1);
+                                                String_fractional_part = main_display.Substring(1, 4);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
                                             case 1:
 
                                                 if (MDIParent1.Model_Version[k] != 13) Prim_Range = "10 A";
                                                 else Prim_Range = "16 A";
                                                 Main_unit_display2 = "A";
-                                                zero1 = main_display.Substring(0, 2);
-                                                zero2 = main_display.Substring(2, 3);
-                                                main_display = zero1 + "." + zero2;
+                                                String_integer_part = main_display.Substring(0, 2);
+                                                String_fractional_part = main_display.Substring(2, 3);
+                                                main_display = String_integer_part + "." + String_fractional_part;
                                                 break;
 
                                         }
@@ -3659,14 +3658,14 @@ namespace Final_DMM
                                                 {
 
                                                     case 0:
-                                                        zero1 = sub_main_display.Substring(0, 1);
-                                                        zero2 = sub_main_display.Substring(1, 4);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 1);
+                                                        String_fractional_part = sub_main_display.Substring(1, 4);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
                                                     case 1:
-                                                        zero1 = sub_main_display.Substring(0, 2);
-                                                        zero2 = sub_main_display.Substring(2, 3);
-                                                        sub_main_display = zero1 + "." + zero2;
+                                                        String_integer_part = sub_main_display.Substring(0, 2);
+                                                        String_fractional_part = sub_main_display.Substring(2, 3);
+                                                        sub_main_display = String_integer_part + "." + String_fractional_part;
                                                         break;
 
                                                 }
