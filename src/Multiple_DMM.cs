@@ -300,8 +300,7 @@ namespace Final_DMM
             // The checksum is 256 minus the byte sum modulo 256. Here the sum is 0x5E + 0x01 +
             // 0x00 = 95, so byte 17 becomes 256 - 95 = 161. Because the summed bytes are fixed,
             // the result always fits in a byte.
-            String add = (online[0] + online[1] + online[2]).ToString();
-             Int64 Check_sum = Convert.ToInt64(add);
+             Int64 Check_sum = online[0] + online[1] + online[2];
              Check_sum %= 256;
              Check_sum = 256 - Check_sum;
              online[17] = Convert.ToByte(Check_sum);

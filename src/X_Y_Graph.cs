@@ -14,7 +14,7 @@ namespace Final_DMM
 {
     public partial class X_Y_Graph : Form
     {
-        private byte[] first_byte;
+        private byte[] start_frame;
         private string folderPath;
         string[] ports = SerialPort.GetPortNames();
         private SerialPort[] myPort1 = new SerialPort[SerialPort.GetPortNames().Length];
@@ -258,20 +258,19 @@ namespace Final_DMM
                     myPort1[count] = new SerialPort(ports[count]);
                     if (!myPort1[count].IsOpen)
                         myPort1[count].Open();
-                    first_byte = new byte[18];
-                    first_byte[0] = 0x5E;
-                    first_byte[1] = 0x01;
+                    start_frame = new byte[18];
+                    start_frame[0] = 0x5E;
+                    start_frame[1] = 0x01;
                     for (int x = 2; x < 18; x++)
-                        first_byte[x] = 00;
+                        start_frame[x] = 00;
                     // The request checksum is taken over bytes 0 to 2 only, because bytes 2 to 16
                     // are always zero here. It is 256 minus the sum mod 256: 0x5E + 0x01 + 0 = 95,
                     // 95 % 256 = 95, 256 - 95 = 161, so byte 17 is 161.
-                    string sum = (first_byte[0] + first_byte[1] + first_byte[2]).ToString();
-                    long sum_cal = Convert.ToInt64(sum);
+                    long sum_cal = start_frame[0] + start_frame[1] + start_frame[2];
                     sum_cal = sum_cal % 256;
                     sum_cal = 256 - sum_cal;
-                    first_byte[17] = Convert.ToByte(sum_cal);
-                    myPort1[count].Write(first_byte, 0, 18);
+                    start_frame[17] = Convert.ToByte(sum_cal);
+                    myPort1[count].Write(start_frame, 0, 18);
                     // This gives the device 300 ms to answer before BytesToRead is checked. A
                     // slower reply reads as no reply, and that port is not listed.
                     Thread.Sleep(300);
@@ -282,8 +281,7 @@ namespace Final_DMM
                         // The reply checksum uses the same rule over bytes 0 to 16 and is compared
                         // with byte 17. A reply shorter than 18 bytes throws here, and the empty
                         // catch below skips that port, so it is not counted as a meter.
-                        string sum_data = (data_in[0] + data_in[1] + data_in[2] + data_in[3] + data_in[4] + data_in[5] + data_in[6] + data_in[7] + data_in[8] + data_in[9] + data_in[10] + data_in[11] + data_in[12] + data_in[13] + data_in[14] + data_in[15] + data_in[16]).ToString();
-                        long sum_cal11 = Convert.ToInt64(sum_data);
+                        long sum_cal11 = (data_in[0] + data_in[1] + data_in[2] + data_in[3] + data_in[4] + data_in[5] + data_in[6] + data_in[7] + data_in[8] + data_in[9] + data_in[10] + data_in[11] + data_in[12] + data_in[13] + data_in[14] + data_in[15] + data_in[16]);
                         sum_cal11 = sum_cal11 % 256;
                         sum_cal11 = 256 - sum_cal11;
                         // A port counts as a meter only when the reply starts with 36 and its
@@ -447,17 +445,16 @@ namespace Final_DMM
                     {
                         if (!myPort2[countt].IsOpen)
                             myPort2[countt].Open();
-                        first_byte = new byte[18];
-                        first_byte[0] = 0x5E;
-                        first_byte[1] = 0x01;
+                        start_frame = new byte[18];
+                        start_frame[0] = 0x5E;
+                        start_frame[1] = 0x01;
                         for (int x = 2; x < 18; x++)
-                            first_byte[x] = 00;
-                        string sum = (first_byte[0] + first_byte[1] + first_byte[2]).ToString();
-                        long sum_cal = Convert.ToInt64(sum);
+                            start_frame[x] = 00;
+                        long sum_cal = start_frame[0] + start_frame[1] + start_frame[2];
                         sum_cal = sum_cal % 256;
                         sum_cal = 256 - sum_cal;
-                        first_byte[17] = Convert.ToByte(sum_cal);
-                        myPort2[countt].Write(first_byte, 0, 18);
+                        start_frame[17] = Convert.ToByte(sum_cal);
+                        myPort2[countt].Write(start_frame, 0, 18);
                         countt++;
                     }
                 }
