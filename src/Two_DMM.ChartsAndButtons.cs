@@ -410,11 +410,15 @@ namespace Final_DMM
             if (!port1.IsOpen == true)
                 port1.Open();
             port1_flag_stop = false;
-            // Each Start wipes the table and grid for meter 1 and restarts the row counter at 1,
-            // so a new run never mixes with old readings.
+            // Each Start wipes the tables and grid for meter 1, restarts the row counter at 1 and
+            // its statistics, so a new run never mixes with old readings.
             dt.Rows.Clear();
+            dt20.Rows.Clear();
+            dtall.Rows.Clear();
             dataGridView1.Rows.Clear();
             id = 1;
+            first_time = false;
+            avg_count = 1;
         }
 
         //to stop the port1 operation
@@ -441,14 +445,16 @@ namespace Final_DMM
         //to start the port2 operation
         private void button3_Click(object sender, EventArgs e)
         {
-            // This is the same start sequence as button1, applied to port2, dt1, dataGridView2 and
-            // id1.
+            // This is the same start sequence as button1, applied to port2, dt1, dataGridView2,
+            // id1 and meter 2's statistics.
             if (!port2.IsOpen == true)
                 port2.Open();
             port2_flag_stop = false;
             dt1.Rows.Clear();
             dataGridView2.Rows.Clear();
             id1 = 1;
+            first_time1 = false;
+            avg_count1 = 1;
         }
 
         //to stop the port2 operation
@@ -824,13 +830,15 @@ namespace Final_DMM
         private void Connect3_Click(object sender, EventArgs e)
         {
             // This is the same start sequence as button1, applied to the third port, dt3,
-            // dataGridView3 and id3.
+            // dataGridView3, id3 and meter 3's statistics.
             if (!myPort2[2].IsOpen == true)
                 myPort2[2].Open();
             port3_flag_stop = false;
             dt3.Rows.Clear();
             dataGridView3.Rows.Clear();
             id3 = 1;
+            first_time3 = false;
+            avg_count3 = 1;
         }
 
         private void reset_Zoom_Click(object sender, EventArgs e)

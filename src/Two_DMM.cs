@@ -68,9 +68,9 @@ namespace Final_DMM
                         new_fun_code = Convert.ToInt32(fun_code);
 
                         // A change of function code while a run is active starts a new run. The
-                        // statistics, row ids and the 10-row chart table are reset, and this
-                        // reading is dropped. first_time is then false, so the next reading seeds
-                        // min and max.
+                        // statistics, row ids and the 10, 20 and all-reading chart tables are
+                        // reset, and this reading is dropped. first_time is then false, so the
+                        // next reading seeds min and max.
                         if (new_fun_code != old_fun_code && first_time)
                         {
                             avg_count = 1;
@@ -79,6 +79,8 @@ namespace Final_DMM
                             id = 1;
                             first_time = false;
                             dt.Rows.Clear();
+                            dt20.Rows.Clear();
+                            dtall.Rows.Clear();
                         }
                         else
                         {
