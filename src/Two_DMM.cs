@@ -634,10 +634,12 @@ namespace Final_DMM
                 }
 
                 // At most one row per table is added each tick, so removing one row keeps dt, dt1
-                // and dt3 at 10 rows. The oldest row goes first.
+                // and dt3 at 10 rows. The oldest row goes first, and the chart is bound again to
+                // show the trimmed table.
                 if (dt.Rows.Count > 10)
                 {
                     dt.Rows.RemoveAt(0);
+                    chart1.DataBind();
                 }
 
 
@@ -647,16 +649,19 @@ namespace Final_DMM
                 if (dt20.Rows.Count > 20)
                 {
                     dt20.Rows.RemoveAt(0);
+                    chart1.DataBind();
                 }
 
                 if (dt1.Rows.Count > 10)
                 {
                     dt1.Rows.RemoveAt(0);
+                    chart2.DataBind();
                 }
 
                 if (dt3.Rows.Count > 10)
                 {
                     dt3.Rows.RemoveAt(0);
+                    chart3.DataBind();
                 }
 
             }
