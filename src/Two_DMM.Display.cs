@@ -382,13 +382,12 @@ namespace Final_DMM
                                 else
                                 {
                                     // With no mode on this function has no secondary reading.
-                                    // sub_digit_lbl.Text is cleared directly as well as through
-                                    // the strings.
+                                    // The strings are cleared; the tick shows them on the polled
+                                    // meter's own label.
                                     Sec_Fun = "";
                                     Sec_Range = "";
                                     sub_unit_display2 = "";
                                     sub_main_display = "";
-                                    sub_digit_lbl.Text = "";
                                 }
                                 break;
                             #endregion
@@ -434,7 +433,7 @@ namespace Final_DMM
                                         AC_DC2 = "DC";
                                         if (!min_max)
                                         {
-                                            sub_unit_display2 = ""; sub_digit_lbl.Text = ""; sub_main_display = ""; Sec_Fun = ""; Sec_Range = ""; Sec_Resuln = "";
+                                            sub_unit_display2 = ""; sub_main_display = ""; Sec_Fun = ""; Sec_Range = ""; Sec_Resuln = "";
                                         }
                                         break;
                                     case 1://AC DC
@@ -515,9 +514,8 @@ namespace Final_DMM
                                             }
                                             break;
                                         case 1://Continuity
-                                            // Continuity clears the whole secondary, including
-                                            // sub_digit_lbl.Text.
-                                            Prim_Fun = "Continuity"; Sec_Range = ""; Sec_Fun = ""; sub_digit_lbl.Text = ""; sub_unit_display2 = ""; sub_main_display = "";
+                                            // Continuity clears the whole secondary.
+                                            Prim_Fun = "Continuity"; Sec_Range = ""; Sec_Fun = ""; sub_unit_display2 = ""; sub_main_display = "";
                                             break;
                                     }
                                 }
@@ -533,7 +531,7 @@ namespace Final_DMM
                                 Prim_Range = "6 V";
                                 Main_unit_display2 = "V";
                                 AC_DC2 = "DC";
-                                Sec_Fun = ""; Sec_Range = ""; LPF2 = ""; sub_digit_lbl.Text = ""; sub_unit_display2 = "";
+                                Sec_Fun = ""; Sec_Range = ""; LPF2 = ""; sub_unit_display2 = "";
                                 switch (function_count)
                                 {
                                     case 0://Diode
@@ -627,7 +625,7 @@ namespace Final_DMM
                                         digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2;
                                         if (min_max_avg.CompareTo("00") == 0 && hold.CompareTo("1") != 0 && rel_key.CompareTo("1") != 0)
                                         {
-                                            sub_main_display = ""; sub_digit_lbl.Text = ""; sub_unit_display2 = "";
+                                            sub_main_display = ""; sub_unit_display2 = "";
                                         }
                                         else
                                         {
@@ -647,7 +645,7 @@ namespace Final_DMM
                                         digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2;
                                         if (min_max_avg.CompareTo("00") == 0 && hold.CompareTo("1") != 0 && rel_key.CompareTo("1") != 0)
                                         {
-                                            sub_main_display = ""; sub_digit_lbl.Text = ""; sub_unit_display2 = "";
+                                            sub_main_display = ""; sub_unit_display2 = "";
                                         }
                                         else
                                         {
@@ -756,13 +754,12 @@ namespace Final_DMM
                                         // Duty has a fixed 100 % range. With no mode on, the
                                         // secondary gets the text "DUTY" in place of a number.
                                         // min_max stays false then, so sub_main_display keeps that
-                                        // text only if flag_sub_data is "1". sub_digit_lbl.Text is
-                                        // set directly and the final step does not clear it.
+                                        // text only if flag_sub_data is "1".
                                         Prim_Fun = "Duty"; Prim_Range = "100 %"; Sec_Range = "";
                                         if (min_max_avg.CompareTo("00") != 0 || hold.CompareTo("1") == 0 || rel_key.CompareTo("1") == 0)
                                         { digit1 = sub_main_display.Substring(0, 3); digit2 = sub_main_display.Substring(3, 2); sub_main_display = digit1 + "." + digit2; min_max = true; }
                                         else
-                                        { sub_digit_lbl.Text = "DUTY"; sub_main_display = "DUTY"; sub_unit_display2 = ""; Sec_Fun = ""; }
+                                        { sub_main_display = "DUTY"; sub_unit_display2 = ""; Sec_Fun = ""; }
                                         // Two decimal places, e.g. "05000" becomes "050.00".
                                         Main_unit_display2 = "%"; digit1 = main_display.Substring(0, 3); digit2 = main_display.Substring(3, 2); main_display = digit1 + "." + digit2;
                                         break;
@@ -813,7 +810,7 @@ namespace Final_DMM
                                         }
                                         else
                                         {
-                                            Sec_Fun = ""; Sec_Range = ""; sub_unit_display2 = ""; sub_digit_lbl.Text = ""; sub_main_display = "";
+                                            Sec_Fun = ""; Sec_Range = ""; sub_unit_display2 = ""; sub_main_display = "";
                                         }
 
                                         break;
@@ -875,7 +872,7 @@ namespace Final_DMM
                                         }
                                         else
                                         {
-                                            Sec_Range = ""; Sec_Fun = ""; sub_unit_display2 = ""; sub_digit_lbl.Text = ""; sub_main_display = "";
+                                            Sec_Range = ""; Sec_Fun = ""; sub_unit_display2 = ""; sub_main_display = "";
                                         }
 
                                         break;
@@ -911,7 +908,7 @@ namespace Final_DMM
                                             min_max = true;
                                         }
                                         else
-                                        { Sec_Fun = ""; Sec_Range = ""; sub_unit_display2 = ""; sub_digit_lbl.Text = ""; sub_main_display = ""; }
+                                        { Sec_Fun = ""; Sec_Range = ""; sub_unit_display2 = ""; sub_main_display = ""; }
                                         break;
                                     case 1:
                                         AC_DC2 = "AC"; Prim_Fun = "AC";
@@ -963,7 +960,7 @@ namespace Final_DMM
                                             min_max = true;
                                         }
                                         else
-                                        { Sec_Range = ""; Sec_Fun = ""; sub_unit_display2 = ""; sub_digit_lbl.Text = ""; sub_main_display = ""; }
+                                        { Sec_Range = ""; Sec_Fun = ""; sub_unit_display2 = ""; sub_main_display = ""; }
                                         break;
                                 }
                                 break;
@@ -984,8 +981,7 @@ namespace Final_DMM
                         // The secondary keeps its value only when flag_sub_data is "1" or a branch
                         // set min_max after formatting a mode value into it. Otherwise the value
                         // and its unit are blanked below, whatever the function branch put there.
-                        // Sec_Fun, Sec_Range and sub_digit_lbl.Text are left as the branch set
-                        // them.
+                        // Sec_Fun and Sec_Range are left as the branch set them.
                         if (sub_sign == 1)
                             sub_main_display = "-" + sub_main_display;
                         else
