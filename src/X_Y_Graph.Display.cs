@@ -3790,13 +3790,15 @@ namespace Final_DMM
                 else
                 {
                     sub_ol[k] = false;
-                    // The secondary label and unit are cleared on a battery reading, and where
-                    // flag_sub_data is "0" and the secondary text is not "DUTY".
+                    // The secondary label, unit, text, function and range are cleared on a battery
+                    // reading, and where flag_sub_data is "0" and the secondary text is not "DUTY".
                     if ((flag_sub_data == "0" && sub_main_display != "DUTY") || batt == "1")
                     {
                         sub_digit_lbl[k].Text = "";
                         sub_unit_display2 = "";
-
+                        sub_main_display = "";
+                        Sec_Fun = "";
+                        Sec_Range = "";
                     }
                 }
 
