@@ -78,17 +78,27 @@ namespace Final_DMM.Tests
             });
         }
 
+        /// <summary>Checks that meter n's Min, Max and Avg are those of the readings in its grid.</summary>
+        private static void AssertRunStatistics(Two_DMM two, string n, string min, string max, string avg)
+        {
+            double[] run = Get<DataGridView>(two, "dataGridView" + n).Rows.Cast<DataGridViewRow>().Select(r => double.Parse((string)r.Cells[4].Value)).ToArray();
+            Assert.Equal(run.Min().ToString(), Text(two, min));
+            Assert.Equal(run.Max().ToString(), Text(two, max));
+            Assert.InRange(double.Parse(Text(two, avg)), run.Average() - 0.0001, run.Average() + 0.0001);
+        }
+
         [Fact]
-        public void Stop_halts_one_meter_while_the_other_goes_on_and_Start_resumes_it()
+        public void Stop_halts_one_meter_while_the_other_goes_on_and_Start_begins_a_fresh_run()
         {
             Ui.Run(() =>
             {
                 // Stop before Start leaves the closed ports alone.
-                Two_DMM two = Open();
+                Two_DMM two = Open(third: true);
                 Get<Button>(two, "button2").PerformClick();
                 Get<Button>(two, "button4").PerformClick();
                 Get<Button>(two, "button1").PerformClick();
                 Get<Button>(two, "button3").PerformClick();
+                Get<Button>(two, "Connect3").PerformClick();
                 Ui.Pump(2500);
                 Get<Button>(two, "button2").PerformClick();
                 Ui.Pump(300);
@@ -97,23 +107,32 @@ namespace Final_DMM.Tests
                 Ui.Pump(2500);
                 Assert.Equal(time, Text(two, "Time1"));
                 Assert.True(Get<DataGridView>(two, "dataGridView2").RowCount > rows);
+                // Each Start, after Stop or on a running meter, begins the meter's statistics and
+                // its 20 and All views afresh.
                 Get<Button>(two, "button1").PerformClick();
+                Get<Button>(two, "button3").PerformClick();
+                Get<Button>(two, "Connect3").PerformClick();
                 Ui.Pump(3000);
                 Assert.NotEqual(time, Text(two, "Time1"));
-                Assert.True(Get<DataGridView>(two, "dataGridView1").RowCount > 0);
+                AssertRunStatistics(two, "1", "Min_value1", "Max_Value1", "Avg_value1");
+                AssertRunStatistics(two, "2", "Min_Value2", "Max_Value2", "Avg_Value2");
+                AssertRunStatistics(two, "3", "Min_Value3", "Max_Value3", "Avg_Value3");
+                int rows1 = Get<DataGridView>(two, "dataGridView1").RowCount;
+                Assert.Equal(rows1, Get<DataTable>(two, "dt20").Rows.Count);
+                Assert.Equal(rows1, Get<DataTable>(two, "dtall").Rows.Count);
             });
         }
 
         [Fact]
-        public void A_held_diode_reading_and_the_1000_V_range_show_each_digit_once()
+        public void A_held_diode_reading_and_the_1000_V_range_show_each_digit_once_and_meter_2_keeps_meter_1s_secondary()
         {
             Ui.Run(() =>
             {
-                Two_DMM two = Open(true, 3000, meters: new[] { "60 0 12345 sub=23456 flags=0x18", "30 33 9876 sub=5432 flags=0x18" });
-                Assert.Equal("0987.6", Text(two, "main_digit_lbl1"));
-                Assert.Equal("0543.2", Text(two, "sub_digit_lbl1"));
-                Assert.Equal("1.2345", Text(two, "main_digit_lbl"));
-                Assert.Equal("2.3456", Text(two, "sub_digit_lbl"));
+                Two_DMM two = Open(true, 3000, meters: new[] { "30 33 9876 sub=5432 flags=0x18", "60 0 12345 sub=23456 flags=0x18" });
+                Assert.Equal("0987.6", Text(two, "main_digit_lbl"));
+                Assert.Equal("0543.2", Text(two, "sub_digit_lbl"));
+                Assert.Equal("1.2345", Text(two, "main_digit_lbl1"));
+                Assert.Equal("2.3456", Text(two, "sub_digit_lbl1"));
             });
         }
 
@@ -190,14 +209,19 @@ namespace Final_DMM.Tests
         {
             Ui.Run(() =>
             {
-                Two_DMM two = Open(true, 13000);
+                Two_DMM two = Open(true, 500);
+                DataTable all = Get<DataTable>(two, "dtall");
+                // The charts show the tables as each tick leaves them, trimmed to 10 (20) rows.
+                Ui.WaitUntil(() => all.Rows.Count > 11 && Get<DataGridView>(two, "dataGridView2").RowCount > 11, 20000);
                 Assert.Equal(10, Get<DataTable>(two, "dt").Rows.Count);
+                Assert.Equal(10, Points(two, "chart1"));
+                Assert.Equal(10, Points(two, "chart2"));
                 Menu(two, "toolStripMenuItem3");
-                int twenty = Points(two, "chart1");
-                Assert.InRange(twenty, 11, 20);
                 Assert.False(Get<ToolStripMenuItem>(two, "toolStripMenuItem2").Checked);
+                Ui.WaitUntil(() => all.Rows.Count > 21, 20000);
+                Assert.Equal(20, Points(two, "chart1"));
                 Menu(two, "allToolStripMenuItem");
-                Assert.True(Points(two, "chart1") >= twenty);
+                Assert.Equal(all.Rows.Count, Points(two, "chart1"));
                 Menu(two, "toolStripMenuItem2");
                 Assert.Equal(10, Points(two, "chart1"));
             });

@@ -111,6 +111,8 @@ namespace Final_DMM.Tests
                 Assert.Equal(double.Parse(((string)row[7]).Split(' ')[0]), point.XValue);
                 Assert.Equal(double.Parse(((string)row[12]).Split(' ')[0]), point.YValues[0]);
                 Assert.Equal("V DC [ V ]", Ui.Get<Chart>(xy, "chart").ChartAreas[0].AxisX.Title);
+                // Neither meter sends the secondary bit: no secondary reading is shown.
+                Assert.All(Ui.Get<Label[]>(xy, "sub_digit_lbl"), l => Assert.Equal("", l.Text));
             });
         }
 
