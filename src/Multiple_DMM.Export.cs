@@ -52,10 +52,10 @@ namespace Final_DMM
 
                 //--------visible true----
                 fk.Table_Data[i].Columns[10].Visible = true;
-                // Columns 10 and 11 are made visible only while the table is built, so that they
+                // Columns 10 to 12 are made visible only while the table is built, so that they
                 // are counted and read below. They are hidden again after the table is filled.
                 fk.Table_Data[i].Columns[11].Visible = true;
-                fk.Table_Data[i].Columns[11].Visible = true;
+                fk.Table_Data[i].Columns[12].Visible = true;
                 //------Table-----------
                 int visibleCount = 0;
                 // Count the visible grid columns. This count sets the PDF table's column count and
@@ -67,7 +67,7 @@ namespace Final_DMM
                         visibleCount++;
                     }
                 }
-                if (visibleCount != 0)
+                if (visibleCount - 3 != 0)
                 {
                     // The PDF table gets one column per shown data column; the NoGo columns are
                     // left out.
@@ -210,7 +210,7 @@ namespace Final_DMM
                 // Restore the grid to how it looked before export, so the extra columns show in
                 // the PDF and not on screen.
                 fk.Table_Data[i].Columns[11].Visible = false;
-                fk.Table_Data[i].Columns[11].Visible = false;
+                fk.Table_Data[i].Columns[12].Visible = false;
 
 
 
@@ -222,7 +222,8 @@ namespace Final_DMM
                 float[] widths = new float[] { 1.3f, 2f, 2.2f, 2.2f, 1.8f, 1.8f, 2.2f, 2.0f, 2.0f };
                 // SetWidths needs one relative width per table column. These nine values are
                 // those of the nine data columns (0-5, 7-9); a hidden one gives up its width.
-                table.SetWidths(widths.Where((w, k) => fk.Table_Data[i].Columns[data_columns[k]].Visible).ToArray());
+                if (visibleCount - 3 != 0)
+                    table.SetWidths(widths.Where((w, k) => fk.Table_Data[i].Columns[data_columns[k]].Visible).ToArray());
                 //--------END CONTROLLING WIDTH OF DOCUMENT---------
 
 
@@ -453,7 +454,7 @@ namespace Final_DMM
                 //--------visible true----
                 fk.Table_Data[i].Columns[10].Visible = true;
                 fk.Table_Data[i].Columns[11].Visible = true;
-                fk.Table_Data[i].Columns[11].Visible = true;
+                fk.Table_Data[i].Columns[12].Visible = true;
                 //------Table-----------
                 int visibleCount = 0;
                 for (int j = 0; j < fk.Table_Data[i].Columns.Count; j++)
@@ -463,7 +464,7 @@ namespace Final_DMM
                         visibleCount++;
                     }
                 }
-                if (visibleCount != 0)
+                if (visibleCount - 3 != 0)
                 {
                     // One table column per shown data column, as above, matching the widths set
                     // below.
@@ -593,7 +594,7 @@ namespace Final_DMM
                 //--------visible false
                 fk.Table_Data[i].Columns[10].Visible = false;
                 fk.Table_Data[i].Columns[11].Visible = false;
-                fk.Table_Data[i].Columns[11].Visible = false;
+                fk.Table_Data[i].Columns[12].Visible = false;
 
 
 
@@ -605,7 +606,8 @@ namespace Final_DMM
                 float[] widths = new float[] { 1.3f, 2f, 2.2f, 2.2f, 1.8f, 1.8f, 2.2f, 2.0f, 2.0f };
                 // One width is needed per table column: each of the nine data columns (0-5, 7-9)
                 // that is shown keeps its width.
-                table.SetWidths(widths.Where((w, k) => fk.Table_Data[i].Columns[data_columns[k]].Visible).ToArray());
+                if (visibleCount - 3 != 0)
+                    table.SetWidths(widths.Where((w, k) => fk.Table_Data[i].Columns[data_columns[k]].Visible).ToArray());
                 //--------END CONTROLLING WIDTH OF DOCUMENT---------
 
 

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
+using iTextSharp.text.pdf;
 using Settings = Final_DMM.Properties.Settings;
 
 namespace Final_DMM.Tests
@@ -337,22 +338,32 @@ namespace Final_DMM.Tests
                 int k = Meter(m, "V DC");
                 foreach (string column in columns)
                     Of<ToolStripMenuItem>(m, column, k).PerformClick();
-                string pdf = Path.Combine(Path.GetTempPath(), "multi_" + Guid.NewGuid().ToString("N") + ".pdf");
-                try
-                {
-                    Ui.Seen.Clear();
-                    Answer<FileDialog>(d => d.FileName = pdf);
-                    Of<ToolStripMenuItem>(m, item, k).PerformClick();
-                    Assert.Empty(Ui.Seen);
-                    Assert.Equal("%PDF", new string(File.ReadAllText(pdf).Take(4).ToArray()));
-                    Assert.False(File.Exists(Path.Combine(AppData, "DMM", "testImage.jpg")));
-                }
-                finally
-                {
-                    File.Delete(pdf);
-                }
+                SavePdf(m, k, item);
                 m.Close();
             });
+        }
+
+        /// <summary>Saves meter k's report through a PDF menu item and returns the text drawn on its pages.</summary>
+        private static string SavePdf(Multiple_DMM m, int k, string item)
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), "multi_" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                Ui.Seen.Clear();
+                Ui.AnswerFile(pdf);
+                Of<ToolStripMenuItem>(m, item, k).PerformClick();
+                Assert.Empty(Ui.Seen);
+                Assert.Equal("%PDF", new string(File.ReadAllText(pdf).Take(4).ToArray()));
+                Assert.False(File.Exists(Path.Combine(AppData, "DMM", "testImage.jpg")));
+                PdfReader reader = new PdfReader(pdf);
+                string text = string.Concat(Enumerable.Range(1, reader.NumberOfPages).Select(p => System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(p))));
+                reader.Close();
+                return text;
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
         }
 
         [Fact]
@@ -360,6 +371,27 @@ namespace Final_DMM.Tests
 
         [Fact]
         public void The_report_with_logo_and_NoGo_line_is_saved_as_a_PDF_with_all_columns_shown() => Pdf("pDFToolStripMenuItem1", "allToolStripMenuItem1", "allToolStripMenuItem1");
+
+        [Fact]
+        public void A_PDF_with_no_data_column_shown_has_no_table_and_with_one_shown_a_table_of_it()
+        {
+            Ui.Run(() =>
+            {
+                Multiple_DMM m = Open();
+                int k = Meter(m, "V DC");
+                Of<ToolStripMenuItem>(m, "allToolStripMenuItem1", k).PerformClick();
+                foreach (string item in new[] { "pDFToolStripMenuItem", "pDFToolStripMenuItem1" })
+                    Assert.DoesNotContain("Tabular", SavePdf(m, k, item));
+                Of<ToolStripMenuItem>(m, "dateToolStripMenuItem1", k).PerformClick();
+                foreach (string item in new[] { "pDFToolStripMenuItem", "pDFToolStripMenuItem1" })
+                {
+                    string text = SavePdf(m, k, item);
+                    Assert.Contains("(Date)", text);
+                    Assert.DoesNotContain("(Time)", text);
+                }
+                m.Close();
+            });
+        }
 
         [Fact]
         public void Print_sends_the_report_to_the_printer()
