@@ -961,6 +961,8 @@ namespace Final_DMM
             dt1[i].Rows.Clear();
             dt[i].Rows.Clear();
             series[i].Points.Clear();
+            // As at a scheduled start, the ended session's stop time and total go.
+            total_readings[i].Text = Report_Date[i].Text = stop_time[i].Text = "";
             // What the meter sent before its stop frame belongs to the ended session.
             myPort2[i].DiscardInBuffer();
             myPort2[i].Write(online, 0, 18);

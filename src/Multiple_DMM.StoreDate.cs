@@ -2263,23 +2263,42 @@ namespace Final_DMM
         /// </summary>
         private void Stop_Session(int i)
         {
-            if (final_time.CompareTo("") == 0)
+            // As at a restart, a session is saved and listed only when a reading was logged.
+            if (id[i] > 1)
             {
-                final_time = Table_Data[i].Rows[Table_Data[i].Rows.Count - 1].Cells[2].Value.ToString();
-            }
-            
-            string[] row = new string[6];
-            row[0] = "File";
-            row[1] = first_function_name[i].Replace(' ', '_');
-            row[2] = final_time;
-            row[3] = (id[i] - 1).ToString();
-            var lvi = new ListViewItem(row);
-            string basepath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string path2 = basepath + "\\DMM\\TempData_M\\" + "Meter" + i + "\\" + row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
-            selected_file[i] = row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
+                if (final_time.CompareTo("") == 0)
+                {
+                    final_time = Table_Data[i].Rows[Table_Data[i].Rows.Count - 1].Cells[2].Value.ToString();
+                }
+                
+                string[] row = new string[6];
+                row[0] = "File";
+                row[1] = first_function_name[i].Replace(' ', '_');
+                row[2] = final_time;
+                row[3] = (id[i] - 1).ToString();
+                var lvi = new ListViewItem(row);
+                string basepath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+                string path2 = basepath + "\\DMM\\TempData_M\\" + "Meter" + i + "\\" + row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
+                selected_file[i] = row[0] + " " + first_function_name[i].Replace(' ', '_') + " " + final_time.Replace(' ', '_').Replace(':', '_') + " " + (id[i] - 1) + ".xml";
 
-            dt1[i].WriteXml(path2,true);
-            File_details[i].Items.Add(lvi);
+                dt1[i].WriteXml(path2,true);
+                // The report fields go into the last row element, as at a restart.
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(path2);
+                int cc = doc.DocumentElement.ChildNodes.Count;
+                XmlElement date = doc.CreateElement("RNAME");
+                date.InnerText = Report_Name[i].Text;
+                doc.DocumentElement.ChildNodes[cc - 1].AppendChild(date);
+                XmlElement date1 = doc.CreateElement("DTEXT");
+                date1.InnerText = Report_Date1[i].Text;
+                doc.DocumentElement.ChildNodes[cc - 1].AppendChild(date1);
+                XmlElement date2 = doc.CreateElement("TESTP");
+                date2.InnerText = Test_Purpose[i].Text;
+                doc.DocumentElement.ChildNodes[cc - 1].AppendChild(date2);
+                doc.Save(path2);
+                File_details[i].Items.Add(lvi);
+            }
             avg_count[i] = (int)(id[i] = 1);
             avg_value1[i] = avg_value[i] = ol_count1[i] = 0;
             first_The[i] = Second_The[i] = 0;

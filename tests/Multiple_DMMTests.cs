@@ -198,6 +198,8 @@ namespace Final_DMM.Tests
                 Multiple_DMM m = Open();
                 int k = Meter(m, "V DC");
                 SerialPort port = Ui.Get<SerialPort[]>(m, "myPort2")[k];
+                Of<TextBox>(m, "Report_Name", k).Text = "Bench A";
+                Of<RichTextBox>(m, "Test_Purpose", k).Text = "drift";
                 // A reading the meter sent is still unread when DisConnect is pressed.
                 Ui.WaitUntil(() => port.BytesToRead > 0);
                 Of<Button>(m, "DisConnect", k).PerformClick();
@@ -212,12 +214,21 @@ namespace Final_DMM.Tests
                 list.Items[0].Selected = true;
                 Assert.Equal(item[3], Of<TextBox>(m, "total_readings", k).Text);
                 Assert.Equal(int.Parse(item[3]), Log(m)[k].Rows.Count);
+                Assert.Equal("Bench A", Of<TextBox>(m, "Report_Name", k).Text);
+                Assert.Equal("drift", Of<RichTextBox>(m, "Test_Purpose", k).Text);
                 // Readings carry whole seconds; the ended session stopped at least two seconds ago.
                 DateTime connected = DateTime.Now.AddSeconds(-1);
+                // A DisConnect before the first logged reading saves and lists nothing.
+                Of<Button>(m, "Connect", k).PerformClick();
+                Of<Button>(m, "DisConnect", k).PerformClick();
+                Assert.Equal(1, list.Items.Count);
+                Assert.True(Of<Button>(m, "Connect", k).Enabled && !Of<Button>(m, "DisConnect", k).Enabled);
                 Of<Button>(m, "Connect", k).PerformClick();
                 Assert.False(Of<Button>(m, "Connect", k).Enabled || list.Enabled);
                 Assert.True(Of<Button>(m, "DisConnect", k).Enabled);
                 Ui.WaitUntil(() => Log(m)[k].Rows.Count >= 3, 20000);
+                // The running session has no stop time or total yet.
+                Assert.Equal("", Of<TextBox>(m, "stop_time", k).Text + Of<TextBox>(m, "total_readings", k).Text);
                 Assert.Equal(Enumerable.Range(1, Log(m)[k].Rows.Count).Select(n => (long)n), Log(m)[k].Rows.Cast<DataRow>().Select(r => (long)r[0]));
                 // The new session holds no reading of the old one, in its log or its chart.
                 DataRow first = Log(m)[k].Rows[0];
