@@ -2306,7 +2306,7 @@ namespace Final_DMM
             old_fun_coun[i] = new_fun_coun[i];
             try
             {
-                Properties.Settings.Default.NoGo_1st_[nogo_fun_counter[i]] = Properties.Settings.Default.NoGo_2nd_[nogo_fun_counter[i]] = Properties.Settings.Default.NoGo_Condi_[nogo_fun_counter[i]] = Condion_[i] = "";
+                Properties.Settings.Default.NoGo_1st_[i] = Properties.Settings.Default.NoGo_2nd_[i] = Properties.Settings.Default.NoGo_Condi_[i] = Condion_[i] = "";
             }
             catch (Exception ex)
             {

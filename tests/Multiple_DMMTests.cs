@@ -239,6 +239,28 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
+        public void DisConnecting_one_meter_clears_its_own_NoGo_limits_and_not_another_meters()
+        {
+            Ui.Run(() =>
+            {
+                // Both meters: 12.000 V up by 0.500 V a reading, wrapping within 10..20 V.
+                Multiple_DMM m = Open(new[] { "30 10 12000 500 10000 20000", "30 10 12000 500 10000 20000" });
+                Settings.Default.NoGo_1st_ = List("13", "13");
+                Settings.Default.NoGo_2nd_ = List("16", "16");
+                Settings.Default.NoGo_Condi_ = List("Both", "Both");
+                Settings.Default.NoGo_Func_Code_[0] = Settings.Default.NoGo_Func_Code_[1] = "3";
+                Ui.WaitUntil(() => Ui.Get<Panel[]>(m, "nogo_panel").All(p => p.Visible));
+                Of<Button>(m, "DisConnect", 1).PerformClick();
+                int before = Log(m)[0].Rows.Count;
+                Ui.WaitUntil(() => Log(m)[0].Rows.Count >= before + 4);
+                Assert.Equal(new[] { "13", "" }, Settings.Default.NoGo_1st_.Cast<string>());
+                Assert.True(Of<Panel>(m, "nogo_panel", 0).Visible);
+                Assert.Equal("Both", Log(m)[0].Rows[Log(m)[0].Rows.Count - 1][10]);
+                m.Close();
+            });
+        }
+
+        [Fact]
         public void Nothing_is_logged_before_a_scheduled_start()
         {
             Ui.Run(() =>
