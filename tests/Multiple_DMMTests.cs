@@ -427,6 +427,42 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
+        public void Save_to_Excel_writes_the_meters_report_and_the_shown_columns_of_its_table()
+        {
+            Ui.Run(() =>
+            {
+                Multiple_DMM m = Open();
+                for (int k = 0; k < 2; k++)
+                {
+                    Of<TextBox>(m, "Report_Name", k).Text = "Bench " + k;
+                    Of<RichTextBox>(m, "Test_Purpose", k).Text = "drift " + k;
+                }
+                Of<ToolStripMenuItem>(m, "dateToolStripMenuItem1", 1).PerformClick();
+                foreach (string item in new[] { "excelToolStripMenuItem", "excelToolStripMenuItem1" })
+                    for (int k = 0; k < 2; k++)
+                    {
+                        string xls = Path.Combine(Path.GetTempPath(), "multi_" + Guid.NewGuid().ToString("N") + ".xls");
+                        Ui.AnswerFile(xls);
+                        Of<ToolStripMenuItem>(m, item, k).PerformClick();
+                        string[] lines = File.ReadAllLines(xls);
+                        File.Delete(xls);
+                        DataGridView grid = Of<DataGridView>(m, "Table_Data", k);
+                        // Column 6 and the NoGo columns are left out, and meter 1's hidden Date.
+                        int[] shown = new[] { 0, 1, 2, 3, 4, 5, 7, 8, 9 }.Where(c => grid.Columns[c].Visible).ToArray();
+                        Assert.Equal(k == 0 ? 9 : 8, shown.Length);
+                        Assert.StartsWith("\tReport Name:\tBench " + k + "\t", lines[0]);
+                        Assert.Equal("\tStart Time\t'" + Of<TextBox>(m, "start_time", k).Text, lines[2]);
+                        Assert.Equal("\tTest Purpose\tdrift " + k, lines[6]);
+                        Assert.Equal(string.Concat(shown.Select(c => grid.Columns[c].HeaderText + "\t")), lines[7]);
+                        Assert.Equal(grid.Rows.Count, lines.Length - 8);
+                        for (int r = 0; r < grid.Rows.Count; r++)
+                            Assert.Equal(string.Concat(shown.Select(c => (Convert.ToString(grid.Rows[r].Cells[c].Value) == "" ? " " : grid.Rows[r].Cells[c].Value) + "\t")), lines[8 + r]);
+                    }
+                m.Close();
+            });
+        }
+
+        [Fact]
         public void Print_sends_the_report_to_the_printer()
         {
             Ui.Run(() =>
