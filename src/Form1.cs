@@ -13,9 +13,9 @@ namespace Final_DMM
     public partial class Form1 : Form
     {
 		/// <summary>
-		/// Ends a logging session: sends the stop frame three times, writes the readings to an XML
-		/// file with operator, date and notes, lists it, and empties the Cur folder. Every
-		/// exception is reported to the user and the Connect button is enabled again.
+		/// Ends a logging session: sends the stop frame three times and closes the port; with readings,
+		/// writes them to an XML file with operator, date and notes, lists it, and empties the Cur
+		/// folder. Every exception is reported to the user and the Connect button is enabled again.
 		/// </summary>
 		public void DisConnect_Click(object sender, EventArgs e)
         {
@@ -28,9 +28,9 @@ namespace Final_DMM
                 sub_ol_flag = false;
                 Error_Flag = true;
                 label19.Text = "";
-                // id counts up from 1, so id - 1 is the number of readings taken. With no
-                // readings, nothing is sent or saved and the port stays open.
-                if (id > 1)
+                // The meter is stopped and the port closed as X_Y_Graph's DisConnect does, also
+                // before the first stored reading.
+                if (myPort.IsOpen)
                 {
                     Date_Time_Counter = 0;
                     Form_Date.Text = DateTime.Now.ToString();
@@ -63,7 +63,11 @@ namespace Final_DMM
                             myPort.Read(port_empty, 0, port_empty.Length);
                         if (myPort.IsOpen)
                             myPort.Close();
-                        if (!data_saved)
+                        Connect.Enabled = true;
+                        DisConnect.Enabled = false;
+                        // id counts up from 1, so id - 1 is the number of readings taken; with
+                        // none there is nothing to save.
+                        if (!data_saved && id > 1)
                         {
                             if (Time1.Text.CompareTo("") == 0)
                             {
@@ -136,8 +140,6 @@ namespace Final_DMM
                             DateTime dt1 = DateTime.Parse((Date1.Text + " " + Time1.Text.ToString()));
                             stop_time.Text = dt1.ToString();
 
-                            Connect.Enabled = true;
-                            DisConnect.Enabled = false;
                             string folder = folderPath + @"Cur\";
                             string[] fileNames = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
                             for (int i1 = 0; i1 < fileNames.Length; i1++)
