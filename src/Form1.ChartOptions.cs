@@ -177,7 +177,7 @@ namespace Final_DMM
                     {
                         if (j != iColumns.Length)
                         {
-                            if (iColumns[j] == 1)
+                            if (dataGridView1.Columns[j].Visible)
                             {
                                 // These four columns are left out of the export; the row loop
                                 // below uses the same list so header and data columns stay
@@ -202,9 +202,9 @@ namespace Final_DMM
                         {
                             if (j != iColumns.Length)
                             {
-                                // Only columns flagged 1 in iColumns are written, for the header
-                                // row and the data rows alike.
-                                if (iColumns[j] == 1)
+                                // Only the shown columns are written, as in the PDF and the
+                                // printout, for the header row and the data rows alike.
+                                if (dataGridView1.Columns[j].Visible)
                                 {
                                     // Must stay the same header list as the one used for the
                                     // header row, or data shifts under the wrong titles.
