@@ -91,27 +91,35 @@ namespace Final_DMM
                     // For function code 7 on any pre_rng other than "0", the limits stored for
                     // this slot are cleared and the slot is rebound to the current function. The
                     // exception is when the set flag is "True" because limits were just entered.
-                    if (new_fun_code == 7)
+                    // Until NoGo Settings is opened the limit lists are empty; the exception that
+                    // gives is discarded and the reading goes on, as in Multiple_DMM.
+                    try
                     {
-
-                        if (pre_rng != "0")
+                        if (new_fun_code == 7)
                         {
-                            if (Properties.Settings.Default.NoGo_Set_Flag[nogo_fun_counter] != "True")
-                            {
-                                first_The = Second_The = 0;
-                                Condion_ = "";
-                                Properties.Settings.Default.NoGo_1st_[nogo_fun_counter] = "";
-                                Properties.Settings.Default.NoGo_2nd_[nogo_fun_counter] = "";
-                                Properties.Settings.Default.NoGo_Condi_[nogo_fun_counter] = "";
-                                // The function name is only written back when the slot already
-                                // holds one.
-                                if(Properties.Settings.Default.NoGo_Func_[nogo_fun_counter]!=null)
-                                Properties.Settings.Default.NoGo_Func_[nogo_fun_counter] = Prim_Fun;
-                                Properties.Settings.Default.NoGo_Func_Code_[nogo_fun_counter] = fun_code;
-                                Properties.Settings.Default.NoGo_Func_Counter_[nogo_fun_counter] = fun_coun;
-                            }
-                        }
 
+                            if (pre_rng != "0")
+                            {
+                                if (Properties.Settings.Default.NoGo_Set_Flag[nogo_fun_counter] != "True")
+                                {
+                                    first_The = Second_The = 0;
+                                    Condion_ = "";
+                                    Properties.Settings.Default.NoGo_1st_[nogo_fun_counter] = "";
+                                    Properties.Settings.Default.NoGo_2nd_[nogo_fun_counter] = "";
+                                    Properties.Settings.Default.NoGo_Condi_[nogo_fun_counter] = "";
+                                    // The function name is only written back when the slot already
+                                    // holds one.
+                                    if(Properties.Settings.Default.NoGo_Func_[nogo_fun_counter]!=null)
+                                    Properties.Settings.Default.NoGo_Func_[nogo_fun_counter] = Prim_Fun;
+                                    Properties.Settings.Default.NoGo_Func_Code_[nogo_fun_counter] = fun_code;
+                                    Properties.Settings.Default.NoGo_Func_Counter_[nogo_fun_counter] = fun_coun;
+                                }
+                            }
+
+                        }
+                    }
+                    catch (Exception ex)
+                    {
                     }
 
                     // Snapshot of the current function and range. old_prim_fun and old_prim_range
@@ -688,10 +696,10 @@ namespace Final_DMM
                                     && Properties.Settings.Default.NoGo_Func_Code_[nogo_fun_counter] == fun_code
                                     && Properties.Settings.Default.NoGo_Func_Counter_[nogo_fun_counter] == fun_coun)
                                 {
-                                    // Only_NoGo_Readings "True" means readings that do not meet
-                                    // the condition are dropped instead of stored.
-                                    // Convert.ToBoolean needs "True" or "False" here.
-                                    NoGo_flag1 = Convert.ToBoolean(Properties.Settings.Default.Only_NoGo_Readings[nogo_fun_counter]);
+                                    // The Only NoGo Readings box or Only_NoGo_Readings "True"
+                                    // means readings that do not meet the condition are dropped
+                                    // instead of stored. Convert.ToBoolean needs "True" or "False".
+                                    NoGo_flag1 = NoGo_Checkbox.Checked || Convert.ToBoolean(Properties.Settings.Default.Only_NoGo_Readings[nogo_fun_counter]);
                                     // If a threshold does not parse, the catch leaves NoGo_Flag as
                                     // it was on the previous reading and skips the rebinding
                                     // below.
