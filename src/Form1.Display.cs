@@ -3020,7 +3020,7 @@ namespace Final_DMM
                                         if (double.Parse(main_display) > 10500 && rel_key == "0")
                                         {
                                             ol = true;
-                                            main_display = "105005";
+                                            main_display = "10505";
                                         }
                                         else
                                         {
