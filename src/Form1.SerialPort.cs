@@ -222,6 +222,9 @@ namespace Final_DMM
                         fun_coun1 = Convert.ToInt64(fun_coun);
                         pre_rang = Convert.ToInt64(pre_rng);
                         sub_pre_rang = Convert.ToInt64(sub_pre_rng);
+                        // The display strings are cleared before each decode, as Multiple_DMM's
+                        // tick does, so that no mode text of the previous frame stays.
+                        main_display = sub_main_display = db_u2 = MIN_MAX_ = Manual_Auto = sub_unit_display2 = Main_unit_display2 = LPF2 = AC_DC2 = "";
                         display_fun_c(l1, l2);
 
                         // The labels get the frame as Multiple_DMM's Store_Date gives them its
