@@ -51,6 +51,7 @@ namespace Final_DMM.Tests
             // Form1's first-reading flags are static; a new program starts with them cleared.
             Ui.Set(form, "ol_first_time", false);
             Ui.Set(form, "nogo_first_time", false);
+            Ui.Set(form, "NoGo_Flag", false);
             Assert.Same(main, form.MdiParent);
             Assert.Equal("DMM 1", form.Text);
             return form;
@@ -250,14 +251,16 @@ namespace Final_DMM.Tests
             {
                 Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
                 Pick(f, 0);
+                // Primary Range is deselected in the Columns list.
+                C<ListBox>(f, "listBox2").SetSelected(5, false);
                 string xls = Path.Combine(Out, "report.xls");
                 Ui.AnswerFile(xls);
                 Click(f, "button1");
                 string[] lines = File.ReadAllLines(xls);
                 Assert.Equal("\tReport Name:\tBench 4\t\tDate:-\tFriday, December 11, 2026", lines[0]);
                 string[] head = lines.First(l => l.StartsWith("SrNo")).Split('\t');
-                Assert.Equal(new[] { "SrNo", "Date", "Time", "Primary Function", "Primary Readings", "Primary Range", "Secondary Function" }, head.Take(7));
-                Assert.StartsWith("12\t12/13/2026\t10:15:41 AM\tV DC\t21.000\t60V\t", lines.Last());
+                Assert.Equal(new[] { "SrNo", "Date", "Time", "Primary Function", "Primary Readings", "Secondary Function" }, head.Take(6));
+                Assert.StartsWith("12\t12/13/2026\t10:15:41 AM\tV DC\t21.000\t \t", lines.Last());
             });
         }
 
@@ -420,6 +423,37 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
+        public void With_the_Only_NoGo_box_ticked_the_readings_inside_the_limits_are_not_stored()
+        {
+            Run(() =>
+            {
+                Form1 f = Open();
+                C<CheckBox>(f, "NoGo_Checkbox").Checked = true;
+                Log(f, 1);
+                Limits(f, "In-Between", "0", "1", false);
+                DataTable dt = C<DataTable>(f, "dt");
+                Ui.Pump(6000);
+                Assert.Empty(dt.Rows);
+            });
+        }
+
+        [Fact]
+        public void DisConnect_before_the_first_stored_reading_closes_the_port_and_enables_Connect()
+        {
+            Run(() =>
+            {
+                Form1 f = Open();
+                Click(f, "Connect");
+                Ui.Pump(500);
+                Click(f, "DisConnect");
+                Assert.False(Ui.Get<System.IO.Ports.SerialPort>(f, "myPort").IsOpen);
+                Assert.True(C<Button>(f, "Connect").Enabled);
+                Assert.False(C<Button>(f, "DisConnect").Enabled);
+                Assert.Empty(Directory.GetFiles(Sessions));
+            });
+        }
+
+        [Fact]
         public void Closing_with_yes_saves_the_session_and_moves_every_session_to_the_chosen_folder_with_the_picked_ones_report()
         {
             Run(() =>
@@ -486,6 +520,49 @@ namespace Final_DMM.Tests
                 DataTable dt = Log(f, 2);
                 Assert.Equal("OL", dt.Rows[0][4]);
                 Assert.Equal("OL", C<Label>(f, "main_digit_lbl").Text);
+            });
+        }
+
+        [Fact]
+        public void A_temperature_in_kelvin_is_stored_and_its_overload_shown_as_OL_without_the_NoGo_Settings_opened()
+        {
+            Run(() =>
+            {
+                // A new user's NoGo lists are empty until the NoGo Settings are opened.
+                foreach (var list in new[] { Settings.Default.NoGo_1st_, Settings.Default.NoGo_2nd_, Settings.Default.NoGo_Condi_, Settings.Default.NoGo_Func_, Settings.Default.Port_Name_ })
+                    list.Clear();
+                Form1 f = OpenWith("72 20 12345");
+                DataTable dt = Log(f, 1);
+                Assert.Equal(new object[] { "Pt 100", "OL" }, new[] { dt.Rows[0][3], dt.Rows[0][4] });
+                Assert.Equal("OL", C<Label>(f, "main_digit_lbl").Text);
+            });
+        }
+
+        [Fact]
+        public void An_overload_on_the_10_A_range_is_above_its_full_scale()
+        {
+            Run(() =>
+            {
+                Form1 f = OpenWith("100 11 10600");
+                DataTable dt = Log(f, 1);
+                Assert.Equal("OL", dt.Rows[0][4]);
+                Assert.Equal(10.505, Number((string)dt.Rows[0][6]));
+            });
+        }
+
+        [Fact]
+        public void The_mode_labels_of_an_earlier_function_are_cleared()
+        {
+            Run(() =>
+            {
+                Form1 f = OpenWith("14 11 12345");
+                Log(f, 1);
+                Assert.Equal("µ", C<Label>(f, "db_U").Text);
+                Click(f, "DisConnect");
+                Meters.Start(2, "30 11 12345");
+                DataTable dt = Log(f, 1);
+                Assert.Equal("V DC", dt.Rows[0][3]);
+                Assert.Equal("", C<Label>(f, "db_U").Text);
             });
         }
 
