@@ -423,7 +423,7 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
-        public void With_the_Only_NoGo_box_ticked_the_readings_inside_the_limits_are_not_stored()
+        public void With_the_Only_NoGo_box_ticked_the_readings_that_miss_the_condition_are_not_stored()
         {
             Run(() =>
             {
