@@ -810,11 +810,11 @@ namespace Final_DMM
                                         else if (maxrange == 1)
                                         {
                                             // On the 600 mA clamp range, the 1:10 ratio plots in
-                                            // mA (650.00), while other ratios plot in A (0.6500).
+                                            // A (0.6500), while other ratios plot in mA (650.00).
                                             if (dt.Rows[i][8].ToString() == "1:10")
-                                                ymax = "650.00";
-                                            else
                                                 ymax = "0.6500";
+                                            else
+                                                ymax = "650.00";
                                         }
                                         else if (maxrange == 2)
                                             ymax = "6.5000";
