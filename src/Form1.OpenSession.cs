@@ -14,8 +14,8 @@ namespace Final_DMM
         /// Loads the log named by the selected list row into dt, charts it, and fills the
         /// min/max/avg, overload and pass/fail fields. Columns used: 1 date, 2 time, 3 mode, 4
         /// status (OL, -OL, FUSE), 5 range or unit, 6 reading, 7 REL flag, 8 clamp ratio, 10
-        /// pass/fail condition, 11 and 12 limits. Any exception ends the handler silently, leaving
-        /// the fields partly filled.
+        /// pass/fail condition, 11 and 12 limits. Any exception ends the handler with a message,
+        /// leaving the fields partly filled.
         /// </summary>
         private void listView1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -58,7 +58,7 @@ namespace Final_DMM
                     Form_Date.Text = (DateTime.Now).ToString();
                     dt.Rows.Clear();
                     // ReadXml into the cleared table. Rows 0 and Count-1 are read later without
-                    // any check, so an empty log throws and is swallowed by the outer catch.
+                    // any check, so an empty log throws and the outer catch says so.
                     dt.ReadXml(file_name);
 
 
@@ -1430,6 +1430,7 @@ namespace Final_DMM
             }
             catch (Exception ex)
             {
+                MessageBox.Show("Selected File could not be opened: " + ex.Message);
             }
         }
     }

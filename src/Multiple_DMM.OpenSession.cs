@@ -26,7 +26,7 @@ namespace Final_DMM
             // i is a field, not a local. It stays set to this meter after the handler returns.
             i = int.Parse(substring);
 
-            // Every failure below is swallowed by this catch and the load simply stops. That
+            // Every failure below ends in this catch, which stops the load and says so. That
             // includes a missing file, an empty table (Rows[0]), an unparsable reading and a bad
             // timestamp. Whatever labels and rows were already updated stay on screen.
             try
@@ -1337,7 +1337,7 @@ namespace Final_DMM
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("Selected File could not be opened: " + ex.Message);
             }
         }
 

@@ -13,8 +13,8 @@ namespace Final_DMM
         /// readings (Y) and fills in the table, counts, times and report fields. Channel 1 uses row
         /// columns 3 (function), 4 (display text), 5 (range), 6 (raw value), 7 (value with unit)
         /// and 13 (REL flag). Channel 2 uses columns 8, 9, 10, 11, 12 and 14 in the same roles. Any
-        /// exception ends the handler silently at the outer catch, so a bad file leaves the form
-        /// partly filled.
+        /// exception ends the handler at the outer catch, which says that the file could not be
+        /// opened.
         /// </summary>
         private void Goto_DetailsList(object sender1, EventArgs args)
         {
@@ -29,7 +29,7 @@ namespace Final_DMM
             bool[] reached_10_5A = new bool[2];
 
             // Everything below runs inside one try, so the first failing step (unreadable file,
-            // bad number, empty log) stops the rest without a message.
+            // bad number, empty log) stops the rest and the catch shows why.
             try
             {
                 // The report fields are blanked first, so a file without report details does not
@@ -1751,9 +1751,9 @@ namespace Final_DMM
                     stop_time.Text = (dt1.Rows[dt1.Rows.Count - 1][1].ToString() + " " + dt1.Rows[dt1.Rows.Count - 1][2].ToString()).ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show("Selected File could not be opened: " + ex.Message);
             }
         }
     }
