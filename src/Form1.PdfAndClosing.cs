@@ -681,7 +681,7 @@ namespace Final_DMM
                         }
                         catch (Exception ex)
                         {
-
+                            MessageBox.Show(ex.Message, "Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     else if (dr == DialogResult.No)
