@@ -157,7 +157,7 @@ namespace Final_DMM
             try
             {
                 // Columns 10 to 12 are shown just long enough to be copied into the print grid,
-                // then hidden again below. Any exception before that point leaves them visible.
+                // then hidden again below, or in the catch when the print fails.
                 dataGridView1.Columns[10].Visible = true;
                 dataGridView1.Columns[11].Visible = true;
                 dataGridView1.Columns[12].Visible = true;
@@ -313,7 +313,10 @@ namespace Final_DMM
             }
             catch (Exception ex)
             {
-
+                dataGridView1.Columns[10].Visible = false;
+                dataGridView1.Columns[11].Visible = false;
+                dataGridView1.Columns[12].Visible = false;
+                MessageBox.Show("Print preview failed: " + ex.Message);
             }// End Print BUT 
 
         }
