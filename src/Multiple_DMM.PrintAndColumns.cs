@@ -130,7 +130,7 @@ namespace Final_DMM
 
                 // The logo is copied into a new Bitmap, so the report does not share the picture
                 // box's image object.
-                Bitmap bm = new Bitmap(Logo[i].Image);
+                Bitmap bm = Logo[i].Image == null ? null : new Bitmap(Logo[i].Image);
                 string s = "";
                 // This summary text goes to the printer together with the same values passed one
                 // by one. Max and Avg have no separator between them.
@@ -239,7 +239,7 @@ namespace Final_DMM
                     img2 = null;
                 }
 
-                Bitmap bm = new Bitmap(Logo[i].Image);
+                Bitmap bm = Logo[i].Image == null ? null : new Bitmap(Logo[i].Image);
                 string s = "";
                 s = "Start Time:-" + start_time[i].Text + "   Total Readings:-" + total_readings[i].Text + "\nStop Time:-" + stop_time[i].Text
                     + "\nMin:-" + Min_value1[i].Text + " " + "Max:-" + Max_Value1[i].Text

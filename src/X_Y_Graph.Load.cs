@@ -1009,9 +1009,8 @@ namespace Final_DMM
                 {
                     img = null;
                 }
-                // Requires a logo image to be loaded. Logo.Image null makes the Bitmap constructor
-                // throw.
-                Bitmap original = new Bitmap(Logo.Image);
+                // Without a logo image the report is printed without one.
+                Bitmap original = Logo.Image == null ? null : new Bitmap(Logo.Image);
                 string s = "";
                 s = ("Start Time:-" + start_time.Text + "   Total Readings:-" + total_readings.Text + "\nStop Time:-" + stop_time.Text + "\nMin:-" + Min_value1.Text + " Max:-" + Max_Value1.Text + "Avg:-" + Avg_value1.Text + "\nTest Purpose:-" + Test_Purpose.Text);
                 DataGridPrinter dgp = new DataGridPrinter(dataGridView2, Table_Data, new Point(40, 50), true, false, original, s, start_time.Text,
@@ -1945,7 +1944,7 @@ namespace Final_DMM
                         string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         chart.SaveImage(folderPath1 + "\\DMM\\temp.jpg", imageFormat);
                         Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(folderPath1 + "\\DMM\\temp.jpg")));
-                        Bitmap original = new Bitmap(Logo.Image);
+                        Bitmap original = Logo.Image == null ? null : new Bitmap(Logo.Image);
                         string s = "";
                         s = ("Start Time:-" + start_time.Text + "   Total Readings:-" + total_readings.Text + "\nStop Time:-" + stop_time.Text + "\nMin:-" + Min_value1.Text + " Max:-" + Max_Value1.Text + "Avg:-" + Avg_value1.Text + "\nTest Purpose:-" + Test_Purpose.Text);
                         DataGridPrinter dgp = new DataGridPrinter(dataGridView2, Table_Data, new Point(40, 50), true, false, original, s, start_time.Text,
@@ -2641,7 +2640,7 @@ namespace Final_DMM
                     {
                         img = null;
                     }
-                    Bitmap original = new Bitmap(Logo.Image);
+                    Bitmap original = Logo.Image == null ? null : new Bitmap(Logo.Image);
                     string s = "";
                     s = ("Start Time:-" + start_time.Text + "   Total Readings:-" + total_readings.Text + "\nStop Time:-" + stop_time.Text + "\nMin:-" + Min_value1.Text + " Max:-" + Max_Value1.Text + "Avg:-" + Avg_value1.Text + "\nTest Purpose:-" + Test_Purpose.Text);
                     DataGridPrinter dgp = new DataGridPrinter(dataGridView2, Table_Data, new Point(40, 50), true, false, original, s, start_time.Text,
@@ -2720,7 +2719,7 @@ namespace Final_DMM
                     {
                         img = null;
                     }
-                    Bitmap original = new Bitmap(Logo.Image);
+                    Bitmap original = Logo.Image == null ? null : new Bitmap(Logo.Image);
                     string s = "";
                     s = ("Start Time:-" + start_time.Text + "   Total Readings:-" + total_readings.Text + "\nStop Time:-" + stop_time.Text + "\nMin:-" + Min_value1.Text + " Max:-" + Max_Value1.Text + "Avg:-" + Avg_value1.Text + "\nTest Purpose:-" + Test_Purpose.Text);
                     DataGridPrinter dgp = new DataGridPrinter(dataGridView2, Table_Data, new Point(40, 50), true, false, original, s, start_time.Text,
