@@ -631,12 +631,12 @@ namespace Final_DMM
                                         value[0] = "65.000";
                                     else if (max_range[0] == 1)
                                     {
-                                        // At rank 1 the maximum depends on whether column 5 reads
-                                        // "1:10".
-                                        if (dt1.Rows[i][5].ToString() == "1:10")
-                                            value[0] = "650.00";
-                                        else
+                                        // At rank 1 the maximum depends on the unit in column 7:
+                                        // the 1:10 ratio logs the 600 mA range in A, the others in mA.
+                                        if (dt1.Rows[i][7].ToString().EndsWith(" A"))
                                             value[0] = "0.6500";
+                                        else
+                                            value[0] = "650.00";
                                     }
                                     else if (max_range[0] == 2)
                                         value[0] = "6.5000";
@@ -1381,10 +1381,10 @@ namespace Final_DMM
                                         value[1] = "65.000";
                                     else if (max_range[1] == 1)
                                     {
-                                        if (dt1.Rows[i][10].ToString() == "1:10")
-                                            value[1] = "650.00";
-                                        else
+                                        if (dt1.Rows[i][12].ToString().EndsWith(" A"))
                                             value[1] = "0.6500";
+                                        else
+                                            value[1] = "650.00";
                                     }
                                     else if (max_range[1] == 2)
                                         value[1] = "6.5000";
