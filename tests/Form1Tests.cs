@@ -196,6 +196,36 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
+        public void A_saved_session_that_cannot_be_read_is_reported_when_picked()
+        {
+            Run(() =>
+            {
+                Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
+                File.WriteAllText(Path.Combine(Sessions, "File V_DC 10_15_30_AM 12.xml"), "<DocumentElement>");
+                int seen = Ui.Seen.Count;
+                Ui.AnswerMessage(DialogResult.OK);
+                Pick(f, 0);
+                Assert.StartsWith("Selected File could not be opened", Ui.Seen.Skip(seen).Single());
+            });
+        }
+
+        [Fact]
+        public void A_clamp_session_on_the_600_mA_range_with_the_1_to_10_ratio_reopens_with_its_axis_in_A()
+        {
+            Run(() =>
+            {
+                // Meter 1: mA AC+DC through a clamp of ratio 1:10 (byte 8 = 010 00000), 600 mA range.
+                Form1 f = OpenWith("92 20 12345 0 flags=0x40");
+                DataTable dt = Log(f, 2);
+                Assert.Equal(new object[] { "Clamp mA ACDC", "600 mA", "1:10" }, new[] { dt.Rows[0][3], dt.Rows[0][5], dt.Rows[0][8] });
+                Click(f, "DisConnect");
+                Pick(f, 0);
+                Assert.Equal(0.65, C<Chart>(f, "chart2").ChartAreas[0].AxisY.Maximum);
+                Assert.Equal(0.12345, C<Chart>(f, "chart2").Series[0].Points[0].YValues[0], 5);
+            });
+        }
+
+        [Fact]
         public void Delete_selected_removes_the_checked_sessions_and_delete_all_the_rest()
         {
             Run(() =>
@@ -472,6 +502,25 @@ namespace Final_DMM.Tests
                 Assert.Equal(2, moved.Length);
                 // The picked session's report fields are rewritten with the form's.
                 Assert.Contains("<RNAME>Bench 7</RNAME>", File.ReadAllText(Path.Combine(Out, "DMM", "Single Meter", "File V_DC 10_15_30_AM 12.xml")));
+            });
+        }
+
+        [Fact]
+        public void Closing_with_yes_says_so_when_the_sessions_cannot_be_moved_and_keeps_them()
+        {
+            Run(() =>
+            {
+                Form1 f = Open("File V_DC 10_15_30_AM 12.xml");
+                // The chosen folder holds a file named DMM, so the DMM folder cannot be made there.
+                File.WriteAllText(Path.Combine(Out, "DMM"), "");
+                int seen = Ui.Seen.Count;
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.AnswerFolder(Out);
+                Ui.AnswerMessage(DialogResult.OK);
+                f.Close();
+                Ui.Pump(300);
+                Assert.Equal(2, Ui.Seen.Count - seen);
+                Assert.Single(Directory.GetFiles(Sessions));
             });
         }
 

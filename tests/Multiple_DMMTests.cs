@@ -326,6 +326,24 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
+        public void A_saved_session_that_cannot_be_read_is_reported_when_picked()
+        {
+            Ui.Run(() =>
+            {
+                Multiple_DMM m = Open();
+                int k = Meter(m, "V DC");
+                Of<Button>(m, "DisConnect", k).PerformClick();
+                File.WriteAllText(Directory.GetFiles(Path.Combine(Sessions, "Meter" + k)).Single(), "<DocumentElement>");
+                int seen = Ui.Seen.Count;
+                Ui.AnswerMessage(DialogResult.OK);
+                Of<ListView>(m, "File_details", k).Items[0].Selected = true;
+                Ui.Pump(300);
+                Assert.StartsWith("Selected File could not be opened", Ui.Seen.Skip(seen).Single());
+                m.Close();
+            });
+        }
+
+        [Fact]
         public void A_60_MOhm_session_opens_in_KOhm_as_it_was_logged()
         {
             Ui.Run(() =>
@@ -477,6 +495,27 @@ namespace Final_DMM.Tests
                 Of<ToolStripMenuItem>(m, "printToolStripMenuItem2", Meter(m, "V DC")).PerformClick();
                 Assert.Empty(Ui.Seen);
                 Ui.WaitUntil(() => printed().Except(before).Any(f => new FileInfo(f).Length > 0), 30000);
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void Print_without_a_logo_sends_the_report_without_one()
+        {
+            Ui.Run(() =>
+            {
+                Open(rows: 0).Close();
+                // The user has emptied the logo folder.
+                foreach (string logo in Directory.GetFiles(Path.Combine(AppData, "DMM", "logo")))
+                    File.Delete(logo);
+                Ui.ClickMenu(Ui.Open<MDIParent1>(), "Meters", "Multiple DMM");
+                Multiple_DMM m = Ui.Open<Multiple_DMM>();
+                int k = Meter(m, "V DC");
+                Assert.Null(Of<PictureBox>(m, "Logo", k).Image);
+                Ui.Seen.Clear();
+                Answer<PrintDialog>(d => { });
+                Of<ToolStripMenuItem>(m, "printToolStripMenuItem2", k).PerformClick();
+                Assert.Empty(Ui.Seen);
                 m.Close();
             });
         }

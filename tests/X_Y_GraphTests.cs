@@ -224,6 +224,34 @@ namespace Final_DMM.Tests
         }
 
         [Fact]
+        public void A_saved_session_that_cannot_be_read_is_reported_when_picked()
+        {
+            With(2, xy =>
+            {
+                File.WriteAllText(Stop(xy), "<DocumentElement>");
+                int seen = Ui.Seen.Count;
+                Ui.AnswerMessage(DialogResult.OK);
+                List(xy).Items.Cast<ListViewItem>().Last().Selected = true;
+                Ui.Pump(300);
+                Assert.StartsWith("Selected File could not be opened", Ui.Seen.Skip(seen).Single());
+            });
+        }
+
+        [Fact]
+        public void A_clamp_session_on_the_600_mA_range_in_mA_reopens_with_its_X_axis_in_mA()
+        {
+            // Meter 1, X: mA AC+DC through a clamp of ratio 1:1 (byte 8 = 001 00000), 600 mA range.
+            With(2, xy =>
+            {
+                Stop(xy);
+                Assert.Equal("123.45 mA", Rows(xy).Rows[0][7]);
+                List(xy).Items.Cast<ListViewItem>().Last().Selected = true;
+                Ui.Pump(300);
+                Assert.Equal(650, Ui.Get<Chart>(xy, "chart").ChartAreas[0].AxisX.Maximum);
+            }, null, "92 30 12345 0 flags=0x20");
+        }
+
+        [Fact]
         public void Save_selected_copies_the_checked_session_into_a_new_X_Y_Recorder_folder()
         {
             With(2, xy =>
@@ -309,6 +337,31 @@ namespace Final_DMM.Tests
                 Assert.Contains("complete", logged);
                 Assert.DoesNotContain("Print_ok_call", logged);
             });
+        }
+
+        [Fact]
+        public void Print_without_a_logo_sends_the_report_without_one()
+        {
+            // The user has emptied the logo folder.
+            string logo = Path.Combine(DMM, "logo");
+            if (Directory.Exists(logo))
+                Directory.Delete(logo, true);
+            Directory.CreateDirectory(logo);
+            try
+            {
+                With(2, xy =>
+                {
+                    Assert.Null(Ui.Get<PictureBox>(xy, "Logo").Image);
+                    Ui.AnswerCommon<PrintDialog>(d => { });
+                    string logged = Logged(() => Click(xy, "Print_data"));
+                    Assert.Contains("Print_page3", logged);
+                    Assert.Contains("complete", logged);
+                });
+            }
+            finally
+            {
+                Directory.Delete(logo, true);
+            }
         }
 
         [Fact]
